@@ -1,0 +1,7 @@
+namespace CPub
+{
+    /// <summary>
+    /// Raised when an item is selected in a list view.
+    /// </summary>
+    public delegate void EventPubLVSelectedItem(object Sender, PubLVSelectedItemArgs e);
+}

@@ -1,0 +1,14 @@
+namespace CPubBattery.Config;
+
+
+/// <summary>
+/// 检查单体停止放电设置
+/// </summary>
+public enum TCheckPZStopFS
+{
+    /// <summary>
+    /// The implicit values 0 and 1 are what the INI key CheckStopFS stores.
+    /// </summary>
+    StopTest,
+    NoSTop,
+}

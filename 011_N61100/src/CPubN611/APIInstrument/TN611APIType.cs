@@ -1,0 +1,13 @@
+namespace CPubN611.APIInstrument
+{
+    /// <summary>
+    /// H = 0 and L = 1 are cast directly to and from the device range integer, so these values must
+    /// not change.
+    /// </summary>
+    public enum TDevCCRange { H = 0, L = 1 };
+
+    /// <summary>
+    /// 操作设备支持的功能范围
+    /// </summary>
+    public enum TDevPropFunc { Prop, OVP, Onther };    //设备属性,OVP,其他
+}

@@ -1,0 +1,237 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace ALSAVIA.UIHost.SEQV3
+{
+    /// <summary>
+    /// Edits a sequence file's run count and link number. Both must be whole numbers of 0 or more.
+    /// </summary>
+    internal class FormEditSEQFileItem : CPub.TCustomDlgFormV2
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.edtLink = new DevExpress.XtraEditors.TextEdit();
+            this.lblLink = new System.Windows.Forms.Label();
+            this.edtLoopNum = new DevExpress.XtraEditors.TextEdit();
+            this.lblLoopNum = new System.Windows.Forms.Label();
+            this.edtBName = new DevExpress.XtraEditors.TextEdit();
+            this.lblBName = new System.Windows.Forms.Label();
+            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.edtLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.edtLoopNum.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.edtBName.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControl1
+            // 
+            this.panelControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelControl1.Controls.Add(this.edtLink);
+            this.panelControl1.Controls.Add(this.lblLink);
+            this.panelControl1.Controls.Add(this.edtLoopNum);
+            this.panelControl1.Controls.Add(this.lblLoopNum);
+            this.panelControl1.Controls.Add(this.edtBName);
+            this.panelControl1.Controls.Add(this.lblBName);
+            this.panelControl1.Location = new System.Drawing.Point(8, 8);
+            this.panelControl1.Name = "panelControl1";
+            this.panelControl1.Size = new System.Drawing.Size(312, 143);
+            this.panelControl1.TabIndex = 0;
+            // 
+            // edtLink
+            // 
+            this.edtLink.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.edtLink.Location = new System.Drawing.Point(110, 74);
+            this.edtLink.Name = "edtLink";
+            this.edtLink.Size = new System.Drawing.Size(190, 20);
+            this.edtLink.TabIndex = 5;
+            // 
+            // lblLink
+            // 
+            this.lblLink.AutoSize = true;
+            this.lblLink.Location = new System.Drawing.Point(18, 77);
+            this.lblLink.Name = "lblLink";
+            this.lblLink.Size = new System.Drawing.Size(31, 14);
+            this.lblLink.TabIndex = 4;
+            this.lblLink.Text = "链接";
+            // 
+            // edtLoopNum
+            // 
+            this.edtLoopNum.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.edtLoopNum.Location = new System.Drawing.Point(110, 44);
+            this.edtLoopNum.Name = "edtLoopNum";
+            this.edtLoopNum.Size = new System.Drawing.Size(190, 20);
+            this.edtLoopNum.TabIndex = 3;
+            // 
+            // lblLoopNum
+            // 
+            this.lblLoopNum.AutoSize = true;
+            this.lblLoopNum.Location = new System.Drawing.Point(18, 47);
+            this.lblLoopNum.Name = "lblLoopNum";
+            this.lblLoopNum.Size = new System.Drawing.Size(55, 14);
+            this.lblLoopNum.TabIndex = 2;
+            this.lblLoopNum.Text = "执行次数";
+            // 
+            // edtBName
+            // 
+            this.edtBName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.edtBName.Location = new System.Drawing.Point(110, 14);
+            this.edtBName.Name = "edtBName";
+            this.edtBName.Size = new System.Drawing.Size(190, 20);
+            this.edtBName.TabIndex = 1;
+            // 
+            // lblBName
+            // 
+            this.lblBName.AutoSize = true;
+            this.lblBName.Location = new System.Drawing.Point(18, 17);
+            this.lblBName.Name = "lblBName";
+            this.lblBName.Size = new System.Drawing.Size(31, 14);
+            this.lblBName.TabIndex = 0;
+            this.lblBName.Text = "名称";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.Location = new System.Drawing.Point(245, 162);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 11;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOK.Location = new System.Drawing.Point(164, 162);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 10;
+            this.btnOK.Text = "确定";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // FormEditSEQFileItem
+            // 
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.ClientSize = new System.Drawing.Size(332, 197);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.panelControl1);
+            this.Name = "FormEditSEQFileItem";
+            this.Text = "编辑";
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
+            this.panelControl1.ResumeLayout(false);
+            this.panelControl1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.edtLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.edtLoopNum.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.edtBName.Properties)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        DevExpress.XtraEditors.PanelControl panelControl1;
+        DevExpress.XtraEditors.SimpleButton btnCancel;
+        DevExpress.XtraEditors.SimpleButton btnOK;
+        DevExpress.XtraEditors.TextEdit edtLink;
+        private System.Windows.Forms.Label lblLink;
+        private DevExpress.XtraEditors.TextEdit edtLoopNum;
+        private System.Windows.Forms.Label lblLoopNum;
+        private DevExpress.XtraEditors.TextEdit edtBName;
+        private System.Windows.Forms.Label lblBName;
+
+        public FormEditSEQFileItem()
+        {
+            InitializeComponent();
+            G_AppGlobal.Lang.ReadForm(this, "");
+
+            // With the name field hidden, the empty-name check in btnOK_Click is skipped.
+            lblBName.Visible = false;
+            edtBName.Visible = false;
+        }
+
+        public void ReadFrom(TSEQFile AObj)
+        {
+            // The number is appended to the current title, so each further ReadFrom on the same
+            // dialog adds another bracket.
+            this.Text = this.Text + string.Format("[{0}]", AObj.BH.ToString());
+            this.MgrData(true, AObj);
+        }
+
+        public void WriteTo(TSEQFile AObj)
+        {
+            this.MgrData(false, AObj);
+        }
+
+        void MgrData(bool ARead, TSEQFile AObj)
+        {
+            if (ARead)
+            {
+                edtLoopNum.Text = AObj.Config.RunCount.ToString();
+                edtLink.Text = AObj.Config.LinkFileBH.ToString();
+            }
+            else
+            {
+                AObj.Config.RunCount = FenveDor.PublicSys.StrToInt(edtLoopNum.Text);
+                AObj.Config.LinkFileBH = FenveDor.PublicSys.StrToInt(edtLink.Text);
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (this.edtBName.Visible && string.IsNullOrEmpty(edtBName.Text.Trim()))
+            {
+                edtBName.Focus();
+                return;
+            }
+            // Unparsable text gives -99 and so fails the same way as a negative number. For
+            // example "abc" or "-1" refocuses the field, while 0 is accepted.
+            if (FenveDor.PublicSys.StrToIntDef(edtLoopNum.Text, -99) < 0)
+            {
+                edtLoopNum.Focus();
+                return;
+            }
+            if (FenveDor.PublicSys.StrToIntDef(edtLink.Text, -99) < 0)
+            {
+                edtLink.Focus();
+                return;
+            }
+
+            // Set only after every check passes. Cancel closes without setting it, so callers
+            // should call WriteTo only when it is true.
+            FIsUpdate = true;
+            this.Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

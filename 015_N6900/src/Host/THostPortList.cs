@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace N6900.Host
+{
+    class THostPortList:List<THostPort>
+    {
+
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using FenveDor;
+using N69200.APIInstrument;
+using N69200.Host;
+using CPub.DataFile;
+using CPub.DB;
+
+namespace N69200.DataFile
+{
+    /// <summary>
+    /// 定时记录文件
+    /// .记录文件(*.Dat)
+    /// </summary>
+    internal class TRecordDAT_V2 : TPubRecordDAT
+    {
+        /// <summary>
+        /// Turns on the power and resistance columns and charts in the data file's settings. The
+        /// change commits only when every assignment succeeds, and EndTrans(false) rolls it back
+        /// otherwise.
+        /// </summary>
+        protected override void SaveDBInfo(string ADatFile)
+        {
+            TDmDBFileNDAT DmDB = new TDmDBFileNDAT();
+            DmDB.ConnFile(ADatFile);
+            bool bCommit = false;
+            DmDB.BeginTrans();
+            try
+            {
+                DmDB.VisibleP_WL = true;
+                DmDB.VisibleR_WL = true;
+                DmDB.SciChartEnabled = true;
+                DmDB.VisibleP_Chart = true;
+                DmDB.VisibleR_Chart = true;
+                bCommit = true;
+            }
+            finally
+            {
+                DmDB.EndTrans(bCommit);
+            }
+        }
+
+        /// <summary>
+        /// When there is no channel page, an empty default device ID is returned instead of null.
+        /// </summary>
+        public override TDevID GetDevID()
+        {
+            if (FChlPage != null)
+            {
+                return (FChlPage as TChlPage).DevID;
+            }
+            return new TDevID();
+        }
+
+        /// <summary>
+        /// Builds one INSERT row from the channel's current capture and not from ASlice. Numbers
+        /// use the current culture's ToString, so a locale with comma decimals would break the list
+        /// of values. SysTime is written twice: as quoted text with milliseconds and as an OLE date
+        /// number, for example noon on any day gives a fraction of .5.
+        /// </summary>
+        protected override string FormatSQL(double ATime, object ASlice)
+        {
+            string Result = "";
+            if (FChlPage == null) return Result;
+
+            TChlPage hlhost = FChlPage as TChlPage;
+
+            String s0 = "DetailRunTime,VValue,AValue,PValue";
+            String s1 = ATime.ToString() + "," + Convert.ToString(hlhost.CapData.VValue) + "," + Convert.ToString(hlhost.CapData.AValue) + "," + Convert.ToString(hlhost.CapData.PValue);
+            s0 += ",Vxsw,Axsw,Pxsw";
+            s1 += "," + hlhost.CapData.Vxsw.ToString() + "," + hlhost.CapData.Axsw.ToString() + "," + hlhost.CapData.Pxsw.ToString();
+            s0 += ",RValue,Rxsw";
+            s1 += "," + Convert.ToString(hlhost.CapData.RValue) + "," + hlhost.CapData.Rxsw.ToString();
+            s0 += ",SysTime,SysTimeF";
+            s1 += "," + TDmDB.QuotedStr(hlhost.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + hlhost.CapData.SysTime.ToOADate().ToString();
+            Result = string.Format(@"insert into Work_list ({0}) Values({1})", s0, s1);
+            return Result;
+        }
+
+    }
+
+}

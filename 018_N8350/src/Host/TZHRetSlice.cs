@@ -1,0 +1,45 @@
+namespace N8350.Host
+{
+    /// <summary>
+    /// 扩展功能(除序列)上送数据
+    /// </summary>
+
+    class TZHRetSlice
+    {
+        /// <summary>
+        /// Every value defaults to 3 decimal places.
+        /// </summary>
+        public TZHRetSlice()
+        {
+            Xsw1 = 3;
+            Xsw2 = 3;
+            Xsw3 = 3;
+            Xsw4 = 3;
+            Xsw5 = 3;
+        }
+        public int State { get; set; }
+        public double Value1 { get; set; }
+        public int Xsw1 { get; set; }
+        public double Value2 { get; set; }
+        public int Xsw2 { get; set; }
+        public double Value3 { get; set; }
+        public int Xsw3 { get; set; }
+        public double Value4 { get; set; }
+        public int Xsw4 { get; set; }
+        public double Value5 { get; set; }
+        public int Xsw5 { get; set; }
+
+        /// <summary>
+        /// The Xsw decimal counts are not copied.
+        /// </summary>
+        public void Assign(TZHRetSlice ASource)
+        {
+            State = ASource.State;
+            Value1 = ASource.Value1;
+            Value2 = ASource.Value2;
+            Value3 = ASource.Value3;
+            Value4 = ASource.Value4;
+            Value5 = ASource.Value5;
+        }
+    }
+}
