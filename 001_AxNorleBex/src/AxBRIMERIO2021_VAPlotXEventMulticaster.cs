@@ -9,8 +9,8 @@ namespace AxNorleBex
     [ClassInterface(ClassInterfaceType.None)]
     public class AxBRIMERIO2021_VAPlotXEventMulticaster : NorleBex.INGI2021_VAPlotXEvents
     {
-        private AxBRIMERIO2021_VAPlotX parent;
-        public AxBRIMERIO2021_VAPlotXEventMulticaster(AxBRIMERIO2021_VAPlotX parent)
+        private AxNGI2021_VAPlotX parent;
+        public AxBRIMERIO2021_VAPlotXEventMulticaster(AxNGI2021_VAPlotX parent)
         {
             this.parent = parent;
         }

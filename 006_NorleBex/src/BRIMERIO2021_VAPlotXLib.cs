@@ -53,6 +53,12 @@ namespace NorleBex
         int UpdateYRange([In] int AYID, [In] double AMin, [In] double AMax);
         [DispId(0xe5)]
         int DoLineLayout();
+        [DispId(230)]
+        int EnabledScroll { get; set; }
+        [DispId(231)]
+        int EnabledZoom { get; set; }
+        [DispId(232)]
+        int EnabledCursor { get; set; }
         /// <summary>
         /// The span is given in whole minutes, while UpdateXRange takes explicit double bounds.
         /// </summary>
@@ -238,6 +244,12 @@ namespace NorleBex
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xe5)]
         public virtual extern int DoLineLayout();
+        [DispId(230)]
+        public virtual extern int EnabledScroll { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(231)]
+        public virtual extern int EnabledZoom { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(232)]
+        public virtual extern int EnabledCursor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xe9)]
         public virtual extern int UpdateXSpan([In] int AMinute);
@@ -289,5 +301,7 @@ namespace NorleBex
         [DispId(0x60020089)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int PutRefresh();
+        public virtual extern event INGI2021_VAPlotXEvents_OnActivateEventHandler OnActivate;
+        public virtual extern event INGI2021_VAPlotXEvents_OnPopupMenuEventHandler OnPopupMenu;
     }
 }

@@ -6,18 +6,18 @@ using System.ComponentModel;
 namespace AxNorleBex
 {
 	/// <summary>
-	/// <para>Wrapper class for ActiveX Control <see cref="NorleBex.IBRIDALIO_VAPlotX"/>.</para>
+	/// <para>Wrapper class for ActiveX Control <see cref="NorleBex.INGI2021_VAPlotX"/>.</para>
 	/// </summary>
 	[ClsidAttribute("{cb06232c-adc9-4f46-9348-cc2c48d047fb}")]
 	[DesignTimeVisible(true)]
-	public class AxBRIDALIO_VAPlotX : AxHost
+	public class AxNGI2021_VAPlotX : AxHost
 	{
 		/// <summary>
 		/// Typed view of the hosted control; every member checks it for null first because it is
 		/// only set in AttachInterfaces.
 		/// </summary>
-		NorleBex.IBRIDALIO_VAPlotX ocx;
-		AxNorleBex.AxBRIDALIO_VAPlotXEventMulticaster eventMulticaster;
+		NorleBex.INGI2021_VAPlotX ocx;
+		AxNorleBex.AxBRIMERIO2021_VAPlotXEventMulticaster eventMulticaster;
 		/// <summary>
 		/// Kept so DetachSink can undo the connection made in CreateSink.
 		/// </summary>
@@ -29,7 +29,7 @@ namespace AxNorleBex
 		/// This identifier must match the ClsidAttribute above, since AxHost creates the control
 		/// from it.
 		/// </summary>
-		public AxBRIDALIO_VAPlotX() : base("cb06232c-adc9-4f46-9348-cc2c48d047fb")
+		public AxNGI2021_VAPlotX() : base("cb06232c-adc9-4f46-9348-cc2c48d047fb")
 		{
 		}
 
@@ -371,11 +371,11 @@ namespace AxNorleBex
                 // Any failure here is swallowed, so the control still works for calls but
                 // OnActivate and OnPopupMenu never fire; a missing event points to this step
                 // rather than to the subscriber.
-                eventMulticaster = new AxBRIDALIO_VAPlotXEventMulticaster(this);
+                eventMulticaster = new AxBRIMERIO2021_VAPlotXEventMulticaster(this);
                 // The cookie ties the multicaster to the control's event interface; while it is
                 // connected, the control's activate and popup-menu notifications reach the
                 // handlers through RaiseOnOnActivate and RaiseOnOnPopupMenu.
-                cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(NorleBex.IBRIDALIO_VAPlotXEvents));
+                cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(NorleBex.INGI2021_VAPlotXEvents));
 			}
 			catch (System.Exception)
 			{
@@ -410,7 +410,7 @@ namespace AxNorleBex
 				// The cast fails when the hosted object does not implement this interface, and the
 				// exception is swallowed, so ocx stays null and every member below then throws
 				// InvalidActiveXStateException instead of reaching the control.
-				ocx = (NorleBex.IBRIDALIO_VAPlotX)GetOcx();
+				ocx = (NorleBex.INGI2021_VAPlotX)GetOcx();
 			}
 			catch (System.Exception)
 			{
