@@ -751,7 +751,7 @@ namespace CSTX
       double V = 0;
       // AValue is set only when the core returns 1. On failure it stays 0, so a genuine 0 can be
       // told apart only by the return value.
-      Result = FCore.ReadDouble(ARegAddr, ref V) == 1;
+      Result = FCore.ReadDouble(ARegAddr, out V) == 1;
       if (Result)
       {
         AValue = V;
@@ -778,7 +778,7 @@ namespace CSTX
 
       int V = 0;
       // On failure AValue stays 0, so callers must check the return value.
-      Result = FCore.ReadInt(ARegAddr, ref V) == 1;
+      Result = FCore.ReadInt(ARegAddr, out V) == 1;
       if (Result)
       {
         AValue = V;
@@ -805,7 +805,7 @@ namespace CSTX
 
       uint V = 0;
       // On failure AValue stays 0, so callers must check the return value.
-      Result = FCore.ReadUINT(ARegAddr, ref V) == 1;
+      Result = FCore.ReadUINT(ARegAddr, out V) == 1;
       if (Result)
       {
         AValue = V;
@@ -832,7 +832,7 @@ namespace CSTX
       // The string is taken only when the core returns 1. On any failure, or when not connected,
       // an empty string is returned rather than null.
       string V = null;
-      bool OK = FCore.ReadString(ARegAddr, ARegCount, ref V) == 1;
+      bool OK = FCore.ReadString(ARegAddr, ARegCount, out V) == 1;
       if (OK) Result = V;
 
       return Result;
@@ -907,7 +907,7 @@ namespace CSTX
       // AData stays null when not connected. After a failed read of zero or less, it is whatever
       // the core left in it. The count is returned unchanged, so callers must check for a count of
       // zero or less before using AData.
-      Result = FCore.ReadBuffer(P, T, ref AData);
+      Result = FCore.ReadBuffer(P, T, out AData);
       if (Result <= 0)
       {
         AErrMsg = "Failed to read the value";

@@ -1,5 +1,4 @@
 using System;
-using b1EN5dHn5CBTBQv6kuN;
 
 namespace BinaryCodec
 {

@@ -82,7 +82,7 @@ namespace PacketProcessing
                 byte[] payload;
                 int packetType;
                 var payloadLength = FrameCodec.
-                        ParseFrame(ref frame, length, out payload, out packetType);
+                        ExtractPayload(ref frame, length, out payload, out packetType);
                 var id = FrameCodec.ReadUInt32(ref frame, 0, 0);
                 var kind = 0;
 

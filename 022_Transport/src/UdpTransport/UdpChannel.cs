@@ -26,9 +26,9 @@ namespace UdpTransport
             udpClient = null;
         }
 
-        public override bool IsConnected
+        public override bool IsConnected()
         {
-            get { return isConnected; }
+            return isConnected;
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace UdpTransport
         
         protected override bool WriteData(byte[] buffer, int count)
         {
-            if (!IsConnected)
+            if (!IsConnected())
             {
                 return false;
             }
@@ -114,7 +114,7 @@ namespace UdpTransport
             var received = 0;
             buffer = null;
 
-            if (!IsConnected)
+            if (!IsConnected())
             {
                 return 0;
             }

@@ -244,7 +244,7 @@ namespace Device.Can
         {
             // These members dereference sdkc with no null check. They need LoadObj to have run and
             // FreeObj not to have run yet.
-            return sdkc.GetBufSize();
+            return sdkc.Mode;
         }
 
         public void PutCapBufSize(Int32 AValue)
@@ -261,7 +261,7 @@ namespace Device.Can
         {
             Int32 result = 0;
             // When the node is already entered, the method returns success without reconnecting.
-            if (sdkc.EntryFlag)
+            if (sdkc.IsConnected)
             {
                 result = 1;
                 return result;
@@ -333,7 +333,7 @@ namespace Device.Can
             ADataCount = 0;
             AData = null;
 
-            ReceivedPacket pb = sdkc.ReadPacket();
+            ReceivedPacket pb = sdkc.DequeuePacket();
             if (pb == null) return result;
 
             AChn = pb.Kind;
@@ -664,7 +664,7 @@ namespace Interop
         [DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = CharSet.Unicode)]
         public static extern void PostMessage(IntPtr hWnd, Int32 msg, IntPtr wParam, IntPtr lParam);
         [DllImport("shell32.dll", EntryPoint = "ShellExecute")]
-        public static extern IntPtr ShellExecute(IntPtr hwnd, String operation, String file, String parameters, String directory, ShowWindowCommand showCmd);
+        public static extern IntPtr ShellExecute(IntPtr hwnd, String operation, String file, String parameters, String directory, FenveDor.ZWin_ShowCommands showCmd);
         public static Boolean IsEnabled = false;
         public static IntPtr MainHandle = new IntPtr(0);
         public static String BaseDirectory = "";

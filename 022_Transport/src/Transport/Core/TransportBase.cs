@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
-using vcpUJL2c8u3qQSb7W4x;
 
 namespace Transport.Core
 {
