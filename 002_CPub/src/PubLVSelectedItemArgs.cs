@@ -3,10 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Filtering;
-using DevExpress.XtraTreeList.ViewInfo;
 using FenveDor;
 using CSTX;
 

@@ -280,7 +280,7 @@ namespace CPub
 			return Convert.ToDouble(ACtrl.Value);
 		}
 
-		public static int SpinEditToInt(DevExpress.XtraEditors.SpinEdit ACtrl)
+		public static int SpinEditToInt(this DevExpress.XtraEditors.SpinEdit ACtrl)
 		{
 			// Convert.ToInt32 rounds half to even, so 2.5 gives 2 and 3.5 gives 4.
 			return Convert.ToInt32(ACtrl.Value);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FenveDor;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Docking;
 using CPub;
 using CPub.LangV2;
 using N9000.UIHost;

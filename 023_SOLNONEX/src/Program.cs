@@ -14,7 +14,7 @@ namespace SOLNONEX
         {           
 
             bool createdNew;
-            string appGUID = AfxSOLNONEX.GetAppGUID();
+            string appGUID = AfxNTS.GetAppGUID();
             // The named mutex is held for the whole run because Application.Run blocks inside this
             // using block; disposing it only after the main window closes keeps later starts
             // seeing createdNew false.
@@ -43,7 +43,7 @@ namespace SOLNONEX
         {
             // The custom skin assembly must be registered before SkinName is assigned below, or
             // that skin name cannot be resolved.
-            System.Reflection.Assembly assembly = typeof(DevExpress.UserSkins.MySkin.SkinNGI2023).Assembly;
+            System.Reflection.Assembly assembly = typeof(DevExpress.UserSkins.MySkin.SkinBRIMERIO2023).Assembly;
             DevExpress.Skins.SkinManager.Default.RegisterAssembly(assembly);
             CPub.Lang.TNLangV2 lanObj = CPub.Lang.TNLangV2Func.CreateLanObjDefault();
             // Culture is changed before any form is created so the main window loads in the saved
@@ -55,7 +55,7 @@ namespace SOLNONEX
             CPub.TAppPublic.LoadObj();
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = CPub.TAppPublic.GetAppSkinName();
 
-            AfxSOLNONEX.SetLanguageMan(lanObj);
+            AfxNTS.SetLanguageMan(lanObj);
 
 
             Application.Run(new FormMain());
@@ -73,7 +73,7 @@ namespace SOLNONEX
         {
             public SkinRegistration()
             {
-                DevExpress.Skins.SkinManager.Default.RegisterAssembly(typeof(DevExpress.UserSkins.MySkin.SkinNGI2023).Assembly);
+                DevExpress.Skins.SkinManager.Default.RegisterAssembly(typeof(DevExpress.UserSkins.MySkin.SkinBRIMERIO2023).Assembly);
             }
         }        
     }

@@ -6,7 +6,7 @@ using CPub;
 using N1200;
 using N3410;
 using FenveDor;
-using MySkinNGI2023;
+using DevExpress.UserSkins.MySkin;
 
 namespace NTSDAV2
 {

@@ -5,7 +5,7 @@ using FenveDor;
 
 namespace CPub.DataFile
 {
-    public partial class FormPubExportNDAT : CPub.LangV2.TCustomDlgFormV2
+    public partial class FormPubExportNDAT : CPub.TCustomDlgFormV2
     {
         private TPubProcessDBDatFile FDBDetail;
         private bool FbBusy;

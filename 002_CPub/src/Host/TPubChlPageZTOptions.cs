@@ -15,6 +15,14 @@ namespace CPub.Host
         /// <summary>
         /// 错误采集实时显示
         /// </summary>
-        ErrorCapData = 1
+        ErrorCapData = 1,
+        /// <summary>
+        /// 通讯错误：采集出错的同一标志（N8330 的名称）
+        /// </summary>
+        ZT_WARNING = ErrorCapData,
+        /// <summary>
+        /// 通讯错误：采集出错的同一标志（IXSATRA 的名称）
+        /// </summary>
+        czTXError = ErrorCapData
     }
 }

@@ -13,5 +13,14 @@ namespace CPub.Host
         /// 直接停止
         /// </summary>
         Stop,
+        /// <summary>
+        /// 通道通讯异常而停止：各模块对 Stop 的称呼
+        /// </summary>
+        offline = Stop,
+        WEF_TX = Stop,
+        heDevError = Stop,
+        fgError = Stop,
+        PubError = Stop,
+        CommunicationsError = Stop,
     }
 }

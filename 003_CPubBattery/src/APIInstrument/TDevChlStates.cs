@@ -30,4 +30,17 @@ public enum TDevChlStates
     /// This value shares bits with OV and Err, so test it by equality rather than as a flag.
     /// </summary>
     chesMax = 0x1001,
+    // States of 019_N8352 and 021_N9000 that no member above means
+    DELTAP = 0x2000,
+    HRBL = 0x4000,
+    Persis = 0x8000,
+
+    // The modules name the members so (019_N8352, 020_IXSATRA, 021_N9000)
+    dcsNone = None, dcs_None = None,
+    CC = OC, Dcc = OC, Imax = OC,
+    CV = OV, Vmax = OV,
+    CP = OP, Pmax = OP,
+    REV = RV,
+    DOCP = OCP,
+    HardState = Err,
 }

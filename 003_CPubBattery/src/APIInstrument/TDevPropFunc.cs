@@ -12,4 +12,8 @@ public enum TDevPropFunc
     None,
     Prop,
     Onther,
+
+    // The modules name the members so (019_N8352, 020_IXSATRA, 021_N9000)
+    pfDevRun = Prop, PROTECT = Prop, OverProtect = Prop, dpProtect = Prop, DPPProtect = Prop,
+    pfDevOther = Onther, dpBFTX = Onther, DPPOthers = Onther,
 }

@@ -114,7 +114,7 @@ public static class AfxAppConfig
             // fallback.
             CustomDirData = PublicSys.ReadIniStr("Config", "DirData");
             // Only a stored 1 disables the range check; any other stored value enables it.
-            DisableChkRange = PublicSys.ReadIniInt("Config", "DisableChkRange") == 1;
+            DisableChkRange = PublicSys.ReadIniInt("Config", "DisableChkRange", 0) == 1;
         }
         else
         {
@@ -130,7 +130,7 @@ public static class AfxAppConfig
         // property name.
         if (ARead)
         {
-            RDAvgInterval = PublicSys.ReadIniInt("Config", "N8330_RDAvgInterval");
+            RDAvgInterval = PublicSys.ReadIniInt("Config", "N8330_RDAvgInterval", 0);
         }
         else
         {
@@ -154,7 +154,7 @@ public static class AfxAppConfig
             CheckPDSleep = PublicSys.ReadIniInt("AppConfig", "CheckSleep", 1);
             // The stored integer is cast straight to the enum, so 0 maps to StopTest and 1 maps to
             // NoSTop.
-            CheckStopFS = (TCheckPZStopFS)PublicSys.ReadIniInt("AppConfig", "CheckStopFS");
+            CheckStopFS = (TCheckPZStopFS)PublicSys.ReadIniInt("AppConfig", "CheckStopFS", 0);
         }
         else
         {

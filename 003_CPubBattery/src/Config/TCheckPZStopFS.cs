@@ -11,4 +11,7 @@ public enum TCheckPZStopFS
     /// </summary>
     StopTest,
     NoSTop,
+    // 017_N8330 and 020_IXSATRA name StopTest so
+    Stop = StopTest,
+    csfs_Stop = StopTest,
 }

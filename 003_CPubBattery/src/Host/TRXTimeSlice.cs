@@ -10,7 +10,7 @@ namespace CPubBattery.Host
     public class TRXTimeSlice
     {
 
-        FenveDor.TDevID FDevID = null;
+        FenveDor.TDevID FDevID;
 
         public TRXTimeSlice()
         {

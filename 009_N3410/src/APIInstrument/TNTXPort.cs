@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CSTX;
-using CPubIntf;
 
 
 namespace N3410.APIInstrument

@@ -85,15 +85,15 @@ namespace N3410.Config
 					LzTN8KChl = ACard.Nodes[j] as TN8KChl;
 					LzCheckObj.WriteInteger(1, LzTN8KChl.DevAddr);
 					//Debug模式读入的字段数量没有200,直接跳过,使用默认参数
-					LzCheckObj.ReadFloat(8, ref LzReadValue);
-					LzCheckObj.ReadFloat(8, ref LzReadValue);
+					LzCheckObj.ReadFloat(8, out LzReadValue);
+					LzCheckObj.ReadFloat(8, out LzReadValue);
 					if (G_DebugInfo.DebugTXRun)
 					{
 						// In debug mode the device reads are replaced with 999 for both limits.
 						LzReadValue = 999;
 					}
 					LzTN8KChl.MaxU = System.Math.Round(LzReadValue, 2);
-					LzCheckObj.ReadFloat(9, ref LzReadValue);
+					LzCheckObj.ReadFloat(9, out LzReadValue);
 					if (G_DebugInfo.DebugTXRun)
 					{
 						LzReadValue = 999;

@@ -300,6 +300,8 @@ namespace N3410.DataFile
 				return;
 			}
 			FIsRun = true;
+			// The detail object writes the queued rows into the file on its own timer.
+			FDBDetail.StartTimer();
 			// FRecordTime is not reset here, so the first DoTimer tick measures from the last
 			// file's creation time, or from the default DateTime before any file exists. That
 			// difference is larger than FDataLen, so a new file is created at once.

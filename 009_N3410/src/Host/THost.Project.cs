@@ -1,6 +1,5 @@
 using System;
 using CPub;
-using CPubIntf;
 using FenveDor;
 
 namespace N3410.Host

@@ -78,7 +78,7 @@ namespace N3410.Host
             LockPort();
             try
             {
-                iRecLen = NTXPort.ReadBuffer2(2, 13, ref sRec, ref sErr);
+                iRecLen = NTXPort.ReadBuffer2(2, 13, out sRec, out sErr);
             }
             finally
             {
@@ -222,7 +222,7 @@ namespace N3410.Host
         /// </summary>
         private void _PutError(string AMsg)
         {
-            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.General);
+            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.wltHint);
             this.FIsTXError = true;
             TWMErrorObj AObj = new TWMErrorObj();
             AObj.DevID = this.DevID;
@@ -374,7 +374,7 @@ namespace N3410.Host
             }
             try
             {
-                Result = NTXPort.WriteInteger(ARegAddr, AValue, ref AErrStr);
+                Result = NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
                 return Result;
             }
             finally
@@ -403,7 +403,7 @@ namespace N3410.Host
             AValue = 0;
             bool Result = false;
             if (this.FIsTXError) { return Result; }
-            Result = NTXPort.ReadFloat(ARegAddr, ref AValue);
+            Result = NTXPort.ReadFloat(ARegAddr, out AValue);
             return Result;
         }
 

@@ -1,5 +1,4 @@
 using CPub;
-using CPubIntf;
 
 namespace N3410.UIHost
 {

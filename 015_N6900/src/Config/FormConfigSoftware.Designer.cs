@@ -3,10 +3,8 @@ namespace N6900.Config
     using System;
     using System.Windows.Forms;
     using FenveDor;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using System.ComponentModel;
     using DevExpress.XtraEditors;
-    using DevExpress.Utils.Extensions;
     using DevExpress.Utils;
     partial class FormConfigSoftware
     {

@@ -1,6 +1,5 @@
 using CPub;
 using CPub.LangV2;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraTreeList;
 using N6900.Host;
 using System;

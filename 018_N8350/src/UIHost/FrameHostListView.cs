@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using CPub;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraSplashScreen;
 
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Controls;
 
 namespace NXI3200.UIHost

@@ -1,7 +1,6 @@
 using CPub;
 using CPubN611;
 using SymeRel;
-using DevExpress.Utils.MVVM;
 using N61100.Host;
 using FenveDor;
 using NTSWin.Chl;

@@ -1,7 +1,6 @@
 using System;
 using FenveDor;
 
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using FenveDor;
 using CPub;
-using DevExpress.XtraSplashScreen;
 
 namespace IXSATRA.UIHost.SEQ
 {

@@ -9,7 +9,6 @@ using CPubBattery;
 using N9000.Host;
 using FenveDor;
 using CPubBattery.APIInstrument;
-using DevExpress.Data;
 using System.Collections.Generic;
 
 namespace N9000.UIHost.NB101

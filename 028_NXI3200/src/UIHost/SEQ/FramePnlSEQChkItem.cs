@@ -1,4 +1,3 @@
-using DevExpress.XtraSplashScreen;
 using Host.Frames;
 using FenveDor;
 using NXI3200.Host;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CPub;
 using CSTX.UIHost.SEQ_CA;
-using DevExpress.XtraGrid.Rows;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;

@@ -1,0 +1,118 @@
+// Stand-in for DevExpress WinForms (not served by any registry): a command shown on bars and menus as WinForms ToolStrip items; a click raises ItemClick.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraBars
+{
+    public class BarItem : Component
+    {
+        private string FCaption = "", FHint = "";
+        private bool FEnabled = true;
+        private BarItemVisibility FVisibility = BarItemVisibility.Always;
+        private BarItemPaintStyle FPaintStyle;
+        private readonly List<ToolStripItem> FViews = new List<ToolStripItem>();
+        private readonly HashSet<ToolStripItem> FMenuViews = new HashSet<ToolStripItem>();
+
+        public BarItem() { ImageOptions = new BarItemImageOptions(this); }
+
+        public BarManager Manager { get; set; }
+        public string Name { get; set; } = "";
+        public int Id { get; set; }
+        public object Tag { get; set; }
+        public BarItemImageOptions ImageOptions { get; }
+        public BarItemCaptionAlignment CaptionAlignment { get; set; }
+        public BarShortcut ItemShortcut { get; set; }
+        public string Description { get; set; } = "";
+        public AppearanceObject ItemAppearance { get; } = new AppearanceObject();
+
+        public string Caption { get { return FCaption; } set { FCaption = value ?? ""; Changed(); } }
+        public string Hint { get { return FHint; } set { FHint = value ?? ""; Changed(); } }
+        public bool Enabled { get { return FEnabled; } set { FEnabled = value; Changed(); } }
+        public BarItemVisibility Visibility { get { return FVisibility; } set { FVisibility = value; Changed(); } }
+        public BarItemPaintStyle PaintStyle { get { return FPaintStyle; } set { FPaintStyle = value; Changed(); } }
+        public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
+        public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
+        public int LargeImageIndex { get { return ImageOptions.LargeImageIndex; } set { ImageOptions.LargeImageIndex = value; } }
+
+        public event ItemClickEventHandler ItemClick;
+
+        /// <summary>Runs the item's command: raises ItemClick on the item, then on its manager.</summary>
+        public void PerformClick() { PerformClick(null); }
+
+        public virtual void PerformClick(LinkPersistInfo ALink)
+        {
+            if (!Enabled) return;
+            ItemClickEventArgs e = new ItemClickEventArgs(this, ALink);
+            ItemClick?.Invoke(this, e);
+            Manager?.RaiseItemClick(e);
+        }
+
+        /// <summary>Creates the ToolStrip item that shows this item on a bar or, with AInMenu, in a menu.</summary>
+        internal ToolStripItem CreateView(LinkPersistInfo ALink, bool AInMenu)
+        {
+            ToolStripItem v = CreateViewCore(ALink, AInMenu);
+            v.Tag = ALink;
+            FViews.Add(v);
+            if (AInMenu) FMenuViews.Add(v);
+            v.Disposed += (s, e) => { FViews.Remove(v); FMenuViews.Remove(v); };
+            UpdateView(v);
+            return v;
+        }
+
+        protected virtual ToolStripItem CreateViewCore(LinkPersistInfo ALink, bool AInMenu)
+        {
+            ToolStripItem v = AInMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            v.Click += (s, e) => PerformClick(ALink);
+            return v;
+        }
+
+        /// <summary>Shows the current caption, image, state and visibility in every view.</summary>
+        internal protected void Changed()
+        {
+            foreach (ToolStripItem v in FViews.ToArray()) UpdateView(v);
+        }
+
+        protected virtual void UpdateView(ToolStripItem AView)
+        {
+            LinkPersistInfo link = AView.Tag as LinkPersistInfo;
+            BarItemPaintStyle ps = link != null ? link.PaintStyle : PaintStyle;
+            AView.Text = FCaption;
+            AView.ToolTipText = FHint != "" ? FHint : FCaption;
+            AView.Enabled = FEnabled;
+            AView.Visible = FVisibility != BarItemVisibility.Never && FVisibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);
+            bool inMenu = FMenuViews.Contains(AView);
+            AView.Image = GetImage(inMenu);
+            if (AView.Image == null || ps == BarItemPaintStyle.Caption) AView.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            else if (inMenu || ps == BarItemPaintStyle.CaptionGlyph || this is BarLargeButtonItem) AView.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+            else AView.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            if (this is BarLargeButtonItem && !inMenu)
+                AView.TextImageRelation = CaptionAlignment == BarItemCaptionAlignment.Right ? TextImageRelation.ImageBeforeText
+                    : CaptionAlignment == BarItemCaptionAlignment.Left ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageAboveText;
+        }
+
+        private Image GetImage(bool AInMenu)
+        {
+            bool large = this is BarLargeButtonItem && !AInMenu;
+            if (large && ImageOptions.LargeImage != null) return ImageOptions.LargeImage;
+            if (ImageOptions.Image != null) return ImageOptions.Image;
+            if (Manager == null) return null;
+            if (large && ImageOptions.LargeImageIndex >= 0)
+            {
+                Image img = ImageFromList(Manager.LargeImages, ImageOptions.LargeImageIndex);
+                if (img != null) return img;
+            }
+            return ImageFromList(Manager.Images, ImageOptions.ImageIndex);
+        }
+
+        internal static Image ImageFromList(object AList, int AIndex)
+        {
+            ImageList list = AList is ImageCollection c ? c.ImageList : AList as ImageList;
+            if (list == null || AIndex < 0 || AIndex >= list.Images.Count) return null;
+            return list.Images[AIndex];
+        }
+    }
+}

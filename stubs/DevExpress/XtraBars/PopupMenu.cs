@@ -1,0 +1,45 @@
+// Stand-in for DevExpress WinForms (not served by any registry): a context menu of bar item links (WinForms ContextMenuStrip).
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class PopupMenu : Component, ISupportInitialize
+    {
+        public PopupMenu() { }
+        public PopupMenu(IContainer AContainer) { AContainer?.Add(this); }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public BarManager Manager { get; set; }
+        public string Name { get; set; } = "";
+
+        /// <summary>Shows the menu at APoint (screen coordinates).</summary>
+        public void ShowPopup(Point APoint)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            FillItems(menu.Items);
+            menu.Show(APoint);
+        }
+
+        public void ShowPopup(BarManager AManager, Point APoint) { Manager = AManager; ShowPopup(APoint); }
+
+        internal void FillItems(ToolStripItemCollection AItems) { FillLinks(LinksPersistInfo, AItems); }
+
+        /// <summary>Fills AItems with menu views of ALinks, separators before the groups.</summary>
+        internal static void FillLinks(LinksInfo ALinks, ToolStripItemCollection AItems)
+        {
+            for (int i = AItems.Count - 1; i >= 0; i--) AItems[i].Dispose();
+            AItems.Clear();
+            foreach (LinkPersistInfo l in ALinks)
+            {
+                if (l.Item == null) continue;
+                if (l.BeginGroup && AItems.Count > 0) AItems.Add(new ToolStripSeparator());
+                AItems.Add(l.Item.CreateView(l, true));
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress WinForms (not served by any registry): the properties of a ComboBoxEdit: its items.
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public int DropDownRows { get; set; } = 7;
+        public bool Sorted { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress WinForms (not served by any registry): behaviour options of a grid view.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for DevExpress WinForms (not served by any registry): a tree list cell about to be shown; its Appearance colours the node.
+using System;
+using DevExpress.Utils;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public class CustomDrawNodeCellEventArgs : EventArgs
+    {
+        public CustomDrawNodeCellEventArgs(TreeListNode ANode, TreeListColumn AColumn, object ACellValue, string ACellText)
+        {
+            Node = ANode;
+            Column = AColumn;
+            CellValue = ACellValue;
+            CellText = ACellText;
+        }
+
+        public TreeListNode Node { get; }
+        public TreeListColumn Column { get; }
+        public object CellValue { get; }
+        public string CellText { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress WinForms (not served by any registry): the child nodes of a tree list or node.
+using System.Collections.ObjectModel;
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public class TreeListNodes : Collection<TreeListNode>
+    {
+        public TreeListNodes(TreeList ATreeList, TreeListNode AParent) { TreeList = ATreeList; ParentNode = AParent; }
+
+        public TreeList TreeList { get; }
+        public TreeListNode ParentNode { get; }
+        public TreeListNode FirstNode { get { return Count > 0 ? this[0] : null; } }
+        public TreeListNode LastNode { get { return Count > 0 ? this[Count - 1] : null; } }
+    }
+}
