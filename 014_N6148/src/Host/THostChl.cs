@@ -298,7 +298,7 @@ namespace N6148.Host
         /// </summary>
         private void _PutError(string AMsg)
         {
-            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.UnNormalLog);
+            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.wltError);
 
             this.FIsTXError = true;
 
@@ -476,7 +476,7 @@ namespace N6148.Host
             if(this.FIsTXError)
                 return ok;
 
-            ok = this.NTXPort.WriteInteger(ARegAddr, AValue, ref AErrStr);
+            ok = this.NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
             return ok;
         }
 

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 namespace PRIRODOR.DataFX
 {
     using CPub;
+    using LangV2 = CPub.LangV2;
     using FenveDor;
     using PRIRODOR;
     using SymeRel.NChart;
