@@ -17,11 +17,11 @@ namespace CPub.Host
         /// </summary>
         ErrorCapData = 1,
         /// <summary>
-        /// 通讯错误：采集出错的同一标志（N8330 的名称）
+        /// 通讯错误，与 ErrorCapData 同一标志
         /// </summary>
         ZT_WARNING = ErrorCapData,
         /// <summary>
-        /// 通讯错误：采集出错的同一标志（IXSATRA 的名称）
+        /// 通讯错误，与 ErrorCapData 同一标志
         /// </summary>
         czTXError = ErrorCapData
     }

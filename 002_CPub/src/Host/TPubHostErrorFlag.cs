@@ -14,7 +14,7 @@ namespace CPub.Host
         /// </summary>
         Stop,
         /// <summary>
-        /// 通道通讯异常而停止：各模块对 Stop 的称呼
+        /// 通道通讯异常而停止，与 Stop 同一标志
         /// </summary>
         offline = Stop,
         WEF_TX = Stop,

@@ -1,0 +1,174 @@
+namespace CPub.Tests;
+
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CPub.Config;
+using CPub.DataHistory;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using FenveDor;
+using Xunit;
+
+/// <summary>
+/// The setting and history dialogs, opened as the modules open them and driven through their
+/// controls.
+/// </summary>
+[Collection("AppPath")]
+public class FormTests : IDisposable {
+  private readonly TestEnv FEnv = new TestEnv();
+
+  public void Dispose() {
+    FEnv.Dispose();
+  }
+
+  private static T Find<T>(Control AForm, string AName) where T : Control {
+    return (T)AForm.Controls.Find(AName, true)[0];
+  }
+
+  [Fact]
+  public void ConfigAdv_ShowsTheSavedSpeed_AndOKSavesTheNewOne() {
+    TAppPublic.PutSpeedCLK(300);
+    TAppPublic.PutEnabledTimeAlign(true);
+    FormPubConfigAdv form = new FormPubConfigAdv();
+    form.VisibleTimeAlign = true;
+    form.EnabledEdit = true;
+    form.Show();
+
+    SpinEdit edt = Find<SpinEdit>(form, "edtSleepCLK");
+    Assert.Equal(300m, edt.Value);
+    Assert.True(Find<CheckEdit>(form, "chkTimeAlign").Checked);
+
+    edt.Value = 1000;
+    Find<CheckEdit>(form, "chkTimeAlign").Checked = false;
+    Find<SimpleButton>(form, "btnOK").PerformClick();
+
+    Assert.True(form.IsUpdate);
+    Assert.Equal(1000, TAppPublic.GetSpeedCLK());
+    Assert.False(TAppPublic.GetEnabledTimeAlign());
+  }
+
+  [Fact]
+  public void ConfigAdv_Cancel_LeavesTheSettings() {
+    TAppPublic.PutSpeedCLK(300);
+    FormPubConfigAdv form = new FormPubConfigAdv();
+    form.Show();
+    Find<SpinEdit>(form, "edtSleepCLK").Value = 500;
+    Find<SimpleButton>(form, "btnCancel").PerformClick();
+
+    Assert.False(form.IsUpdate);
+    Assert.Equal(300, TAppPublic.GetSpeedCLK());
+  }
+
+  [Fact]
+  public void History_PurgesOldRecords_ThenSearchesByChannelAndDate() {
+    string oldFile = FEnv.PathOf("old.ndat");
+    File.WriteAllText(oldFile, "");
+    string fmt = "yyyy-MM-dd HH:mm:ss";
+    DateTime today = DateTime.Today;
+    TestEnv.CreateDB(FEnv.PathOf("MgrWork.db"), TestEnv.C_Work,
+      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('LAN_1_0','CH1','D1','a.ndat','" + today.AddSeconds(1).ToString(fmt) + "')",
+      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('LAN_1_1','CH2','D2','b.ndat','" + today.AddHours(-12).ToString(fmt) + "')",
+      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('LAN_1_0','CH1','D3','" + oldFile + "','" + today.AddDays(-30).ToString(fmt) + "')");
+    Assert.True(G_DBWork.AfxdmDB.ConnDB(FEnv.PathOf("MgrWork.db")));
+
+    FormPubHistory form = new FormPubHistory();
+    form.DataSaveDay = 7;
+    form.VisibleCH = true;
+    form.Show();
+    try {
+      DataTable dt = (DataTable)Find<GridControl>(form, "grdList").DataSource;
+      // The record older than DataSaveDay days is gone with its file; the newest comes first.
+      Assert.False(File.Exists(oldFile));
+      Assert.Equal(2, dt.Rows.Count);
+      Assert.Equal("D1", dt.Rows[0]["DH"]);
+
+      Find<TextEdit>(form, "edtTJCH").Text = "CH2";
+      Find<SimpleButton>(form, "btnSearch").PerformClick();
+      dt = (DataTable)Find<GridControl>(form, "grdList").DataSource;
+      Assert.Equal("D2", Assert.Single(dt.Rows.Cast<DataRow>())["DH"]);
+
+      Find<TextEdit>(form, "edtTJCH").Text = "";
+      form.PutDateFS(1);
+      Find<SimpleButton>(form, "btnSearch").PerformClick();
+      dt = (DataTable)Find<GridControl>(form, "grdList").DataSource;
+      Assert.Equal("D1", Assert.Single(dt.Rows.Cast<DataRow>())["DH"]);
+    } finally {
+      form.Close();
+    }
+    Assert.Equal(2, G_DBWork.AfxdmDB.QueryRecordCount("select * from Work"));
+  }
+
+  [Fact]
+  public void ConfigChl_LoadsTheChannels_AndOKSavesNameAndEnabled() {
+    TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
+      "CREATE TABLE [MC8K] ([NID] VARCHAR(50), [TXMode] INTEGER, [LanHost] VARCHAR(50), [LanMAC] VARCHAR(50), [SystemID] INTEGER, [ComName] VARCHAR(20), [ComBoudrate] INTEGER, [ComCheck] INTEGER, [M_version] VARCHAR(50))",
+      "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50), [CardID] VARCHAR(50), [Address] INTEGER)",
+      "CREATE TABLE [MCConfigChl] ([ID] INTEGER PRIMARY KEY, [ChlNID] VARCHAR(50), [Caption] VARCHAR(100), [Enabled] INTEGER)",
+      "insert into MC8K (NID,TXMode,LanHost,SystemID) values ('127.0.0.1_1',0,'127.0.0.1',1)",
+      "insert into MC8KChl (CardID,Address) values ('127.0.0.1_1',0)",
+      "insert into MC8KChl (CardID,Address) values ('127.0.0.1_1',1)",
+      "insert into MCConfigChl (ChlNID,Caption,Enabled) values ('127.0.0.1_1_0','old',1)");
+    Assert.True(G_DBMain.AfxdmDBMain.ConnDB(FEnv.PathOf("MgrMeasure.db")));
+
+    FormPubConfigChl form = new FormPubConfigChl();
+    form.Show();
+    GridControl grid = Find<GridControl>(form, "grdList");
+    DataTable dt = (DataTable)grid.DataSource;
+    Assert.Equal(2, dt.Rows.Count);
+    Assert.Equal("127.0.0.1_1_0", dt.Rows[0]["CCol_ChlNID"]);
+    Assert.Equal("old", dt.Rows[0]["CCol_BName"]);
+
+    // The menu's numbering names the channels CH1, CH2 in list order.
+    grid.ContextMenuStrip.Items["mID_DefaultChlName0"].PerformClick();
+    Assert.Equal("CH2", dt.Rows[1]["CCol_BName"]);
+    dt.Rows[0]["CCol_Enabled"] = false;
+    dt.Rows[1]["CCol_Enabled"] = true;
+    Find<SimpleButton>(form, "btnOK").PerformClick();
+
+    Assert.True(form.IsUpdate);
+    Assert.Equal("CH1", G_DBMain.AfxdmDBMain.GetFieldValue("select Caption from MCConfigChl where ChlNID='127.0.0.1_1_0'"));
+    Assert.Equal("0", G_DBMain.AfxdmDBMain.GetFieldValue("select Enabled from MCConfigChl where ChlNID='127.0.0.1_1_0'"));
+  }
+
+  /// <summary>The module's device dialog supplies the device manager.</summary>
+  private class TFormDevices : FormPubConfigDevV2 {
+    protected override void CreateDevMgr() {
+      FDevMgr = new TCustomDevicesConfig();
+    }
+  }
+
+  [Fact]
+  public void ConfigDevices_ListsTheCards_DeleteThenOKSavesTheRest() {
+    TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
+      "CREATE TABLE [MC8K] ([NID] VARCHAR(50), [TXMode] INTEGER, [LanHost] VARCHAR(50), [LanMAC] VARCHAR(50), [SystemID] INTEGER, [ComName] VARCHAR(20), [ComBoudrate] INTEGER, [ComCheck] INTEGER)",
+      "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50), [CardID] VARCHAR(50), [Address] INTEGER)",
+      "CREATE TABLE [MC8KIP] ([LanHost] VARCHAR(50), [LanPort] INTEGER, [DevLX] VARCHAR(50), [DevLXID] INTEGER)",
+      "insert into MC8K (TXMode,LanHost,SystemID) values (0,'127.0.0.1',1)",
+      "insert into MC8K (TXMode,LanHost,SystemID) values (0,'127.0.0.2',2)");
+    Assert.True(G_DBMain.AfxdmDBMain.ConnDB(FEnv.PathOf("MgrMeasure.db")));
+
+    TFormDevices form = new TFormDevices();
+    form.TXMode = 0;
+    form.Show();
+    Application.DoEvents();
+    GridControl grid = Find<GridControl>(form, "grdList");
+    DataTable dt = (DataTable)grid.DataSource;
+    Assert.Equal(2, dt.Rows.Count);
+    Assert.Equal("127.0.0.1", dt.Rows[0]["CCol_LanName"]);
+    // A card loaded without a serial port falls back to COM1 at 115200.
+    Assert.Equal("115200", dt.Rows[0]["CCol_Comboudrate"]);
+
+    ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = 0;
+    Find<SimpleButton>(form, "btnDeleteItem").PerformClick();
+    Assert.Equal("127.0.0.2", Assert.Single(dt.Rows.Cast<DataRow>())["CCol_LanName"]);
+    Find<SimpleButton>(form, "btnOK").PerformClick();
+
+    Assert.True(form.IsUpdate);
+    Assert.Equal(0, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K"));
+    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.2'"));
+    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP"));
+  }
+}
