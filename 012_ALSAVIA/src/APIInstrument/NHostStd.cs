@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CPubFun;
 using CPub;
-using CMCtrl.MPanel;
-using ALSAVIA.Mode;
 
 namespace ALSAVIA.APIInstrument
 {

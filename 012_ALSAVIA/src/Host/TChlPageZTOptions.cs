@@ -1,6 +1,5 @@
 using System;
 using CPub;
-using CSPFun;
 
 
 namespace ALSAVIA.Host

@@ -747,7 +747,7 @@ namespace ALSAVIA.Host
             bool vResult = false;
             if (FIsTXError) return vResult;
 
-            vResult = NTXPort.WriteInteger(ARegAddr, AValue, ref AErrStr);
+            vResult = NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
             return vResult;
         }
 

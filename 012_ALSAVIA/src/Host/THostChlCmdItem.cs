@@ -1,4 +1,3 @@
-using CPub.CStruct;
 using FenveDor;
 
 namespace ALSAVIA.Host

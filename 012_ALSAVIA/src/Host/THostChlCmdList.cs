@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FenveDor;
-using CPub.CStruct;
 
 namespace ALSAVIA.Host
 {

@@ -2,8 +2,6 @@ using System;
 using FenveDor;
 using System.Data;
 using CPub;
-using CPub.IO.Com;
-using CPub.IO.Socket;
 
 namespace ALSAVIA.Host
 {

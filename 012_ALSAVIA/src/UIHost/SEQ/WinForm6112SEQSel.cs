@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ALSAVIA.Host;
-using GUIS;
 
 namespace ALSAVIA.UIHost.SEQ
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GUIS;
 using ALSAVIA.APIInstrument;
 
 namespace ALSAVIA.UIHost.SEQV2

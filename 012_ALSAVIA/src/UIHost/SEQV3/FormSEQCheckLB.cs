@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ALSAVIA.APIInstrument;
-using CSRC.FileParam;
 
 namespace ALSAVIA.UIHost.SEQV3
 {

@@ -1,0 +1,112 @@
+namespace ALSAVIA.Config
+{
+    using CPub;
+    using CSTX;
+    using FenveDor;
+    using System;
+    using System.Data;
+
+    /// <summary>
+    /// Device configuration for this load: the card list from the device dialog, each card's
+    /// ratings read over its port, and card and channel rows saved to the database (MC8K, MC8KChl,
+    /// MCConfigChl) that THostObj.Connect reads.
+    /// </summary>
+    internal class TDevicesConfig : TCustomDevicesConfig
+    {
+        /// <summary>
+        /// One channel at address 0 per card; the rated voltage and current (759, 760) become the
+        /// card's M_V and M_I, and a failed read leaves the previous value.
+        /// </summary>
+        protected override void ReadInfo(TN8KCard ACard)
+        {
+            ALSAVIA.APIInstrument.TNTXPort port = new ALSAVIA.APIInstrument.TNTXPort();
+            try
+            {
+                bool ok;
+                if (ACard.TXMode == 1)
+                    ok = port.OpenCom(ACard.ComName, ACard.ComBoudrate, ACard.ComCheck, ACard.SysID);
+                else
+                    ok = port.OpenLan(ACard.LanIP, ACard.LanPort, ACard.SysID);
+                if (ok)
+                {
+                    double num3;
+                    ACard.ClearNode();
+                    ACard.AddNode().DevAddr = 0;
+                    if (G_DebugInfo.DebugTXRun)
+                    {
+                        num3 = TFuncDevicesConfig.ParseProgVer(ACard.XmlVerStr);
+                    }
+                    else
+                    {
+                        num3 = TFuncDevicesConfig.ParseProgVer(port.ReadDevVersion());
+                    }
+                    ACard.ProgVer = num3.ToString();
+                    if (port.ReadFloat(759, out num3))
+                    {
+                        ACard.M_V = num3;
+                    }
+                    if (port.ReadFloat(760, out num3))
+                    {
+                        ACard.M_I = num3;
+                    }
+                }
+            }
+            finally
+            {
+                port.Free(false);
+            }
+        }
+
+        /// <summary>
+        /// Appends an MC8K row for every card, inserts every channel into MC8KChl, and creates an
+        /// MCConfigChl row (CH1, CH2, ... across all cards) only for channels that have none yet.
+        /// </summary>
+        protected override void _SaveCardListToDB()
+        {
+            string text;
+            DataTable resultdt;
+            int num = 1;
+            for (int j = 0; j < this.FCardList.Count; j++)
+            {
+                TN8KCard card = this.FCardList[j];
+                text = "select * from MC8K where NID=" + TDmDB.QuotedStr(card.NID);
+                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text);
+                DataRow row = resultdt.NewRow();
+                card.WriteDataRow(row);
+                resultdt.Rows.Add(row);
+                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text);
+                for (int k = 0; k < card.Nodes.Count; k++)
+                {
+                    TN8KChl chl = card.Nodes[k];
+                    text = "insert into MC8KChl(CardID,NID,Address)Values(" + TDmDB.QuotedStr(card.NID) + "," + TDmDB.QuotedStr(chl.GetNID()) + "," + Convert.ToInt32(chl.DevAddr).ToString() + ")";
+                    G_DBMain.AfxdmDBMain.ExecSQL(text);
+                    text = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(chl.GetNID());
+                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text);
+                    if (resultdt.Rows.Count <= 0)
+                    {
+                        DataRow row2 = resultdt.NewRow();
+                        chl.WriteDataRow(row2, $"CH{num}");
+                        resultdt.Rows.Add(row2);
+                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text);
+                    }
+                    num++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the device dialog (type 1 when connected, else 0) and reloads the device file only
+        /// when it returns 1.
+        /// </summary>
+        public override bool ShowDlg(bool AIsConn)
+        {
+            int nShowType = AIsConn ? 1 : 0;
+            TTXCSProp.LangID = TAppPublic.LangID;
+            TTXCSProp.TXLB = 6112;
+            if (TTXCSProp.ShowDevices(TAppPublic.DevLXList, nShowType) != 1)
+                return false;
+            this.LoadDevicesFile();
+            return true;
+        }
+    }
+}
