@@ -95,6 +95,14 @@ namespace CPub
             return Grid.GetRowCellValue(Grid.FocusedNode, Grid.Columns[AColIndex]);
         }
 
+        /// <summary>
+        /// Drops the focus, so no row is selected (the hosts call it after a new connection).
+        /// </summary>
+        public void ClearFocusedRow()
+        {
+            Grid.FocusedNode = null;
+        }
+
         public bool MultiSelect
         {
             get

@@ -38,6 +38,7 @@ namespace N1200
             base.EnabledHistory = true;
             base.EnabledConfigChl = true;
             base.EnabledClearError = true;
+            base.EnabledConfigAdv = true;
 
             FDevList = new List<TModPage>();
             FFraPageList = new List<FrameHostPage>();

@@ -282,10 +282,10 @@ namespace N1200.Config
                         double vValue = default(double);
                         // The value read here is converted with VtoMV, the inverse of the MVtoV
                         // used when writing, so the grid always holds the converted unit.
-                        FMod.Host.NTXPort.ReadFloat(FReg_f_L + vAddr, ref vValue);
+                        FMod.Host.NTXPort.ReadFloat(FReg_f_L + vAddr, out vValue);
                         vRow[CCol_LimitL] = G_AppGlobal.VtoMV(vValue);
 
-                        FMod.Host.NTXPort.ReadFloat(FReg_f_H + vAddr, ref vValue);
+                        FMod.Host.NTXPort.ReadFloat(FReg_f_H + vAddr, out vValue);
                         vRow[CCol_LimitH] = G_AppGlobal.VtoMV(vValue);
 
                         int vValueInt;

@@ -89,7 +89,7 @@ namespace N1200.Config
         {
             bool Result = false;
             AErr = "";
-            Result = FMod.Host.NTXPort.WriteInteger(ARegAddr, AValue, ref AErr);
+            Result = FMod.Host.NTXPort.WriteInteger(ARegAddr, AValue, out AErr);
             if (!Result)
             {
                 AErr = "RegAdr=" + ARegAddr.ToString() + PubTypes.NewLines + AErr;

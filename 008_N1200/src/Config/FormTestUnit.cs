@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using static CPub.CPubSys;
 
 using DevExpress.XtraGrid.Views.Grid;
 using CPub;
 using DevExpress.XtraEditors;
 using static FenveDor.G_DBMain;
-using static CPub.LangMRs;
+using static N1200.LangMRs;
 using static FenveDor.PublicSys;
-using static FenveDor.G_MainForm;
 using N1200;
 using static N1200.G_AppGlobal;
 using System.Collections.Generic;

@@ -51,7 +51,7 @@ namespace N1200.Host
             string LMsg = "";
             const int C_Reg_add = 1;
             const int C_Reg_count = 200;
-            LDataCount = FOwner.NTXPort.ReadBuffer2(C_Reg_add, C_Reg_count, ref FDataDCV, ref LMsg);
+            LDataCount = FOwner.NTXPort.ReadBuffer2(C_Reg_add, C_Reg_count, out FDataDCV, out LMsg);
             // Debug switch that fakes one failed read and then resets itself.
             if (G_DebugInfo.MNTXError)
             {
@@ -80,7 +80,7 @@ namespace N1200.Host
                 {
                     int LAdd = 1200;
                     int LCount = 1206;
-                    LDataCount = FOwner.NTXPort.ReadBuffer2(LAdd, LCount, ref FDataDCV, ref LMsg);
+                    LDataCount = FOwner.NTXPort.ReadBuffer2(LAdd, LCount, out FDataDCV, out LMsg);
                     //获取底压标志 
                     GetLimitZT(FDataDCV, LDataCount);
                 }

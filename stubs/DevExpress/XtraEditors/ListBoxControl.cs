@@ -6,7 +6,9 @@ namespace DevExpress.XtraEditors
 {
     public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
-        public ListBoxControl() { Appearance = new AppearanceObject(this); IntegralHeight = false; }
+        public ListBoxControl() { Appearance = new AppearanceObject(this); IntegralHeight = false; Items = new Controls.ListBoxItemCollection(base.Items); }
+
+        public new Controls.ListBoxItemCollection Items { get; }
 
         public AppearanceObject Appearance { get; }
 
