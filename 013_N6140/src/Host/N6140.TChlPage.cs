@@ -11,16 +11,6 @@ using FenveDor;
 
 namespace N6140.Host
 {
-    //试验选项
-    enum TChlPageZTOptions
-    {
-        /// <summary>
-        /// Flag value for a bit set; new options need distinct bit values so InZTOption can test
-        /// them on their own.
-        /// </summary>
-        szoErrorMeasData = 0x0001  //发生错误
-    }
-
     /// <summary>
     /// One channel as shown in the UI: it holds the last captured values, the record file, the
     /// error-display object, the INI manager and an error flag.
@@ -617,12 +607,12 @@ namespace N6140.Host
             // false on the first failed read, and AV may already be set by then.
             if (!G_AppGlobal.IsN8091)
             {
-                if (!HostChl.ReadFloat(638, out AV))
+                if (!HostChl.ReadFloatLock(638, out AV))
                 {
                     return Lresult;
                 }
 
-                if (!HostChl.ReadFloat(639, out AA))
+                if (!HostChl.ReadFloatLock(639, out AA))
                 {
                     return Lresult;
                 }

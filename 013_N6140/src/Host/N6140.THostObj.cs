@@ -5,7 +5,6 @@ using CPub;
 using System.Data;
 using CPub.Config;
 using CPub.Host;
-using CPub.UIComp;
 
 
 namespace N6140.Host

@@ -184,7 +184,7 @@ namespace N6140.Host
         /// </summary>
         private void _PutError(string AMsg)
         {
-            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.Msg);
+            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.wltHint);
 
             FIsTXError = true;
             //Stop
@@ -675,7 +675,7 @@ namespace N6140.Host
             bool vRetValue = false;
             if (FIsTXError)
                 return vRetValue;
-            vRetValue = NTXPort.WriteInteger(ARegAddr, AValue,ref AErrStr);
+            vRetValue = NTXPort.WriteInteger(ARegAddr, AValue,out AErrStr);
             return vRetValue;
         }
 

@@ -165,8 +165,8 @@ namespace N6140.Host
         }
 
         /// <summary>
-        /// Copies the fields into this slice; the result objects get fresh copies. Qxsw is not
-        /// copied, and null results in the source leave this slice's results unchanged.
+        /// Copies the fields into this slice; the result objects get fresh copies, and null
+        /// results in the source leave this slice's results unchanged.
         /// </summary>
         public void Assigned(TRXTimeSlice ASource)
         {
@@ -185,6 +185,7 @@ namespace N6140.Host
             Rxsw = ASource.Rxsw;
             TValue = ASource.TValue;
             QValue = ASource.QValue;
+            Qxsw = ASource.Qxsw;
             Txsw = ASource.Txsw;
             OnTime = ASource.OnTime;
             DischargeAH = ASource.DischargeAH;

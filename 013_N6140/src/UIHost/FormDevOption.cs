@@ -133,7 +133,7 @@ namespace N6140.UIHost
 					string AErrorInfo = "";
 					// The port lock is held for each channel's write only; the first failing
 					// channel reports its error and stops the device writes for the rest.
-					if (!tChlPage.HostChl.NTXPort.WriteInteger(ARegAddr, AValue, ref AErrorInfo))
+					if (!tChlPage.HostChl.NTXPort.WriteInteger(ARegAddr, AValue, out AErrorInfo))
 					{
 						_ChkRet(GetLabelHint(Albl), AErrorInfo);
 						break;

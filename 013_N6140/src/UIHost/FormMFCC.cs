@@ -7,7 +7,6 @@ using CPub;
 using DevExpress.XtraEditors;
 using FenveDor;
 using N6140.Config;
-using N6140.APIBase32;
 using N6140.Host;
 using N6140.APIInstrument;
 

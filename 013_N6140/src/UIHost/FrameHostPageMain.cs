@@ -723,9 +723,7 @@ namespace N6140.UIHost
             // Tag 0 selects the power readback and 1 the resistance readback. Both items go
             // through mIDDT_W_Click.
             mIDDT_W.Tag = 0;
-            // mIDDT_W is also wired to this handler in InitializeComponent, so a click on it
-            // reaches mIDDT_W_Click twice.
-            mIDDT_W.Click += mIDDT_W_Click;
+            // mIDDT_W is wired to this handler in InitializeComponent.
             FCardViewMenuItems.Add(mIDDT_W);
             mIDDT_R.Tag = 1;
             mIDDT_R.Click += mIDDT_W_Click;

@@ -3,7 +3,6 @@ namespace N6140.UIHost
     using CPub;
     using N6140.APIInstrument;
     using N6140.Host;
-    using N6140.UIShare;
     using System.Windows.Forms;
     using N6140.UIHost.SEQ;
 
@@ -11,7 +10,6 @@ namespace N6140.UIHost
 
     namespace SEQ
     {
-        using CPub.UIShare;
         using N6140.APIInstrument;
         using FenveDor;
 

@@ -1,6 +1,8 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a ButtonEdit holding a date (DateTime) value.
 using System;
 using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -15,6 +17,29 @@ namespace DevExpress.XtraEditors
         {
             get { return EditValue is DateTime d ? d : DateTime.MinValue; }
             set { EditValue = value; }
+        }
+
+        public override void PerformClick(EditorButton AButton)
+        {
+            if (AButton.Kind == ButtonPredefines.Combo || AButton.Kind == ButtonPredefines.DropDown) ShowPopup();
+            base.PerformClick(AButton);
+        }
+
+        /// <summary>Shows a calendar under the editor; picking a day makes it the value (time of day kept).</summary>
+        public void ShowPopup()
+        {
+            MonthCalendar cal = new MonthCalendar();
+            cal.MaxSelectionCount = 1;
+            if (EditValue is DateTime d) cal.SetDate(d);
+            ToolStripDropDown drop = new ToolStripDropDown();
+            drop.Items.Add(new ToolStripControlHost(cal));
+            cal.DateSelected += (s, e) =>
+            {
+                DateTime old = EditValue is DateTime o ? o : DateTime.MinValue;
+                DateTime = e.Start.Date + old.TimeOfDay;
+                drop.Close();
+            };
+            drop.Show(this, 0, Height);
         }
 
         protected override string FormatEditValue(object AValue)

@@ -2,6 +2,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -36,6 +37,15 @@ namespace DevExpress.XtraEditors
                 base.EditValue = value is string s ? ParseEditText(s) : value;
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        public override void PerformClick(EditorButton AButton)
+        {
+            if (!Properties.ReadOnly && (AButton.Kind == ButtonPredefines.SpinUp || AButton.Kind == ButtonPredefines.Up || AButton.Kind == ButtonPredefines.Plus))
+                Value = Value + Properties.Increment;
+            else if (!Properties.ReadOnly && (AButton.Kind == ButtonPredefines.SpinDown || AButton.Kind == ButtonPredefines.Down || AButton.Kind == ButtonPredefines.Minus))
+                Value = Value - Properties.Increment;
+            base.PerformClick(AButton);
         }
 
         protected override object ParseEditText(string AText)

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenveDor;
-using N6140.GlobalDM;
-using N6140.RTDM;
 
 namespace N6140.UIHost.SEQ
 {
