@@ -3,7 +3,6 @@ using CPub.Host;
 using CPub.Lang;
 
 using FenveDor;
-using FenveDor.LangLib;
 
 using N8350.Config;
 using N8350.APIInstrument;

@@ -5,7 +5,6 @@ using CPub;
 using CPub.Host;
 
 using FenveDor;
-using FenveDor.LangLib;
 
 namespace N8350
 {

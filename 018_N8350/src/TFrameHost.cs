@@ -5,9 +5,7 @@ using DevExpress.XtraEditors;
 using N8350.Host;
 using DevExpress.Utils;
 using CSTX;
-using CSTX.Task;
 using FenveDor;
-using CPubGlobalVar;
 
 namespace N8350
 {

@@ -155,7 +155,7 @@ namespace FenveDor
         /// </summary>
         /// <param name="AValue"></param>
         /// <returns></returns>
-        public static bool CheckIsNoneData(double AValue)
+        public static bool CheckIsNoneData(this double AValue)
         {
             // This overload treats -99 and -88 as no data. The overload below checks -99 and -98
             // instead and does not check -88.
@@ -185,7 +185,7 @@ namespace FenveDor
         /// <param name="AValue"></param>
         /// <param name="AWS">小数位数</param>
         /// <returns></returns>
-        public static string ShowNoneData(double AValue , int AWS=-1)
+        public static string ShowNoneData(this double AValue , int AWS=-1)
         {
             // NaN is checked first because no equality test matches NaN.
             if (Double.IsNaN(AValue))
@@ -313,7 +313,7 @@ namespace FenveDor
             result = v_sb.ToString();
             return result;
         }
-        public static string PutReplaceDWCaption(string ACaption, string ADWStr = "")
+        public static string PutReplaceDWCaption(this string ACaption, string ADWStr = "")
         {
             return ReplaceDWCaption(ACaption, ADWStr);
         }

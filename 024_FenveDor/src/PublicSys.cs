@@ -444,7 +444,7 @@ namespace FenveDor
       
         #region 类型转换
 
-        public static int MyBoolToInt(bool AValue)
+        public static int MyBoolToInt(this bool AValue)
         {
             if (AValue)
             { return 1; }
@@ -466,7 +466,7 @@ namespace FenveDor
         /// AXSW is the number of decimal places, 0 to 7. Any other value falls to one decimal. For
         /// example, 2.5 with 2 gives "2.50", and 2.5 with 9 gives "2.5".
         /// </summary>
-        public static string MyFormatFloat(double AValue, int AXSW=3)
+        public static string MyFormatFloat(this double AValue, int AXSW=3)
         {
             string result = "";
             switch(AXSW)

@@ -71,7 +71,7 @@ namespace FenveDor
         /// <param name="AFlags"></param>
         /// <param name="AFlagValue"></param>
         /// <returns></returns>
-        public static bool CmpFlag(int AFlags, int AFlagValue)
+        public static bool CmpFlag(this int AFlags, int AFlagValue)
         {
             // True only when every bit of AFlagValue is set. A zero AFlagValue always returns
             // true.

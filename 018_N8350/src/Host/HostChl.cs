@@ -725,7 +725,7 @@ namespace N8350.Host
             AErrStr = "";
             bool Result = false;
             if (FIsTXError) { return Result; }
-            Result = NTXPort.WriteInteger(ARegAddr, AValue, ref AErrStr);
+            Result = NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
 
             return Result;
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CPubObject;
 
 namespace N8350.Host
 { 

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using CPub;
 using FenveDor;
 using N8350.Host;
-using N8350.Properties;
 using N8350.APIInstrument;
 
 using DevExpress.Skins;

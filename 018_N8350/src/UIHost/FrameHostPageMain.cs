@@ -446,7 +446,7 @@ namespace N8350.UIHost
             TChlPageList myDest = new TChlPageList();
             FormChooseChl myForm = new FormChooseChl();
             myForm.VisiblePortName = this.FOPMgr.VisiblePortName;
-            myForm.LoadChl(this.FChlList);
+            myForm.LoadChl(this.FChlList, 0);
 
             // If the dialog closes without IsUpdate, FOPMgr keeps its previous channels. Otherwise
             // the chosen subset replaces them, and later menu actions use that subset until
@@ -467,7 +467,7 @@ namespace N8350.UIHost
 
             TChlPageList myDest = new TChlPageList();
             FormChooseChl myForm = new FormChooseChl();
-            myForm.LoadChl(this.FChlList);
+            myForm.LoadChl(this.FChlList, 0);
 
             myForm.ShowDialog();
             Boolean IsOk = myForm.IsUpdate;

@@ -1,4 +1,3 @@
-using CPubObject;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Runtime.Remoting.Messaging;

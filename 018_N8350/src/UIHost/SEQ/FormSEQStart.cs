@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using CPub;
-using CPub.UData;
 
 namespace N8350.UIHost.SEQ
 {

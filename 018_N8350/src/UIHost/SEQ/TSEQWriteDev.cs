@@ -210,7 +210,7 @@ namespace N8350.UIHost.SEQ
 
 
             //考虑是检查二个参数
-            if (AStep.ChkLB != TSEQ_CheckLB.ChkNone)
+            if (AStep.ChkLB != TSEQ_CheckLB.OFF)
             {
                 FLastbRet = FChl.HostChl.NTXPort.WriteFloat(252, AStep.ChkMin);
                 if (_PutErrorRegAddr(252) == false)

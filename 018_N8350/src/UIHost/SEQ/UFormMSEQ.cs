@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using CPubObject;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
