@@ -4,7 +4,7 @@ using System.Text;
 using N3918.Host;
 using System.IO;
 using FenveDor;
-using FenveDor.DBO;
+using FenveDor.DB;
 using CPub.DB;
 using CPub;
 

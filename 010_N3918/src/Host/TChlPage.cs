@@ -17,7 +17,11 @@ namespace N3918.Host
         /// <summary>
         /// 测量数据错误
         /// </summary>
-        szoErrorMeasData = 0x01
+        szoErrorMeasData = 0x01,
+        /// <summary>
+        /// 记录数据
+        /// </summary>
+        szoSaveDat = 0x02
 
     }
 

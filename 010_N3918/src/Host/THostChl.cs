@@ -220,7 +220,7 @@ namespace N3918.Host
             }
             // This write never takes the port lock, unlike the locked options of the other
             // register methods.
-            fRet = NTXPort.WriteFloat(ARegAddr, AValue, ref AErrStr);
+            fRet = NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
             return fRet;
         }
 
@@ -242,7 +242,7 @@ namespace N3918.Host
             }
             try
             {
-                fRet = NTXPort.WriteInteger(ARegAddr, AValue, ref AErrStr);
+                fRet = NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
                 return fRet;
             }
             finally
@@ -268,7 +268,7 @@ namespace N3918.Host
             }
             try
             {
-                fRet = NTXPort.ReadFloat(ARegAddr, ref AValue);
+                fRet = NTXPort.ReadFloat(ARegAddr, out AValue);
                 return fRet;
             }
             finally
@@ -294,7 +294,7 @@ namespace N3918.Host
             }
             try
             {
-                fRet = NTXPort.ReadInteger(ARegAddr, ref AValue);
+                fRet = NTXPort.ReadInteger(ARegAddr, out AValue);
                 return fRet;
             }
             finally

@@ -5,10 +5,7 @@ using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using cpubs = CPub.BaseSystem;
-using cptx = CSTX.EngineTXPub;
 using FenveDor;
-using wd = N3918.Win;
 
 
 using N3918.Host;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FenveDor;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using N3918.Host;
 
 namespace N3918.UIHost
