@@ -255,7 +255,7 @@ namespace CPub
 		/// <summary>
 		/// Non-text controls and unparsable text both return ADefaultValue, which defaults to -99.
 		/// </summary>
-		public static double GetEdtValue(this System.Windows.Forms.Control ACtrl, int ADefaultValue = -99)
+		public static double GetEdtValue(this System.Windows.Forms.Control ACtrl, double ADefaultValue = -99)
 		{
 			if ( ACtrl is DevExpress.XtraEditors.TextEdit ) {
 				return PublicSys.StrToFloatDef(((DevExpress.XtraEditors.TextEdit)ACtrl).Text, ADefaultValue);

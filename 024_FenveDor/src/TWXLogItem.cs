@@ -10,6 +10,9 @@ public enum TWXLogTypes {
   wltError, //错误信息
   wltHint,  //提示信息
   wltException, //异常信息
+
+  // 021_N9000 names the plain type (PostMainLog's default) so
+  WXLT_None = wltHint,
 }
 
 /// <summary>

@@ -6,8 +6,6 @@ using CPubBattery.APIInstrument;
 using IXSATRA.APIInstrument;
 using System.Collections.Generic;
 using System.Text;
-using CPubBattery.IOWR;
-using IXSATRA.IOWR;
 using CPubBattery;
 using CPubBattery.Config;
 using CPubBattery.Host;

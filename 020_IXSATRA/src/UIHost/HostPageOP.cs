@@ -1,8 +1,5 @@
 using CPubBattery.APIInstrument;
-using CPubBattery.CLS;
 using CPubBattery.Config;
-using CPubBattery.DataFile;
-using IXSATRA.Controller;
 using IXSATRA.Host;
 using IXSATRA.UIHost;
 using IXSATRA.UIHost.SOC;

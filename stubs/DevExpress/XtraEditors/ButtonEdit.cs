@@ -1,4 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a TextEdit with buttons at its right; a click raises ButtonClick.
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -34,35 +35,68 @@ namespace DevExpress.XtraEditors
             Properties.RaiseButtonClick(this, AButton);
         }
 
+        private bool FOwnVisible = true;
+        private readonly System.Collections.Generic.List<Button> FButtons = new System.Collections.Generic.List<Button>();
+
+        /// <summary>Makes one WinForms button per visible editor button; they stand over the editor's
+        /// right end in its parent (a TextBox does not show child controls under Mono).</summary>
         private void BuildButtons()
         {
-            for (int i = Controls.Count - 1; i >= 0; i--)
-                if (Controls[i].Tag is EditorButton) Controls.RemoveAt(i);
+            foreach (Button old in FButtons) { old.Parent?.Controls.Remove(old); old.Dispose(); }
+            FButtons.Clear();
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible) continue;
                 Button btn = new Button();
                 btn.Tag = b;
-                btn.Text = b.Caption != "" ? b.Caption : ButtonText(b.Kind);
-                btn.Enabled = b.Enabled;
-                btn.Dock = DockStyle.Right;
+                string glyph = b.Caption != "" ? b.Caption : ButtonText(b.Kind);
+                btn.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, glyph, btn.Font, btn.ClientRectangle, btn.ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+                btn.Image = b.Image;
                 btn.Width = b.Width > 0 ? b.Width : 18;
                 btn.TabStop = false;
                 btn.Cursor = Cursors.Default;
-                btn.FlatStyle = FlatStyle.Flat;
-                btn.FlatAppearance.BorderSize = 0;
+                btn.Padding = Padding.Empty;
                 EditorButton eb = b;
-                btn.Click += (s, e) => PerformClick(eb);
-                Controls.Add(btn);
+                btn.Click += (s, e) => { if (Enabled && eb.Enabled) PerformClick(eb); };
+                FButtons.Add(btn);
             }
+            PlaceButtons();
+        }
+
+        private void PlaceButtons()
+        {
+            int x = Right - 2;
+            foreach (Button btn in FButtons)
+            {
+                if (btn.Parent != Parent) { btn.Parent?.Controls.Remove(btn); Parent?.Controls.Add(btn); }
+                x -= btn.Width;
+                btn.SetBounds(x, Top + 2, btn.Width, Math.Max(1, Height - 4));
+                btn.Visible = FOwnVisible;
+                btn.Enabled = Enabled && ((EditorButton)btn.Tag).Enabled;
+                btn.Anchor = Anchor;
+                btn.BringToFront();
+            }
+        }
+
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); PlaceButtons(); }
+        protected override void OnLocationChanged(EventArgs e) { base.OnLocationChanged(e); PlaceButtons(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PlaceButtons(); }
+        protected override void SetVisibleCore(bool value) { base.SetVisibleCore(value); FOwnVisible = value; PlaceButtons(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); PlaceButtons(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) foreach (Button btn in FButtons) btn.Dispose();
+            base.Dispose(disposing);
         }
 
         private static string ButtonText(ButtonPredefines AKind)
         {
             switch (AKind)
             {
-                case ButtonPredefines.Combo: case ButtonPredefines.Down: case ButtonPredefines.DropDown: return "v";
-                case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "^";
+                case ButtonPredefines.Combo: case ButtonPredefines.Down: case ButtonPredefines.DropDown: return "\u25BE";
+                case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "\u25B4";
                 case ButtonPredefines.Plus: return "+";
                 case ButtonPredefines.Minus: return "-";
                 case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";

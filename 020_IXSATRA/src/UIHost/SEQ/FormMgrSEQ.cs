@@ -2,8 +2,10 @@ using System;
 using System.Windows.Forms;
 using CPubBattery.APIInstrument;
 using CPub;
+using LangV2 = CPub.LangV2;
 using FenveDor;
 using IXSATRA.Host;
+using IXSATRA.APIInstrument;
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -196,7 +198,7 @@ namespace IXSATRA.UIHost.SEQ
                 //延保存时通道屏蔽为1
                 for (int Idx = 0; Idx < FChlList.Count; Idx++)
                 {
-                    FChlList[Idx].HostChl.WriteIntLock((uint)TDataCode.CDC_TestCht, 1);
+                    FChlList[Idx].HostChl.WriteIntLock((int)TDataCode.CDC_TestCht, 1);
                 }
             }
             finally

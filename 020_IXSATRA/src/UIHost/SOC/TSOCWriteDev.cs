@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using CPub;
+using LangV2 = CPub.LangV2;
 using CSTX;
 
 

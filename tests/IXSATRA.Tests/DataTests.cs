@@ -1,0 +1,40 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using CPubBattery.Host;
+using FenveDor;
+using IXSATRA.Host;
+using IXSATRA.UIHost;
+using Xunit;
+
+namespace IXSATRA.Tests;
+
+/// <summary>Recording: RDStart opens a .ndat in the data folder; each sample becomes a Work_list row.</summary>
+public class DataTests {
+  [Fact]
+  public void Recording_WritesSampleRowsToNdat() {
+    using var env = new TestEnv();
+    env.Connect();
+    TChlPage page = env.Pages()[0];
+    CPubBattery.Config.AfxAppConfig.CustomDirData = env.Dir;
+    var op = new THostPageOP();
+    op.PutChl(page);
+    op.RDStart();
+    page.RecordDAT.DoTimer();
+    string file = page.RecordDAT.AllPathFile;
+    Assert.True(File.Exists(file));
+    var slice = new TRXTimeSlice() { VValue = 4.5, Vxsw = 3, AValue = 1.5, Axsw = 1, SysTime = DateTime.Now };
+    slice.PutDevID(page.DevID);
+    page.DoCapData(slice);
+
+    var db = new TDmDB();
+    db.ConnDB(file);
+    Stopwatch sw = Stopwatch.StartNew();
+    while (db.QueryRecordCount("select * from Work_list where VValue=4.5 and AValue=1.5") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    op.RDStop();
+    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=4.5 and AValue=1.5"));
+    Assert.False(page.RecordDAT.IsRun);
+    CPubBattery.Config.AfxAppConfig.CustomDirData = "";
+  }
+}
