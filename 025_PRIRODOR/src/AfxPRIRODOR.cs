@@ -4,12 +4,15 @@ using CPub;
 using CPub.DB;
 using FenveDor;
 
+// NTSDAV2's FormMain reads the texts of LangPRIRODOR as this viewer does.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("NTSDAV2")]
+
 namespace PRIRODOR
 {
     /// <summary>
     /// 数据浏览程序的全局对象（PRIRODOR 与 NTSDAV2 共用）
     /// </summary>
-    static class AfxPRIRODOR
+    public static class AfxPRIRODOR
     {
         /// <summary>
         /// The command-line arguments, set by Program.Main; the first one is the data file to open.
