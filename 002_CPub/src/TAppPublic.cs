@@ -37,6 +37,10 @@ namespace CPub {
         /// </summary>
         public static string DevLXList { get; set; }
         public static bool IsNXI { get; set; }
+        /// <summary>
+        /// Value shown in place of a reading that lies outside its valid range.
+        /// </summary>
+        public const double KConstZZ = 0;
         public static int LangID { get; set; }
 
         /// <summary>

@@ -118,4 +118,9 @@ namespace CPub
             return tmpRes;
         }
     }
+    /// <summary>
+    /// Display unit of a time span, numbered as TPubStopWatch.DTValue and TPubTimeValue.PutValue
+    /// read it: 1 seconds, 2 minutes, 3 hours.
+    /// </summary>
+    public enum TPubSpanDWFS { sFS = 1, sFM = 2, sFH = 3 }
 }

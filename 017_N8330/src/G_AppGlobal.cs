@@ -54,7 +54,7 @@ namespace N8330
             return ALabelText + "," + TAppPublic.C_Error+PubTypes.NewLines +
                            ARangeStr;
         }
-        public static Boolean DZ_SHWX
+        public static Boolean DZ_ZENVINIX
         {
             get
             {

@@ -523,7 +523,7 @@ namespace N8330.Host
             {
                 FMNObj.AValue = AValue;
             }
-            ret = this.NTXPort.WriteFloat(ARegAddr, AValue, ref AErrStr);
+            ret = this.NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
             return ret;
         }
         public bool WriteFloatLock(int ARegAddr, double AValue, out string AErrStr)
@@ -547,7 +547,7 @@ namespace N8330.Host
             AErrStr = "";
             bool ret = false;
             if (FIsTXError) return ret;
-            ret = this.NTXPort.WriteInteger(ARegAddr, AValue, ref AErrStr);
+            ret = this.NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
             return ret;
         }
         public bool WriteIntLock(int ARegAddr, int AValue, out string AErrStr)

@@ -1,0 +1,162 @@
+namespace N8330.Tests;
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Device;
+using FenveDor;
+using N8330.Host;
+
+/// <summary>
+/// One test's world: a temp folder, the program folder's Option.ini, Data.fmdb, MgrWork.db and
+/// QuickMFPower.xml (put back as they were at the end), MgrMeasure.db and MgrWork.db laid out from the main program's schema files,
+/// and the loopback device on 127.0.0.1 with this module's register file. Connect() configures
+/// two cards (SysID 1 and 2, one channel each) on it and connects the module's host object.
+/// </summary>
+internal sealed class TestEnv : IDisposable {
+  public readonly string Dir = Path.Combine(Path.GetTempPath(), "N8330Tests" + Guid.NewGuid().ToString("N"));
+  public readonly TLoopbackDevice Device = new TLoopbackDevice();
+  public readonly int Port;
+  public THostObj Host;
+  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb", PublicSys.afxGetAppPath() + "MgrWork.db", N8330.UIHost.FrameQuickMFPower.GetFileName() };
+  private readonly byte[][] FSaved = new byte[4][];
+
+  public TestEnv() {
+    Directory.CreateDirectory(Dir);
+    for (int i = 0; i < FAppFiles.Length; i++) {
+      if (File.Exists(FAppFiles[i])) {
+        FSaved[i] = File.ReadAllBytes(FAppFiles[i]);
+        File.Delete(FAppFiles[i]);
+      }
+    }
+    CreateDB(FAppFiles[1], "Data.fmdb.sql");
+    CreateDB(PathOf("MgrMeasure.db"), "MgrMeasure.sql");
+    G_DBMain.AfxdmDBMain.ConnDB(PathOf("MgrMeasure.db"));
+    CPub.DB.TUpgradeDB.UpMgrMeasure(G_DBMain.AfxdmDBMain);
+    // MgrWork.db: the recorders' Work rows and, beside the program (TDmDBWork), WorkChlZHRet.
+    CreateDB(FAppFiles[2], "MgrWork.sql");
+    G_DBWork.AfxdmDB.ConnDB(FAppFiles[2]);
+    CPub.DB.TUpgradeDB.UpMgrWork(G_DBWork.AfxdmDB);
+    CPub.TAppPublic.LoadObj();
+    CPub.G_DebugInfo.MNTXError = false;
+    G_AppGlobal.LoadObj();
+    Device.Registers.LoadFromFile(RepoFile("stubs", "device", "N8330.txt"));
+    Port = Device.Start(false, 0);
+  }
+
+  public void Dispose() {
+    if (Host != null) {
+      Host.StopProcess();
+      Host.Disconnect();
+      Host.Free();
+    }
+    Device.Stop();
+    for (int i = 0; i < FAppFiles.Length; i++) {
+      File.Delete(FAppFiles[i]);
+      if (FSaved[i] != null) File.WriteAllBytes(FAppFiles[i], FSaved[i]);
+    }
+    try { Directory.Delete(Dir, true); } catch (IOException) { }
+  }
+
+  public string PathOf(string AName) {
+    return Path.Combine(Dir, AName);
+  }
+
+  /// <summary>A file of the checkout, found upwards from the test assembly.</summary>
+  public static string RepoFile(params string[] AParts) {
+    for (var LDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); LDir != null; LDir = LDir.Parent) {
+      string LFile = Path.Combine(LDir.FullName, Path.Combine(AParts));
+      if (File.Exists(LFile)) return LFile;
+    }
+    throw new FileNotFoundException(Path.Combine(AParts));
+  }
+
+  /// <summary>An empty file is an empty SQLite database; the main program's .sql lays it out.</summary>
+  private static void CreateDB(string AFile, string ASqlName) {
+    File.WriteAllText(AFile, "");
+    TDmDB LDB = new TDmDB();
+    LDB.ConnDB(AFile);
+    var LLines = new List<string>();
+    foreach (string L in File.ReadAllLines(RepoFile("023_SOLNONEX", "Data", ASqlName))) if (!L.TrimStart().StartsWith("--")) LLines.Add(L);
+    foreach (string S in string.Join("\n", LLines).Split(';')) {
+      if (S.Trim() != "") LDB.ExecSQL(S.Trim());
+    }
+  }
+
+  /// <summary>
+  /// The device tables for two cards on one LAN host (SysID 1 and 2, rated 6 V / 3000 mA, one
+  /// channel each, CH1 and CH2), then the module's host object connected to them.
+  /// </summary>
+  public THostObj Connect() {
+    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
+    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
+    for (int i = 1; i <= 2; i++) {
+      LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_V,M_I,M_V_xsw,M_version) values ('C" + i + "','127.0.0.1'," + Port + "," + i + ",1,6,3000,3,'1.28')");
+      LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C" + i + "','C" + i + "_0',0)");
+      LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C" + i + "_0','CH" + i + "',1)");
+    }
+    Host = G_AppGlobal.AfxHostObj;
+    string LHint;
+    Host.Connect(out LHint);
+    if (!Host.Connected) throw new InvalidOperationException(LHint);
+    return Host;
+  }
+
+  /// <summary>The channel pages of the enabled channels, as TFrameHost.UpdateChl builds them.</summary>
+  public TChlPageList Pages() {
+    var LList = new TChlPageList();
+    foreach (THostChl LChl in Host.ChlList) if (LChl.Enabled) LList.Add(new TChlPage() { FHostChl = LChl });
+    return LList;
+  }
+
+  public float RegFloat(int ASysID, int AReg) {
+    return BitConverter.ToSingle(BitConverter.GetBytes(Device.Registers.Get(ASysID, AReg)), 0);
+  }
+
+  public static T Field<T>(object AObj, string AName) {
+    return (T)AObj.GetType().GetField(AName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AObj);
+  }
+
+  public static object Call(object AObj, string AName, params object[] AArgs) {
+    return AObj.GetType().GetMethod(AName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(AObj, AArgs);
+  }
+
+  private class TTestForm : Form {
+    public readonly List<object> Received = new List<object>();
+    public int Expected;
+
+    protected override void WndProc(ref Message m) {
+      if (m.Msg == TMyWMTransferDataHelper.WM_TransferData) {
+        Received.Add(TMyWMTransferDataHelper.GetData(m.WParam.ToInt32()).Data);
+        if (Received.Count == Expected) Close();
+      }
+      base.WndProc(ref m);
+    }
+  }
+
+  /// <summary>
+  /// The main window's part: a form on its own UI thread takes message 3025; APost runs on a
+  /// worker once the window exists. Returns the first AExpected objects (within ten seconds).
+  /// </summary>
+  public static List<object> RunForm(int AExpected, Action APost) {
+    TTestForm LForm = null;
+    Thread LUI = new Thread(() => {
+      LForm = new TTestForm() { Expected = AExpected, ShowInTaskbar = false };
+      var LTimeout = new System.Windows.Forms.Timer() { Interval = 10000 };
+      LTimeout.Tick += (s, e) => LForm.Close();
+      LForm.Shown += (s, e) => {
+        PublicSys.G_MainMessageHandle = LForm.Handle;
+        LTimeout.Start();
+        new Thread(() => APost()).Start();
+      };
+      Application.Run(LForm);
+      PublicSys.G_MainMessageHandle = IntPtr.Zero;
+    });
+    LUI.SetApartmentState(ApartmentState.STA);
+    LUI.Start();
+    LUI.Join();
+    return LForm.Received.GetRange(0, Math.Min(AExpected, LForm.Received.Count));
+  }
+}
