@@ -1,6 +1,7 @@
 using System;
 using CSTX;
 using CPub;
+using FenveDor;
 
 namespace N6900.APIInstrument
 {

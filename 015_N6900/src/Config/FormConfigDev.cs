@@ -8,7 +8,6 @@ using System.Net.NetworkInformation;
 
 using FenveDor;
 using N6900.UIHost;
-using N6900.UIHost.UI;
 using N6900.APIInstrument;
 using CSTX;
 

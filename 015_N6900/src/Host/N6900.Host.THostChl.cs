@@ -1,8 +1,6 @@
 using System;
 using FenveDor;
 using CPub;
-using CPub.AppLocalization;
-using CPub.AppGlobalization;
 using CSTX;
 using N6900;
 using N6900.APIInstrument;

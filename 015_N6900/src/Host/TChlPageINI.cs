@@ -1,5 +1,4 @@
 using FenveDor;
-using N6900.ShareCPub;
 using CPub.Host;
 
 namespace N6900.Host

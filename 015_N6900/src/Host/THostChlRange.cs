@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CPub;
+using LangV2 = CPub.LangV2;
 
 namespace N6900.Host
 {

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using FenveDor;
-using N6900.ShareCPub;
 using N6900.APIInstrument;
-using N6900.Public;
 using CPub;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
@@ -166,7 +164,7 @@ namespace N6900.Host
             DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(ASQL);
             if (ATable.Rows.Count > 0)
             {
-                DB.TField AField = new DB.TField();
+                FenveDor.DB.TField AField = new FenveDor.DB.TField();
                 AField.PutData(ATable.Rows[0]);
                 AChl.FDevID.PutCaption(AField.DBAsString("Caption"));
                 AChl.FEnabled = AField.DBAsInteger("Enabled") != 0;
@@ -177,7 +175,7 @@ namespace N6900.Host
         {
             string ASQL = "select * from MC8K";
             DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(ASQL);
-            DB.TField AField = new DB.TField();
+            FenveDor.DB.TField AField = new FenveDor.DB.TField();
             THostPort APort;
             string Ss;
             for (int i = 0; i < ATable.Rows.Count; i++)

@@ -2,8 +2,6 @@
 
 using FenveDor;
 using CPub;
-using CPub.AppLocalization;
-using CPub.AppGlobalization;
 using N6900.APIInstrument;
 
 namespace N6900.Host

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CPub;
+using LangV2 = CPub.LangV2;
 using CPub.Plot;
 using FenveDor;
 

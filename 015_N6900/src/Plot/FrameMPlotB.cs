@@ -163,18 +163,18 @@ namespace N6900.Plot
         /// </summary>
         public void PutChoosePlotInt(int AMode)
         {
-            TPubPlotMode V = TPubPlotMode.plotCurrentMode;
+            TPubPlotMode V = TPubPlotMode.ptmA;
 
             switch (AMode)
             {
                 case 1:
-                    V = TPubPlotMode.plotPowerMode;
+                    V = TPubPlotMode.ptmP;
                     break;
                 case 2:
-                    V = TPubPlotMode.plotResMode;
+                    V = TPubPlotMode.ptmR;
                     break;
                 case 3:
-                    V = TPubPlotMode.plotTempMode;
+                    V = TPubPlotMode.ptmT;
                     break;
             }
             PutChoosePlot(V);

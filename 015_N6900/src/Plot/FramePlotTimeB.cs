@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CPub;
+using LangV2 = CPub.LangV2;
 using CPub.Plot;
 using FenveDor;
 
@@ -55,33 +56,33 @@ namespace N6900.Plot
 
             switch (PlotMode)
             {
-                case TPubPlotMode.plotCurrentMode:
+                case TPubPlotMode.ptmA:
                     gs = LangV2.CommonRs.C_Current;
                     S = gs + PubTypes.PutReplaceDWCaption("([A])", "");
                     FPlotCtrl.Core.PutYStyle(FYID_A, S, gs);
                     break;
-                case TPubPlotMode.plotVoltageMode:
+                case TPubPlotMode.ptmV:
                     gs = LangV2.CommonRs.C_Voltage;
                     S = gs + PubTypes.PutReplaceDWCaption("([V])", "");
                     this.FPlotCtrl.Core.PutYStyle(FYID_A, S, gs);
                     break;
-                case TPubPlotMode.plotPowerMode:
+                case TPubPlotMode.ptmP:
                     gs = LangV2.CommonRs.C_Power;
                     S = gs + PubTypes.PutReplaceDWCaption("([W])", "");
                     FPlotCtrl.Core.PutYStyle(FYID_A, S, gs);
                     break;
-                case TPubPlotMode.plotResMode:
+                case TPubPlotMode.ptmR:
                     gs = LangV2.CommonRs.C_Res;
                     S = gs + PubTypes.PutReplaceDWCaption("([R])", "");
                     FPlotCtrl.Core.PutYStyle(FYID_A, S, gs);
                     break;
-                case TPubPlotMode.plotTempMode:
+                case TPubPlotMode.ptmT:
                     gs = LangV2.CommonRs.C_TEMP_WD;
                     S = gs + PubTypes.PutReplaceDWCaption("([TEMP])", "");
                     FPlotCtrl.Core.PutYStyle(FYID_A, S, gs);
                     break;
             }
-            if (PlotMode == TPubPlotMode.plotVoltageMode)
+            if (PlotMode == TPubPlotMode.ptmV)
             {
                 FPlotCtrl.Core.PutYTitleColor(FYID_A, 1);
                 this.FPlotCtrl.Core.PutChlColor(FYID_A, 1);

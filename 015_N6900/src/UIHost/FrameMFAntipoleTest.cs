@@ -5,7 +5,6 @@ namespace N6900.UIHost
 	using DevExpress.XtraEditors.Controls;
 	using N6900.APIInstrument;
 	using N6900.Host;
-	using N6900.UICommand;
 	using FenveDor;
 	using System;
 	using System.ComponentModel;

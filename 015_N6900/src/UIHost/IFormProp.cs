@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using N6900.Host;
 using N6900.APIInstrument;
-using SymeRel.nControl;
 namespace N6900.UIHost
     {
     /// <summary>

@@ -49,12 +49,12 @@ namespace N6900.UIHost.SEQ
         /// <summary>
         /// 判断上下限
         /// </summary>
-        public double SetMax { get { return edtCheckMax.Text.StrToFloatDef(-99d); } set { edtCheckMax.Text = value.ToString(); } }
+        public double SetMax { get { return PublicSys.StrToFloatDef(edtCheckMax.Text, -99d); } set { edtCheckMax.Text = value.ToString(); } }
         /// <summary>
         /// Text that does not parse reads as -99, so two empty fields give -99 and -99 and fail the
         /// lower-below-upper check.
         /// </summary>
-        public double SetMin { get { return edtCheckMin.Text.StrToFloatDef(-99d); } set { edtCheckMin.Text = value.ToString(); } }
+        public double SetMin { get { return PublicSys.StrToFloatDef(edtCheckMin.Text, -99d); } set { edtCheckMin.Text = value.ToString(); } }
         #region 判断上下限数据有效性
         public bool TryCheckTJ(ref string AHint)
         {
@@ -75,16 +75,16 @@ namespace N6900.UIHost.SEQ
                 case TSEQ_CheckLB.ChkA:
                     // The upper limit is checked first, so only the first failing field is
                     // reported.
-                    if (VR.InRangeA(AMax, out SVaild) == false) { AHint = GetLabelHint(lblCheckMax).FmtLblHintB(SVaild); return Result; }
-                    if (VR.InRangeA(AMin, out SVaild) == false) { AHint = GetLabelHint(lblCheckMin).FmtLblHintB(SVaild); return Result; }
+                    if (VR.InRangeA(AMax, out SVaild) == false) { AHint = G_AppGlobal.FmtLblHintB(GetLabelHint(lblCheckMax), SVaild); return Result; }
+                    if (VR.InRangeA(AMin, out SVaild) == false) { AHint = G_AppGlobal.FmtLblHintB(GetLabelHint(lblCheckMin), SVaild); return Result; }
                     break;
                 case TSEQ_CheckLB.ChkV:
-                    if (VR.InRangeV(AMax, out SVaild) == false) { AHint = GetLabelHint(lblCheckMax).FmtLblHintB(SVaild); return Result; }
-                    if (VR.InRangeV(AMin, out SVaild) == false) { AHint = GetLabelHint(lblCheckMin).FmtLblHintB(SVaild); return Result; }
+                    if (VR.InRangeV(AMax, out SVaild) == false) { AHint = G_AppGlobal.FmtLblHintB(GetLabelHint(lblCheckMax), SVaild); return Result; }
+                    if (VR.InRangeV(AMin, out SVaild) == false) { AHint = G_AppGlobal.FmtLblHintB(GetLabelHint(lblCheckMin), SVaild); return Result; }
                     break;
                 case TSEQ_CheckLB.ChkW:
-                    if (VR.InRangeP(AMax, out SVaild) == false) { AHint = GetLabelHint(lblCheckMax).FmtLblHintB(SVaild); return Result; }
-                    if (VR.InRangeP(AMin, out SVaild) == false) { AHint = GetLabelHint(lblCheckMin).FmtLblHintB(SVaild); return Result; }
+                    if (VR.InRangeP(AMax, out SVaild) == false) { AHint = G_AppGlobal.FmtLblHintB(GetLabelHint(lblCheckMax), SVaild); return Result; }
+                    if (VR.InRangeP(AMin, out SVaild) == false) { AHint = G_AppGlobal.FmtLblHintB(GetLabelHint(lblCheckMin), SVaild); return Result; }
                     break;
             }
 

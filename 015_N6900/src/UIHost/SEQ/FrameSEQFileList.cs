@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data;
 using DevExpress.XtraTreeList.Nodes;
-using N6900.UIHost.Global;
 namespace N6900.UIHost.SEQ
 {
     /// <summary>

@@ -9,7 +9,6 @@ using System.Data;
 using FenveDor.DB;
 using N6900.Host;
 using CSTX;
-using HXC;
 
 namespace N6900.UIHost.SEQ
 {

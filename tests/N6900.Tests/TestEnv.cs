@@ -1,0 +1,204 @@
+namespace N6900.Tests;
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Device;
+using FenveDor;
+using N6900.Host;
+
+/// <summary>
+/// One test's world: a temp folder, the program folder's Option.ini and Data.fmdb (put back as they
+/// were at the end), MgrMeasure.db and MgrWork.db laid out from the main program's schema files,
+/// and the loopback device on 127.0.0.1 with this module's register file. Connect() configures
+/// one card (one channel, SysID 1) on it and connects the module's host object (G_AppGlobal), as
+/// TFrameHost.PutConnect does.
+/// </summary>
+internal sealed class TestEnv : IDisposable {
+  public readonly string Dir = Path.Combine(Path.GetTempPath(), "N6900Tests" + Guid.NewGuid().ToString("N"));
+  public readonly TLoopbackDevice Device = new TLoopbackDevice();
+  public readonly int Port;
+  public THostObj Host;
+  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb" };
+  private readonly byte[][] FSaved = new byte[2][];
+
+  public TestEnv() {
+    Directory.CreateDirectory(Dir);
+    for (int i = 0; i < FAppFiles.Length; i++) {
+      if (File.Exists(FAppFiles[i])) {
+        FSaved[i] = File.ReadAllBytes(FAppFiles[i]);
+        File.Delete(FAppFiles[i]);
+      }
+    }
+    CreateDB(FAppFiles[1], "Data.fmdb.sql");
+    CreateDB(PathOf("MgrMeasure.db"), "MgrMeasure.sql");
+    G_DBMain.AfxdmDBMain.ConnDB(PathOf("MgrMeasure.db"));
+    CPub.DB.TUpgradeDB.UpMgrMeasure(G_DBMain.AfxdmDBMain);
+    CreateDB(PathOf("MgrWork.db"), "MgrWork.sql");
+    G_DBWork.AfxdmDB.ConnDB(PathOf("MgrWork.db"));
+    G_AppGlobal.LoadObj();
+    Device.Registers.LoadFromFile(RepoFile("stubs", "device", "N6900.txt"));
+    Port = Device.Start(false, 0);
+  }
+
+  public void Dispose() {
+    if (Host != null) {
+      Host.StopProcess();
+      Host.Disconnect();
+      Host.Free();
+    }
+    Device.Stop();
+    string LSEQDir = PublicSys.afxGetAppPath() + "SEQFile";
+    if (Directory.Exists(LSEQDir)) Directory.Delete(LSEQDir, true);
+    for (int i = 0; i < FAppFiles.Length; i++) {
+      File.Delete(FAppFiles[i]);
+      if (FSaved[i] != null) File.WriteAllBytes(FAppFiles[i], FSaved[i]);
+    }
+    try { Directory.Delete(Dir, true); } catch (IOException) { }
+  }
+
+  public string PathOf(string AName) {
+    return Path.Combine(Dir, AName);
+  }
+
+  /// <summary>A file of the checkout, found upwards from the test assembly.</summary>
+  public static string RepoFile(params string[] AParts) {
+    for (var LDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); LDir != null; LDir = LDir.Parent) {
+      string LFile = Path.Combine(LDir.FullName, Path.Combine(AParts));
+      if (File.Exists(LFile)) return LFile;
+    }
+    throw new FileNotFoundException(Path.Combine(AParts));
+  }
+
+  /// <summary>An empty file is an empty SQLite database; the main program's .sql lays it out.</summary>
+  private static void CreateDB(string AFile, string ASqlName) {
+    File.WriteAllText(AFile, "");
+    TDmDB LDB = new TDmDB();
+    LDB.ConnDB(AFile);
+    var LLines = new List<string>();
+    foreach (string L in File.ReadAllLines(RepoFile("023_SOLNONEX", "Data", ASqlName))) if (!L.TrimStart().StartsWith("--")) LLines.Add(L);
+    foreach (string S in string.Join("\n", LLines).Split(';')) {
+      if (S.Trim() != "") LDB.ExecSQL(S.Trim());
+    }
+  }
+
+  /// <summary>
+  /// The device configuration's tables for card C1 (SysID 1, firmware AVersion), one channel at
+  /// address 0, then the module's host object connected to it; the hint when it does not connect.
+  /// </summary>
+  public string TryConnect(string AVersion = "2.6") {
+    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
+    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,DevLX) values ('C1','127.0.0.1'," + Port + ",1,1,'" + AVersion + "','N6900')");
+    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C1','C1_0',0)");
+    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_0','CH1',1)");
+    Host = G_AppGlobal.AfxHostObj;
+    string LHint;
+    Host.Connect(out LHint);
+    return LHint;
+  }
+
+  public THostObj Connect() {
+    string LHint = TryConnect();
+    if (!Host.Connected) throw new InvalidOperationException(LHint);
+    return Host;
+  }
+
+  /// <summary>The channel pages, as TFrameHost.UpdateChl builds them.</summary>
+  public TChlPageList Pages() {
+    var LList = new TChlPageList();
+    foreach (THostChl LChl in Host.ChlList) LList.Add(new TChlPage() { FHostChl = LChl });
+    return LList;
+  }
+
+  /// <summary>Polls once through the port threads and hands each slice to its page.</summary>
+  public TChlPageList Poll() {
+    TChlPageList LPages = Pages();
+    var LGot = RunForm(LPages.Count, () => Host.StartProcess());
+    Host.StopProcess();
+    foreach (object LObj in LGot) {
+      if (LObj is TRXTimeSlice LSlice) LPages.FindItem(LSlice.DevID).DoTestCapData(LSlice);
+    }
+    return LPages;
+  }
+
+  /// <summary>One read of a channel, as its port thread does it, handed to the page.</summary>
+  public static TChlPage ReadOnce(TChlPage APage) {
+    foreach (object LObj in RunForm(1, () => APage.HostChl.ReadData(DateTime.Now))) {
+      if (LObj is TRXTimeSlice LSlice) APage.DoTestCapData(LSlice);
+    }
+    return APage;
+  }
+
+  public float RegFloat(int AReg, int ASysID = 1) {
+    return BitConverter.ToSingle(BitConverter.GetBytes(Device.Registers.Get(ASysID, AReg)), 0);
+  }
+
+  public static T Field<T>(object AObj, string AName) {
+    return (T)AObj.GetType().GetField(AName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AObj);
+  }
+
+  /// <summary>
+  /// Acts on the next shown dialog of type T from inside its modal loop (a timer of this thread),
+  /// as a user would; a failing action closes the dialog and is rethrown by the returned check.
+  /// </summary>
+  public static Action OnDialog<T>(Action<T> AAct) where T : Form {
+    Exception LError = null;
+    bool LDone = false;
+    var LTimer = new System.Windows.Forms.Timer() { Interval = 50 };
+    LTimer.Tick += (s, e) => {
+      foreach (Form LForm in Application.OpenForms) {
+        if (LForm is T LDlg && LDlg.Visible) {
+          LTimer.Stop();
+          LDone = true;
+          try { AAct(LDlg); } catch (Exception LExp) { LError = LExp; LDlg.Close(); }
+          return;
+        }
+      }
+    };
+    LTimer.Start();
+    return () => {
+      LTimer.Dispose();
+      if (LError != null) throw new InvalidOperationException(typeof(T).Name, LError);
+      if (!LDone) throw new InvalidOperationException(typeof(T).Name + " was not shown");
+    };
+  }
+
+  private class TTestForm : Form {
+    public readonly List<object> Received = new List<object>();
+    public int Expected;
+
+    protected override void WndProc(ref Message m) {
+      if (m.Msg == TMyWMTransferDataHelper.WM_TransferData) {
+        Received.Add(TMyWMTransferDataHelper.GetData(m.WParam.ToInt32()).Data);
+        if (Received.Count == Expected) Close();
+      }
+      base.WndProc(ref m);
+    }
+  }
+
+  /// <summary>
+  /// The main window's part: a form on its own UI thread takes message 3025; APost runs on a
+  /// worker once the window exists. Returns the first AExpected objects (within ten seconds).
+  /// </summary>
+  public static List<object> RunForm(int AExpected, Action APost) {
+    TTestForm LForm = null;
+    Thread LUI = new Thread(() => {
+      LForm = new TTestForm() { Expected = AExpected, ShowInTaskbar = false };
+      var LTimeout = new System.Windows.Forms.Timer() { Interval = 10000 };
+      LTimeout.Tick += (s, e) => LForm.Close();
+      LForm.Shown += (s, e) => {
+        PublicSys.G_MainMessageHandle = LForm.Handle;
+        LTimeout.Start();
+        new Thread(() => APost()).Start();
+      };
+      Application.Run(LForm);
+      PublicSys.G_MainMessageHandle = IntPtr.Zero;
+    });
+    LUI.SetApartmentState(ApartmentState.STA);
+    LUI.Start();
+    LUI.Join();
+    return LForm.Received.GetRange(0, Math.Min(AExpected, LForm.Received.Count));
+  }
+}
