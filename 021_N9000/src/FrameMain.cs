@@ -6,6 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.Utils;
 using CPub;
 using CPub.LangV2;
+using CPub.DB;
 using N9000.UIHost;
 
 namespace N9000
@@ -17,7 +18,7 @@ namespace N9000
 	{
 		private UIHost.FrameMPage FFraHost;
 		private UIDebug.FrameDebug FFraDebug;
-		private UIDebug.FrameLog FFraLog;
+		private CPub.FrameLog FFraLog;
 		private UIDebug.FormToDebug FFrmToDebug;
 
 		/// <summary>
@@ -40,7 +41,7 @@ namespace N9000
 			FFraDebug.Parent = pnlDebug;
 			FFraDebug.Dock = DockStyle.Fill;
 			//--
-			FFraLog = new UIDebug.FrameLog();
+			FFraLog = new CPub.FrameLog();
 			FFraLog.Parent = pnlLog;
 			FFraLog.Dock = DockStyle.Fill;
 			//--
@@ -101,7 +102,9 @@ namespace N9000
 
 		private void DBUpgrade()
 		{
-
+			TUpgradeDB.UpMgrMeasure(G_DBMain.AfxdmDBMain);
+			TUpgradeDB.UpMgrWork(G_DBWork.AfxdmDB);
+			TUpgradeDB.UpDataFile(TDmDBFileNDAT.GetDefaultDBFile());
 		}
 
 		/// <summary>

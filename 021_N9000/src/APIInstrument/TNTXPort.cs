@@ -1,5 +1,6 @@
 using System;
 using CSTX;
+using N8352.APIInstrument;
 
 namespace N9000.APIInstrument
 {

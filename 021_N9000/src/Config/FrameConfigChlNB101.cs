@@ -331,6 +331,32 @@ namespace N9000.Config
 
 
         /// <summary>
+        /// Reads or writes one channel's MCConfigChl row (caption and enabled), keyed by ChlNID; with
+        /// no row, a read keeps the channel's values and a write stores nothing.
+        /// </summary>
+        private void MgrData(bool ARead, TN8KChl AChl)
+        {
+            string SQLText = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.GetNID());
+            DataTable DT = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(SQLText);
+            if (ARead)
+            {
+                if (DT.Rows.Count > 0)
+                {
+                    TField fd = new TField(DT.Rows[0]);
+                    AChl.BName = fd.DBAsString("Caption");
+                    AChl.Enabled = fd.DBAsInteger("Enabled") != 0;
+                }
+            }
+            else if (DT.Rows.Count > 0)
+            {
+                DataRow r = DT.Rows[0];
+                r["Caption"] = AChl.BName;
+                r["Enabled"] = PublicSys.MyBoolToInt(AChl.Enabled);
+                G_DBMain.AfxdmDBMain.UpdateDataTable(DT, SQLText);
+            }
+        }
+
+        /// <summary>
         /// Passes only when at least one row is enabled. With no rows, or none enabled, it returns
         /// false with an error message.
         /// </summary>

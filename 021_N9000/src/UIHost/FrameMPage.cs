@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using N9000.UIHost.NB101;
-using NewComponent;
 using N9000.UIHost.NB102;
 
 namespace N9000.UIHost

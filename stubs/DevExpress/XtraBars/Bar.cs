@@ -42,8 +42,9 @@ namespace DevExpress.XtraBars
             foreach (LinkPersistInfo l in LinksPersistInfo)
             {
                 if (l.Item == null) continue;
-                if (l.BeginGroup && FView.Items.Count > 0) FView.Items.Add(new ToolStripSeparator());
-                FView.Items.Add(l.Item.CreateView(l, AMainMenu));
+                ToolStripSeparator sep = l.BeginGroup && FView.Items.Count > 0 ? new ToolStripSeparator() : null;
+                if (sep != null) FView.Items.Add(sep);
+                FView.Items.Add(l.Item.CreateView(l, AMainMenu, sep));
             }
             if (ATarget == null) return;
             ATarget.Controls.Add(FView);

@@ -15,6 +15,7 @@ namespace DevExpress.XtraBars
         private BarItemPaintStyle FPaintStyle;
         private readonly List<ToolStripItem> FViews = new List<ToolStripItem>();
         private readonly HashSet<ToolStripItem> FMenuViews = new HashSet<ToolStripItem>();
+        private readonly Dictionary<ToolStripItem, ToolStripSeparator> FSeparators = new Dictionary<ToolStripItem, ToolStripSeparator>();
 
         public BarItem() { ImageOptions = new BarItemImageOptions(this); }
 
@@ -52,13 +53,15 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>Creates the ToolStrip item that shows this item on a bar or, with AInMenu, in a menu.</summary>
-        internal ToolStripItem CreateView(LinkPersistInfo ALink, bool AInMenu)
+        /// <remarks>ASeparator, when given, is the group line before the view; it shows and hides with it.</remarks>
+        internal ToolStripItem CreateView(LinkPersistInfo ALink, bool AInMenu, ToolStripSeparator ASeparator = null)
         {
             ToolStripItem v = CreateViewCore(ALink, AInMenu);
             v.Tag = ALink;
             FViews.Add(v);
             if (AInMenu) FMenuViews.Add(v);
-            v.Disposed += (s, e) => { FViews.Remove(v); FMenuViews.Remove(v); };
+            if (ASeparator != null) FSeparators[v] = ASeparator;
+            v.Disposed += (s, e) => { FViews.Remove(v); FMenuViews.Remove(v); FSeparators.Remove(v); };
             UpdateView(v);
             return v;
         }
@@ -83,7 +86,10 @@ namespace DevExpress.XtraBars
             AView.Text = FCaption;
             AView.ToolTipText = FHint != "" ? FHint : FCaption;
             AView.Enabled = FEnabled;
-            AView.Visible = FVisibility != BarItemVisibility.Never && FVisibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);
+            bool visible = FVisibility != BarItemVisibility.Never && FVisibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);
+            AView.Visible = visible;
+            ToolStripSeparator sep;
+            if (FSeparators.TryGetValue(AView, out sep)) sep.Visible = visible;
             bool inMenu = FMenuViews.Contains(AView);
             AView.Image = GetImage(inMenu);
             if (AView.Image == null || ps == BarItemPaintStyle.Caption) AView.DisplayStyle = ToolStripItemDisplayStyle.Text;

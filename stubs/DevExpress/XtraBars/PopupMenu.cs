@@ -37,8 +37,9 @@ namespace DevExpress.XtraBars
             foreach (LinkPersistInfo l in ALinks)
             {
                 if (l.Item == null) continue;
-                if (l.BeginGroup && AItems.Count > 0) AItems.Add(new ToolStripSeparator());
-                AItems.Add(l.Item.CreateView(l, true));
+                ToolStripSeparator sep = l.BeginGroup && AItems.Count > 0 ? new ToolStripSeparator() : null;
+                if (sep != null) AItems.Add(sep);
+                AItems.Add(l.Item.CreateView(l, true, sep));
             }
         }
     }

@@ -163,11 +163,11 @@ namespace N9000.UIHost.NB101
 			}
 			else
 			{
-				AChl.INIMgr.WriteRegValue(FRegSetV_f, (object) edtSetV.Text);
-				AChl.INIMgr.WriteRegValue(FRegSetAIn_f, (object)edtSetAIn.Text);
-                AChl.INIMgr.WriteRegValue(FRegSetAOut_f, (object)edtSetAOut.Text);
+				AChl.INIMgr.WriteRegValue(FRegSetV_f, edtSetV.Text);
+				AChl.INIMgr.WriteRegValue(FRegSetAIn_f, edtSetAIn.Text);
+                AChl.INIMgr.WriteRegValue(FRegSetAOut_f, edtSetAOut.Text);
                 // Resistance text is saved even when the resistance field is hidden.
-                AChl.INIMgr.WriteRegValue(FRegSetR_f, (object)edtSetR.Text);
+                AChl.INIMgr.WriteRegValue(FRegSetR_f, edtSetR.Text);
 			}
 		}
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using CPub;
+using LangV2 = CPub.LangV2;
 using N9000;
 using N9000.Host;
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using CPub;
+using LangV2 = CPub.LangV2;
 using CPub.Host;
 using N9000.Host;
 
@@ -11,7 +12,6 @@ using CPubBattery.APIInstrument;
 
 using CPubBattery.Host;
 
-using N9000.Systems;
 using CPubBattery.Config;
 
 namespace N9000.UIHost.NB101

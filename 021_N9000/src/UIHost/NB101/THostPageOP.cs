@@ -43,7 +43,7 @@ namespace N9000.UIHost.NB101 {
 
             if (AbHint) {
                 if (FChlList[0].IsWarning) {
-                    FenveDor.PublicSys.InfMsg(CPub.LangMRs.THostPage_ChkChlIsOK);
+                    FenveDor.PublicSys.InfMsg(CPubBattery.LangMRs.THostPage_ChkChlIsOK);
                     return Result;
                 }
             }
@@ -65,8 +65,8 @@ namespace N9000.UIHost.NB101 {
 
         #region 公共功能调用
         //构建 调用模式功能窗口
-        private CPub.IFormMF CreateDlgMF(CPubBattery.APIInstrument.TDevModeFunc AMF) {
-            CPub.IFormMF Result = null;
+        private IFormMF CreateDlgMF(CPubBattery.APIInstrument.TDevModeFunc AMF) {
+            IFormMF Result = null;
             switch (AMF) {
                 case CPubBattery.APIInstrument.TDevModeFunc.MFPower:
                     Result = new FormMFPower();
@@ -130,7 +130,7 @@ namespace N9000.UIHost.NB101 {
                 return;
             }
 
-            CPub.IFormMF AMF1 = CreateDlgMF(Func);
+            IFormMF AMF1 = CreateDlgMF(Func);
             if (AMF1 == null) {
                 return;
             }
@@ -271,8 +271,8 @@ namespace N9000.UIHost.NB101 {
         }
 
         //构建 功能窗口--保护设置及其它
-        private CPub.IFormProp CreateDlgDevOption(TDevPropFunc AMF) {
-            CPub.IFormProp Result = null;
+        private IFormProp CreateDlgDevOption(TDevPropFunc AMF) {
+            IFormProp Result = null;
             switch (AMF) {
                 case TDevPropFunc.DPPProtect:
                     Result = new FormMFDevProtect();
@@ -302,7 +302,7 @@ namespace N9000.UIHost.NB101 {
                 return;
             }
 
-            CPub.IFormProp AForm = CreateDlgDevOption(AMF);
+            IFormProp AForm = CreateDlgDevOption(AMF);
             if(AForm == null) {
                 return;
             }

@@ -1,7 +1,7 @@
 using CPub;
 using System;
 using System.Windows.Forms;
-using static CPub.LangManager;
+using static CPub.Lang.TNLangV2Func;
 
 namespace N9000.UIHost.NB101.SEQ
 {

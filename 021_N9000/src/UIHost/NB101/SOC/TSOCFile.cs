@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using static CPub.G_AppGlobal;
+using static N9000.G_AppGlobal;
 
 namespace N9000.UIHost.NB101.SOC
 {

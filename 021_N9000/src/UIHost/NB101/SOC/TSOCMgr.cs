@@ -1,11 +1,10 @@
 using CPub;
-using N9000.CPubBattery.CGI;
 using N9000.Host;
 using FenveDor;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using static CPub.G_AppGlobal;
+using static N9000.G_AppGlobal;
 using System.Windows.Forms;
 
 namespace N9000.UIHost.NB101.SOC

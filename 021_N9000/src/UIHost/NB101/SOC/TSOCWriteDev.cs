@@ -1,11 +1,9 @@
-using N9000.Comm;
 using N9000.Host;
 using System;
 using FenveDor;
-using N9000.FormMCU;
 using System.Linq;
 using System.Text;
-using static CPub.G_AppGlobal;
+using static N9000.G_AppGlobal;
 
 namespace N9000.UIHost.NB101.SOC
 {
