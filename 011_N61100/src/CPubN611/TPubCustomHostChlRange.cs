@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using AxNGI2021_VAPlotXLib;
 using CPub;
 using CPub.Host;
 using CPubN611.APIInstrument;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using N61100.Host;
-using N61100.Reg;
-using N61100.UIData;
 
 
 namespace N61100

@@ -5,6 +5,7 @@ using CPub;
 using CPubN611;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
+using APIInstrument = CPubN611.APIInstrument;
 
 namespace N61100
 {
@@ -95,28 +96,28 @@ namespace N61100
         /// <summary>
         /// AKH wraps the unit in parentheses, so "V" becomes "(V)" for use after a label.
         /// </summary>
-        public static string GetDWV(bool AKH)
+        public static string GetDWV(bool AKH = false)
         {
             string vResult = CPub.TAppPublic.VDW;
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
 
-        public static string GetDWA(bool AKH)
+        public static string GetDWA(bool AKH = false)
         {
             string vResult = CPub.TAppPublic.ADW;
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
 
-        public static string GetDWP(bool AKH)
+        public static string GetDWP(bool AKH = false)
         {
             string vResult = CPub.TAppPublic.PDW;
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
 
-        public static string GetDWR(bool AKH)
+        public static string GetDWR(bool AKH = false)
         {
             string vResult = CPub.TAppPublic.RDW;
             if (!AKH) return vResult;
@@ -126,49 +127,49 @@ namespace N61100
         /// Unlike the four units above, these captions are rebuilt on every call rather than cached
         /// in LoadObj.
         /// </summary>
-        public static string GetDWAh(bool AKH)
+        public static string GetDWAh(bool AKH = false)
         {
             string vResult = PubTypes.PutReplaceDWCaption("[AH]", "");
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static string GetDWWh(bool AKH)
+        public static string GetDWWh(bool AKH = false)
         {
             string vResult = PubTypes.PutReplaceDWCaption("[WH]", "");
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static string GetDWTs(bool AKH)
+        public static string GetDWTs(bool AKH = false)
         {
             string vResult = PubTypes.PutReplaceDWCaption("[TS]", "");
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static string GetDWTms(bool AKH)
+        public static string GetDWTms(bool AKH = false)
         {
             string vResult = PubTypes.PutReplaceDWCaption("[TMS]", "");
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static string GetRateA(bool AKH)
+        public static string GetRateA(bool AKH = false)
         {
             string vResult = PubTypes.PutReplaceDWCaption("[A]/[TMS]", "");
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static string GetRateV(bool AKH)
+        public static string GetRateV(bool AKH = false)
         {
             string vResult = PubTypes.PutReplaceDWCaption("[V]/[TMS]", "");
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static string GetDWHz(bool AKH)
+        public static string GetDWHz(bool AKH = false)
         {
             string vResult = "Hz";
             if (!AKH) return vResult;
             return string.Format("({0})", vResult);
         }
-        public static String GetDWBFB(bool AKH)
+        public static String GetDWBFB(bool AKH = false)
         {
             String vResult = "%";
             if (!AKH) return vResult;
@@ -234,5 +235,22 @@ namespace N61100
 
         public static bool IsN61100 { get { return CPub.TAppPublic.DevLX == 61100; } }
         public static bool IsN62100 { get { return CPub.TAppPublic.DevLX == 62100; } }
+        /// <summary>
+        /// NXI3200 (DevLX 3200 with [Common] IsNXI=1) shows and enters current in mA while the
+        /// device registers hold A; the other models use A throughout.
+        /// </summary>
+        public static bool IsNXI3200 { get { return CPub.TAppPublic.DevLX == 3200 && CPub.TAppPublic.IsNXI; } }
+        public static double ATomA(double AValue)
+        {
+            return IsNXI3200 ? AValue * 1000 : AValue;
+        }
+        public static double mAToA(double AValue)
+        {
+            return IsNXI3200 ? AValue / 1000 : AValue;
+        }
+        /// <summary>
+        /// Set to skip the range checks of the protection dialogs.
+        /// </summary>
+        public static bool IgoreCheckTJ { get; set; }
     }
 }

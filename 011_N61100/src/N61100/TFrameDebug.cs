@@ -5,21 +5,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
 
-using NBaseApi.Main;
 using N61100.Config;
 using N61100.Host;
-using N61100.UIMain;
-using N61100.Refrash;
-using N61100.My.Lang;
-using GridExHelper;
 using CPubN611;
-using CPub.Pub;
 using CPub.LangV2;
 using CPub.DataHistory;
 using CSTX;
 using FenveDor;
 using CPub;
-using N6Layout;
 
 namespace N61100
 {

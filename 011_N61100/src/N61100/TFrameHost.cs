@@ -8,24 +8,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
 
-using NBaseApi.Main;
 using N61100.Config;
 using N61100.Host;
-using N61100.UIMain;
-using N61100.Refrash;
-using N61100.My.Lang;
-using GridExHelper;
 using N61100.UIHost;
 using CPubN611;
-using CPub.Pub;
 using CPub.LangV2;
 using CPub.DataHistory;
 using CSTX;
 using FenveDor;
 using CPub;
-using N6Layout;
-using N61100.Config.Controls;
-using CPub.CTestCase;
 
 namespace N61100
 {

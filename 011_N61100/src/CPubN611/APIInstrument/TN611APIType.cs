@@ -5,9 +5,4 @@ namespace CPubN611.APIInstrument
     /// not change.
     /// </summary>
     public enum TDevCCRange { H = 0, L = 1 };
-
-    /// <summary>
-    /// 操作设备支持的功能范围
-    /// </summary>
-    public enum TDevPropFunc { Prop, OVP, Onther };    //设备属性,OVP,其他
 }

@@ -1,6 +1,4 @@
-using CPubN;
 using CSTX;
-using NScript61100;
 using System;
 using System.Collections.Generic;
 

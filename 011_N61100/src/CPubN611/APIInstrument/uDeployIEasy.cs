@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using CPubN611.NTSCore;
-using NTSCmd;
-using CPubN611.NTSCore.Numerical;
 using NorleBex;
 
 namespace CPubN611.APIInstrument

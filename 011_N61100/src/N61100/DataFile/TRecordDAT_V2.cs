@@ -6,11 +6,9 @@ using CPub.DataFile;
 using N61100.Host;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using FenveDor.Win;
 using DevExpress.Utils;
 using FenveDor;
 using CPub.DB;
-using CPub.UIHelper;
 
 namespace N61100.DataFile
 {

@@ -1,7 +1,4 @@
 using System;
-using CPubN611.NTSCore;
-using CPubN611.NTSCore.Utils;
-using CPubN611.Host;
 
 namespace N61100.Host
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using FenveDor;
-using NTXCommon;
 using CPub;
 
 namespace N61100.Host {

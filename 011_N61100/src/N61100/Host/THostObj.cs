@@ -2,6 +2,7 @@ using CPub;
 using CPub.Host;
 using CPubN611.APIInstrument;
 using FenveDor;
+using LangV2 = CPub.LangV2;
 
 namespace N61100.Host
 {

@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CPub;
 using CPub.Host;
-using CPub.ConstMN;
 using FenveDor;
-using FenveDor.Win;
-using CSMsg;
 using CPubN611;
 using CPubN611.APIInstrument;
-using FenveDor.myWin;
-using FenveDor.MyWinMessageS;
 
 namespace N61100.Host
 {
@@ -53,7 +48,7 @@ namespace N61100.Host
             FMNObj = new THostChlMNData();
             FRangeConfig = new THostChlRange();
             FRangeConfig.FChl = this;
-            FRangeConfig.IsNXI3201 = false;
+            FRangeConfig.IsNXI3201 = G_AppGlobal.IsNXI3200;
             FEnabled = true;
         }
 
@@ -158,7 +153,7 @@ namespace N61100.Host
                 // Parsing and the range reads share one lock. The power and resistance decimal
                 // counts are looked up with the current range (ARange), not the voltage range.
                 ParseCapData(btData, btData.Length, ref rSlice);
-                NTXPort.IsNXI3201 = false;
+                NTXPort.IsNXI3201 = G_AppGlobal.IsNXI3200;
                 rSlice.VRange = NTXPort.ReadCapRangeV();
                 rSlice.ARange = NTXPort.ReadCapRangeA();
                 rSlice.Vxsw = NTXPort.ReadVDWxswV2(RangeConfig.GetMaxV(), rSlice.VRange);
@@ -412,7 +407,7 @@ namespace N61100.Host
                 {
                     return;
                 }
-                rAns.Value1 = dData;
+                rAns.Value1 = G_AppGlobal.ATomA(dData);
                 ASlice.ZHRetOCP = rAns;
             }
             finally
@@ -676,7 +671,7 @@ namespace N61100.Host
             ASlice.VValue = rData;
             idx += 4;
             rData = TConvData.ParseFloat(ref AData, idx);
-            ASlice.AValue = rData;
+            ASlice.AValue = G_AppGlobal.ATomA(rData);
             idx += 4;
             rData = TConvData.ParseFloat(ref AData, idx);
             ASlice.RValue = rData;
@@ -930,7 +925,7 @@ namespace N61100.Host
         /// <param name="AValue">具体的设定值</param>
         /// <param name="AErrStr">具体的错误信息</param>
         /// <returns>是否正确执行. True.正确执行; False.发生异常</returns>
-        public Boolean WriteFloat(int ARegAddr, Double AValue, out string AErrStr)
+        public Boolean WriteFloat(int ARegAddr, Double AValue, out string AErrStr, string AErrStrDW = "")
         {
             AErrStr = "";
             Boolean rRight = false;
@@ -951,7 +946,7 @@ namespace N61100.Host
                 default:
                     break;
             }
-            rRight = NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
+            rRight = NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr, AErrStrDW);
             return rRight;
         }
         /// <summary>写整数据. 一般由编辑框或者"<="键值发生. 仿真和非仿真不一样</summary>

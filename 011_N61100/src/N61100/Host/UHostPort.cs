@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
 using CPub;
-using FenveDor.MyWinMessageS;
 using CPubN611.APIInstrument;
 
 namespace N61100.Host

@@ -333,6 +333,8 @@ namespace N61100.UIHost
                 }
                 // SLEW
                 int L_DotSlew = G_AppGlobal.GetSetSlewXsw(0);
+                // CC set values are shown in the display unit (mA on NXI3200), see G_AppGlobal.ATomA.
+                if (MF == TDevModeFunc.CC) L_Value = G_AppGlobal.ATomA(L_Value);
                 PutEditValue(L_Value, edtSetVal, L_Dot);
                 PutEditValue(L_RateA, edtRate1Val, L_DotSlew);
                 PutEditValue(L_RateV, edtRate2Val, L_DotSlew);
@@ -549,7 +551,9 @@ namespace N61100.UIHost
                 string L_Err;
                 // A value that cannot be parsed is sent as -99. This relies on CheckTJ having
                 // rejected it first.
-                rst = AChl.HostChl.WriteFloat(L_SetRange,TAppDevExpress.GetEdtValue(edtSetVal,-99), out L_Err);
+                double L_Set = TAppDevExpress.GetEdtValue(edtSetVal, -99);
+                if (MF == TDevModeFunc.CC) L_Set = G_AppGlobal.mAToA(L_Set);
+                rst = AChl.HostChl.WriteFloat(L_SetRange, L_Set, out L_Err);
                 if (!rst)
                 {
                     AErrStr = GetLabelHint(lblSetVal) + PubTypes.NewLines + L_Err; ;

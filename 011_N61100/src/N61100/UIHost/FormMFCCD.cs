@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 using N61100.Host;
+using APIInstrument = CPubN611.APIInstrument;
 
 namespace N61100.UIHost
 {
@@ -407,6 +408,12 @@ namespace N61100.UIHost
 					AChl.HostChl.ReadFloat(this.FRegLRate2_f, out aVal4);
 					break;
 				}
+				// CC set values are shown in the display unit (mA on NXI3200), see G_AppGlobal.ATomA.
+				if (this.MF == APIInstrument.TDevModeFunc.CCD)
+				{
+					aVal = G_AppGlobal.ATomA(aVal);
+					aVal2 = G_AppGlobal.ATomA(aVal2);
+				}
 				this.PutEditValue(aVal, this.edtSetVal1, 2);
 				this.PutEditValue(aVal2, this.edtSetVal2, 2);
 				this.PutEditValue(aVal3, this.edtRate1Val, 2);
@@ -692,13 +699,20 @@ namespace N61100.UIHost
 					}
 				}
 				string errText;
-				result = AChl.HostChl.WriteFloat(num, TAppDevExpress.GetEdtValue(this.edtSetVal1, -99), out errText);
+				double set1 = TAppDevExpress.GetEdtValue(this.edtSetVal1, -99);
+				double set2 = TAppDevExpress.GetEdtValue(this.edtSetVal2, -99);
+				if (this.MF == APIInstrument.TDevModeFunc.CCD)
+				{
+					set1 = G_AppGlobal.mAToA(set1);
+					set2 = G_AppGlobal.mAToA(set2);
+				}
+				result = AChl.HostChl.WriteFloat(num, set1, out errText);
 				if (!result)
 				{
 					AErrStr = base.GetLabelHint(this.lblSetVal1) + PubTypes.NewLines + errText;
 					return result;
 				}
-				result = AChl.HostChl.WriteFloat(num2, TAppDevExpress.GetEdtValue(this.edtSetVal2, -99), out errText);
+				result = AChl.HostChl.WriteFloat(num2, set2, out errText);
 				if (!result)
 				{
 					AErrStr = base.GetLabelHint(this.lblSetVal2) + PubTypes.NewLines + errText;

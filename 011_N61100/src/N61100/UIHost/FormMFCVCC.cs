@@ -3,13 +3,12 @@ using CPubN611;
 using SymeRel;
 using N61100.Host;
 using FenveDor;
-using NTSWin.Chl;
-using NTSWin.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Remoting.Contexts;
 using System.Windows.Forms;
+using APIInstrument = CPubN611.APIInstrument;
 
 namespace N61100.UIHost
 {

@@ -4,6 +4,7 @@ using FenveDor;
 using CPub;
 using CPubN611;
 using N61100.Host;
+using APIInstrument = CPubN611.APIInstrument;
 
 namespace N61100.UIHost
 {

@@ -77,7 +77,8 @@ namespace N61100.UIHost
                 // Each value is shown with 2 decimals, e.g. 3.14159 becomes 3.14.
                 this.PutEditValue(valueF, this.edtSetV, 2);
                 AChl.HostChl.ReadFloat(FRegSetA_f, out valueF);
-                this.PutEditValue(valueF, this.edtSetA, 2);
+                // Current is shown in the display unit (mA on NXI3200), see G_AppGlobal.ATomA.
+                this.PutEditValue(G_AppGlobal.ATomA(valueF), this.edtSetA, 2);
                 AChl.HostChl.ReadFloat(FRegSetR_f, out valueF);
                 this.PutEditValue(valueF, this.edtSetR, 2);
             }
@@ -136,7 +137,7 @@ namespace N61100.UIHost
                     AErrStr = base.GetLabelHint(this.lblSetV) + PubTypes.NewLines + errMsg;
                     return result;
                 }
-                result = AChl.HostChl.WriteFloat(FRegSetA_f, TAppDevExpress.GetEdtValue(this.edtSetA, -99), out errMsg);
+                result = AChl.HostChl.WriteFloat(FRegSetA_f, G_AppGlobal.mAToA(TAppDevExpress.GetEdtValue(this.edtSetA, -99)), out errMsg);
                 if (!result)
                 {
                     AErrStr = base.GetLabelHint(this.lblSetA) + PubTypes.NewLines + errMsg;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CPub;
-using CPubDev.SZ;
 using static N61100.Host.TChlPage;
 using CPubN611.APIInstrument;
 using N61100.Config;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CPubN611.APIInstrument;
-using CPubN611.Host;
 using N61100.Host;
 
 namespace N61100.UIHost

@@ -1,0 +1,162 @@
+namespace N61100.Tests;
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Device;
+using FenveDor;
+using N61100.Host;
+
+/// <summary>
+/// One test's world: a temp folder, the program folder's Option.ini and Data.fmdb (put back as they
+/// were at the end), MgrMeasure.db and MgrWork.db laid out from the main program's schema files,
+/// and the loopback device on 127.0.0.1 with this module's register file. Connect() configures
+/// one card (SysID 1) of one channel and connects the module's host object (G_AppGlobal), and
+/// Pages() builds the channel pages as TFrameHost.UpdateChl does.
+/// </summary>
+internal sealed class TestEnv : IDisposable {
+  public readonly string Dir = Path.Combine(Path.GetTempPath(), "N61100Tests" + Guid.NewGuid().ToString("N"));
+  public readonly TLoopbackDevice Device = new TLoopbackDevice();
+  public readonly int Port;
+  public THostObj Host;
+  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb" };
+  private readonly byte[][] FSaved = new byte[2][];
+
+  public TestEnv(int ADevLX = 61100, string ARegFile = "N61100.txt") {
+    Directory.CreateDirectory(Dir);
+    for (int i = 0; i < FAppFiles.Length; i++) {
+      if (File.Exists(FAppFiles[i])) {
+        FSaved[i] = File.ReadAllBytes(FAppFiles[i]);
+        File.Delete(FAppFiles[i]);
+      }
+    }
+    CPub.TAppPublic.DevLX = ADevLX;
+    CPub.TAppPublic.IsNXI = ADevLX == 3200;
+    CreateDB(FAppFiles[1], "Data.fmdb.sql");
+    CreateDB(PathOf("MgrMeasure.db"), "MgrMeasure.sql");
+    G_DBMain.AfxdmDBMain.ConnDB(PathOf("MgrMeasure.db"));
+    CPub.DB.TUpgradeDB.UpMgrMeasure(G_DBMain.AfxdmDBMain);
+    CreateDB(PathOf("MgrWork.db"), "MgrWork.sql");
+    G_DBWork.AfxdmDB.ConnDB(PathOf("MgrWork.db"));
+    Device.Registers.LoadFromFile(RepoFile("stubs", "device", ARegFile));
+    Port = Device.Start(false, 0);
+  }
+
+  public void Dispose() {
+    if (Host != null) {
+      Host.StopProcess();
+      Host.Disconnect();
+      Host.Free();
+    }
+    Device.Stop();
+    CPub.TAppPublic.IsNXI = false;
+    G_AppGlobal.MultiPort = false;
+    for (int i = 0; i < FAppFiles.Length; i++) {
+      File.Delete(FAppFiles[i]);
+      if (FSaved[i] != null) File.WriteAllBytes(FAppFiles[i], FSaved[i]);
+    }
+    try { Directory.Delete(Dir, true); } catch (IOException) { }
+  }
+
+  public string PathOf(string AName) {
+    return Path.Combine(Dir, AName);
+  }
+
+  /// <summary>A file of the checkout, found upwards from the test assembly.</summary>
+  public static string RepoFile(params string[] AParts) {
+    for (var LDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); LDir != null; LDir = LDir.Parent) {
+      string LFile = Path.Combine(LDir.FullName, Path.Combine(AParts));
+      if (File.Exists(LFile)) return LFile;
+    }
+    throw new FileNotFoundException(Path.Combine(AParts));
+  }
+
+  /// <summary>An empty file is an empty SQLite database; the main program's .sql lays it out.</summary>
+  private static void CreateDB(string AFile, string ASqlName) {
+    File.WriteAllText(AFile, "");
+    TDmDB LDB = new TDmDB();
+    LDB.ConnDB(AFile);
+    var LLines = new List<string>();
+    foreach (string L in File.ReadAllLines(RepoFile("023_SOLNONEX", "Data", ASqlName))) if (!L.TrimStart().StartsWith("--")) LLines.Add(L);
+    foreach (string S in string.Join("\n", LLines).Split(';')) {
+      if (S.Trim() != "") LDB.ExecSQL(S.Trim());
+    }
+  }
+
+  /// <summary>The device tables for one card (SysID 1, channel CH1 at address 1), then Connect.</summary>
+  public THostObj Connect() {
+    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
+    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
+    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I) values ('C1','127.0.0.1'," + Port + ",1,1,'',150,40)");
+    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C1','C1_1',1)");
+    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_1','CH1',1)");
+    Host = G_AppGlobal.AfxHostObj;
+    string LHint;
+    Host.Connect(out LHint);
+    if (!Host.Connected) throw new InvalidOperationException(LHint);
+    return Host;
+  }
+
+  /// <summary>The channel pages of the enabled channels, as TFrameHost.UpdateChl builds them.</summary>
+  public static TChlPageList Pages(THostObj AHost) {
+    var LList = new TChlPageList();
+    foreach (THostChl LChl in AHost.ChlList) if (LChl.Enabled) LList.Add(new TChlPage() { FHostChl = LChl });
+    return LList;
+  }
+
+  public void PutFloat(int AReg, float AValue) {
+    Device.Registers.Put(1, AReg, BitConverter.ToUInt32(BitConverter.GetBytes(AValue), 0));
+  }
+
+  public float RegFloat(int AReg) {
+    return BitConverter.ToSingle(BitConverter.GetBytes(Device.Registers.Get(1, AReg)), 0);
+  }
+
+  public static T Field<T>(object AObj, string AName) {
+    return (T)AObj.GetType().GetField(AName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AObj);
+  }
+
+  public static void Call(object AObj, string AName) {
+    AObj.GetType().GetMethod(AName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+      .Invoke(AObj, new object[] { AObj, EventArgs.Empty });
+  }
+
+  private class TTestForm : Form {
+    public readonly List<object> Received = new List<object>();
+    public int Expected;
+
+    protected override void WndProc(ref Message m) {
+      if (m.Msg == TMyWMTransferDataHelper.WM_TransferData) {
+        Received.Add(TMyWMTransferDataHelper.GetData(m.WParam.ToInt32()).Data);
+        if (Received.Count == Expected) Close();
+      }
+      base.WndProc(ref m);
+    }
+  }
+
+  /// <summary>
+  /// The main window's part: a form on its own UI thread takes message 3025; APost runs on a
+  /// worker once the window exists. Returns the first AExpected objects (within ten seconds).
+  /// </summary>
+  public static List<object> RunForm(int AExpected, Action APost) {
+    TTestForm LForm = null;
+    Thread LUI = new Thread(() => {
+      LForm = new TTestForm() { Expected = AExpected, ShowInTaskbar = false };
+      var LTimeout = new System.Windows.Forms.Timer() { Interval = 10000 };
+      LTimeout.Tick += (s, e) => LForm.Close();
+      LForm.Shown += (s, e) => {
+        PublicSys.G_MainMessageHandle = LForm.Handle;
+        LTimeout.Start();
+        new Thread(() => APost()).Start();
+      };
+      Application.Run(LForm);
+      PublicSys.G_MainMessageHandle = IntPtr.Zero;
+    });
+    LUI.SetApartmentState(ApartmentState.STA);
+    LUI.Start();
+    LUI.Join();
+    return LForm.Received.GetRange(0, Math.Min(AExpected, LForm.Received.Count));
+  }
+}
