@@ -67,9 +67,11 @@ namespace DevExpress.XtraEditors
         private void PlaceButtons()
         {
             int x = Right - 2;
+            // A layout panel would give each button a cell of its own: there the keys open the editor.
+            Control host = Parent is TableLayoutPanel || Parent is FlowLayoutPanel ? null : Parent;
             foreach (Button btn in FButtons)
             {
-                if (btn.Parent != Parent) { btn.Parent?.Controls.Remove(btn); Parent?.Controls.Add(btn); }
+                if (btn.Parent != host) { btn.Parent?.Controls.Remove(btn); host?.Controls.Add(btn); }
                 x -= btn.Width;
                 btn.SetBounds(x, Top + 2, btn.Width, Math.Max(1, Height - 4));
                 btn.Visible = FOwnVisible;

@@ -42,6 +42,12 @@ namespace DevExpress.XtraEditors
             drop.Show(this, 0, Height);
         }
 
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) ShowPopup();
+        }
+
         protected override string FormatEditValue(object AValue)
         {
             if (AValue is DateTime d)
