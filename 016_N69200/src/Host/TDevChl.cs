@@ -324,7 +324,7 @@ namespace N69200.Host
         /// </summary>
         private void _PutError(string AMsg)
         {
-            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.Main, false);
+            TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.wltError, false);
             FIsTXError = true;
             TMyWMTransferDataHelper.PostMessageObject(new TWMErrorObj
             {
@@ -775,7 +775,7 @@ namespace N69200.Host
             }
             // The simulation copy is updated before the write, whatever the write's result.
             FMNObj.PutValue(ARegAddr, AValue);
-            return flag = NTXPort.WriteFloat(ARegAddr, AValue, ref AErrStr);
+            return flag = NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
         }
 
         public bool WriteInt(int ARegAddr, int AValue, out string AErrStr)

@@ -113,6 +113,16 @@ namespace N69200.Host
         public TZHRetSlice ZHRetOCP { get; set; }
 
         /// <summary>
+        /// Flags of a result's state word: 1 the measurement passed its limit, 2 it failed.
+        /// </summary>
+        [Flags]
+        public enum TZHRetState
+        {
+            zrsLimit = 1,
+            zrsError = 2
+        }
+
+        /// <summary>
         /// True only when every flag in AFlag is set.
         /// </summary>
         public bool InChlStates(TDevChlStates AFlag)

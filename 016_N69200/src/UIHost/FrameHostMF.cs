@@ -6,10 +6,8 @@ namespace N69200.UIHost
     using System.Windows.Forms;
     using DevExpress.XtraTab;
     using DevExpress.XtraEditors;
-    using NTSLog.LogTool;
     using N69200.APIInstrument;
     using N69200.UIHost.MF;
-    using CommonIconPath;
 
     /// <summary>
     /// Mode selector for one channel. The buttons in pnlBtn switch between tab pages whose headers

@@ -4,7 +4,6 @@ using N69200.Host;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Cst = CSTX.Consts;
 
 using CPub;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using N69200.APIInstrument;
-using N69200.UIHost.Util;
 using N69200.Host;
 using FenveDor;
 using CPub;
