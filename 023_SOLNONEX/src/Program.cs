@@ -19,7 +19,11 @@ namespace SOLNONEX
             // using block; disposing it only after the main window closes keeps later starts
             // seeing createdNew false.
             using (var mutex = new System.Threading.Mutex(true, appGUID, out createdNew))
+            // Under Mono a named mutex is seen only inside its own process; a lock on a file named
+            // after it in the temp folder keeps a second process out as well.
+            using (var lockFile = new System.IO.FileStream(System.IO.Path.Combine(System.IO.Path.GetTempPath(), appGUID + ".lock"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
             {
+                try { lockFile.Lock(0, 1); } catch (System.IO.IOException) { createdNew = false; }
                 if (createdNew)
                 {
                     CreateNewFormDevExpress();  

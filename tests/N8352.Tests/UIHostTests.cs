@@ -70,8 +70,8 @@ public class UIHostTests {
     ClickOK(delay);
     Assert.Equal(4u, env.Device.Registers.Get(1, 2009));
 
-    Assert.Null(op.CreateDlgDevOption(TDevPropFunc.Onther));
-    FormMFDevProtect prot = op.CreateDlgDevOption(TDevPropFunc.Prop);
+    FormCustomMF prot = op.CreateDlgDevOption(TDevPropFunc.Prop);
+    Assert.IsType<FormMFDevProtect>(prot);
     prot.PutChl(page, null);
     Set(prot, "edtSet1", "61");
     Set(prot, "edtSet2", "101");
@@ -81,5 +81,57 @@ public class UIHostTests {
     Assert.Equal(101f, env.RegFloat(101));
     Assert.Equal(6100f, env.RegFloat(102));
     Assert.Equal(5u, env.Device.Registers.Get(1, 2002));
+  }
+
+  private static FormCustomMF OpenMF(TestEnv env, TDevModeFunc AMF, params object[][] ASteps) {
+    FormCustomMF dlg = new THostPageOP().CreateDlgMF(NAPIConst_IntToDevFunc((int)AMF));
+    dlg.PutChl(env.Page(), null);
+    var grid = (DataGridView)dlg.Controls.Find("grdSteps", true)[0];
+    foreach (object[] LStep in ASteps) grid.Rows.Add(LStep);
+    return dlg;
+  }
+
+  [Fact]
+  public void SEQDialog_WritesStepTableAndMode() {
+    using var env = new TestEnv();
+    env.Connect();
+    FormCustomMF dlg = OpenMF(env, TDevModeFunc.mfSEQ, new object[] { "12", "2", "50", "10", "1" }, new object[] { "13", "3", "60", "20", "1.5" });
+    Assert.IsType<N8352.UIHost.SEQ.FormMgrSEQ>(dlg);
+    ClickOK(dlg);
+    Assert.Equal(2u, env.Device.Registers.Get(1, 1263));
+    Assert.Equal(2u, env.Device.Registers.Get(1, 1265));
+    Assert.Equal(new[] { 13f, 3f, 60f, 20f, 1.5f }, new[] { env.RegFloat(1266), env.RegFloat(1267), env.RegFloat(1268), env.RegFloat(1269), env.RegFloat(1270) });
+    Assert.Equal(4u, env.Device.Registers.Get(1, 2002));
+  }
+
+  [Fact]
+  public void SOCDialog_WritesFileInitVStepsAndMode() {
+    using var env = new TestEnv();
+    env.Connect();
+    FormCustomMF dlg = OpenMF(env, TDevModeFunc.mfSOC, new object[] { "10", "3.7", "20", "2", "x" });
+    Assert.IsType<N8352.UIHost.SOC.FormMgrSOC>(dlg);
+    Set(dlg, "edtSet1", "3");
+    Set(dlg, "edtSet2", "3.6");
+    ClickOK(dlg);
+    Assert.Equal(3u, env.Device.Registers.Get(1, 1249));
+    Assert.Equal(1u, env.Device.Registers.Get(1, 1250));
+    Assert.Equal(3.6f, env.RegFloat(1284));
+    Assert.Equal(1u, env.Device.Registers.Get(1, 1252));
+    Assert.Equal(new[] { 10f, 3.7f, 20f, 2f, 0f }, new[] { env.RegFloat(1253), env.RegFloat(1254), env.RegFloat(1255), env.RegFloat(1258), env.RegFloat(1259) });
+    Assert.Equal(3u, env.Device.Registers.Get(1, 2002));
+  }
+
+  [Fact]
+  public void OtherOptionsDialog_ShowsTheChannelsBoardValues() {
+    using var env = new TestEnv();
+    env.Connect();
+    var op = new THostPageOP();
+    FormCustomMF dlg = op.CreateDlgDevOption(TDevPropFunc.pfDevOther);
+    Assert.IsType<FormMFDevOnther>(dlg);
+    dlg.PutChl(env.Page(), null);
+    var items = ((ListView)dlg.Controls.Find("lvParams", true)[0]).Items;
+    var values = new System.Collections.Generic.List<string>();
+    foreach (ListViewItem LItem in items) values.Add(LItem.SubItems[1].Text);
+    Assert.Equal(new[] { "1", "1.120", "60", "100", "6000", "0~100; 0~200; 0~1; Auto" }, values.GetRange(1, 6).ToArray());
   }
 }

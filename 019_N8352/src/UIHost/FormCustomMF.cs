@@ -98,6 +98,80 @@ namespace N8352.UIHost
         }
 
         /// <summary>
+        /// 添加步骤表 (FormMgrSEQ, FormMgrSOC): a grid below the rows, one column per caption.
+        /// </summary>
+        protected DataGridView AddGrid(params string[] ACaptions)
+        {
+            DataGridView Result = new DataGridView();
+            Result.Name = "grdSteps";
+            Result.Location = new Point(12, 14 + FRegList.Count * 30);
+            Result.Size = new Size(ACaptions.Length * 100 + 50, 200);
+            for (int i = 0; i < ACaptions.Length; i++)
+                Result.Columns.Add("col" + i, ACaptions[i]);
+            pnlWork.Controls.Add(Result);
+            pnlWork.Height = Result.Bottom + 10;
+            ClientSize = new Size(Result.Right + 30, pnlWork.Bottom + 44);
+            return Result;
+        }
+
+        public static int GetStepCount(DataGridView AGrid)
+        {
+            int Result = 0;
+            foreach (DataGridViewRow LRow in AGrid.Rows)
+            {
+                if (!LRow.IsNewRow) Result++;
+            }
+            return Result;
+        }
+
+        /// <summary>
+        /// Writes each filled row of the grid under the caller's port lock: the step number (from
+        /// 1) to AStepReg, then each cell to the register of its column (a cell that is not a
+        /// number writes 0). Stops at the first failure, AErrStr naming the step and register.
+        /// </summary>
+        protected static bool WriteSteps(TChlPage AChl, DataGridView AGrid, int AStepReg, int[] AValueRegs, ref string AErrStr)
+        {
+            int LStep = 0;
+            foreach (DataGridViewRow LRow in AGrid.Rows)
+            {
+                if (LRow.IsNewRow) continue;
+                LStep++;
+                if (!WriteReg(AChl, AStepReg, LStep, true, ref AErrStr))
+                    return false;
+                for (int i = 0; i < AValueRegs.Length; i++)
+                {
+                    if (!WriteReg(AChl, AValueRegs[i], PublicSys.StrToFloatDef(Convert.ToString(LRow.Cells[i].Value), 0), false, ref AErrStr))
+                    {
+                        AErrStr = CPub.LangV2.CommonRs.C_SEQ_StepW + LStep.ToString() + PubTypes.NewLines + AErrStr;
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// One register, as an integer if AInt; a failure names the register (and its RTU address).
+        /// </summary>
+        protected static bool WriteReg(TChlPage AChl, int ARegAddr, double AValue, bool AInt, ref string AErrStr)
+        {
+            string LErr;
+            if (AInt ? AChl.HostChl.WriteInt(ARegAddr, (int)AValue, out LErr) : AChl.HostChl.WriteFloat(ARegAddr, AValue, out LErr))
+                return true;
+            AErrStr = CPub.LangV2.CommonRs.C_SEQ_ErrorRegAddr_NGI + ARegAddr.ToString() + CPub.LangV2.CommonRs.C_SEQ_ErrorRegAdd_RTU + (ARegAddr * 2).ToString()
+                + PubTypes.NewLines + CPub.LangV2.CommonRs.C_SEQ_ErrorRegAddr_Failed + PubTypes.NewLines + LErr;
+            return false;
+        }
+
+        /// <summary>
+        /// The value of the row of register ARegAddr (-99 if it is not a number).
+        /// </summary>
+        protected double GetRowValue(int ARegAddr)
+        {
+            return TAppDevExpress.GetEdtValue(FEdtList[FRegList.IndexOf(ARegAddr)], -99);
+        }
+
+        /// <summary>
         /// 設定窗口對應的Mode值; a mode dialog shows the mode's name as its title.
         /// </summary>
         public virtual void PutMF(TDevModeFunc AMF)

@@ -38,7 +38,7 @@ namespace N8352.UIHost
         public bool VisiblePortName { get; set; }
 
         /// <summary>
-        /// 构建 调用模式功能窗口; SEQ and SOC have no dialog of their own (null).
+        /// 构建 调用模式功能窗口
         /// </summary>
         public FormCustomMF CreateDlgMF(TDevModeFunc AMF)
         {
@@ -53,6 +53,12 @@ namespace N8352.UIHost
                     break;
                 case TDevModeFunc.Battery:
                     Result = new FormMFBattery();
+                    break;
+                case TDevModeFunc.SEQ:
+                    Result = new SEQ.FormMgrSEQ();
+                    break;
+                case TDevModeFunc.SOC:
+                    Result = new SOC.FormMgrSOC();
                     break;
                 default:
                     return null;
@@ -105,17 +111,23 @@ namespace N8352.UIHost
         }
 
         /// <summary>
-        /// 构建 功能窗口--保护设置 (other device options have no dialog: null).
+        /// 构建 功能窗口--保护设置及其它
         /// </summary>
-        public FormMFDevProtect CreateDlgDevOption(TDevPropFunc AMF)
+        public FormCustomMF CreateDlgDevOption(TDevPropFunc AMF)
         {
-            if (AMF != TDevPropFunc.Prop)
+            switch (AMF)
             {
-                return null;
+                case TDevPropFunc.Prop:
+                    FormMFDevProtect LProtect = new FormMFDevProtect();
+                    LProtect.PutMF(AMF);
+                    return LProtect;
+                case TDevPropFunc.Onther:
+                    FormMFDevOnther LOnther = new FormMFDevOnther();
+                    LOnther.PutMF(AMF);
+                    return LOnther;
+                default:
+                    return null;
             }
-            FormMFDevProtect Result = new FormMFDevProtect();
-            Result.PutMF(AMF);
-            return Result;
         }
 
         public void PutDevOption(int AOP)
@@ -124,7 +136,7 @@ namespace N8352.UIHost
             {
                 return;
             }
-            FormMFDevProtect AForm = CreateDlgDevOption((TDevPropFunc)AOP);
+            FormCustomMF AForm = CreateDlgDevOption((TDevPropFunc)AOP);
             if (AForm == null)
             {
                 return;
