@@ -117,6 +117,9 @@ public class TestEnv : IDisposable {
     Hints.Clear();
     Exception error = null;
     bool done = false;
+    // The program has one UI thread for its whole run; each test here has its own, so the work
+    // database's save queue (whose timer ticks on the thread that made it) is made anew on it.
+    typeof(G_AppGlobal).GetField("FProcessDBMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     Thread ui = new Thread(() => {
       try {
         TMainForm form = new TMainForm();
