@@ -249,8 +249,9 @@ namespace FenveDor
         /// 执行一个SQL语句，通常用于插入/更新/删除
         /// </summary>
         /// <param name="ASQL">SQL语句</param>
+        /// <param name="AParams">语句中的参数值</param>
         /// <returns></returns>
-        public void ExecSQL(string ASQL)    
+        public void ExecSQL(string ASQL, params SQLiteParameter[] AParams)    
         {
             // Blank or whitespace-only SQL is ignored. A null ASQL throws at Trim before any
             // connection is opened.
@@ -267,6 +268,7 @@ namespace FenveDor
                 using (SQLiteCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = ASQL;
+                    cmd.Parameters.AddRange(AParams);
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -291,7 +293,7 @@ namespace FenveDor
         /// </summary>
         /// <param name="ASQL">SQL语句</param>
         /// <returns></returns>
-        public DataSet OpenQrySQLDataSet(string ASQL)
+        public DataSet OpenQrySQLDataSet(string ASQL, params SQLiteParameter[] AParams)
         {
             if (!IsTrans) { OpenConn(); }
             try
@@ -305,6 +307,7 @@ namespace FenveDor
                 }
                 using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(ASQL, conn))
                 {
+                    adapter.SelectCommand.Parameters.AddRange(AParams);
                     DataSet ds = new DataSet();
                     // Fill copies all rows into memory while the connection is open, so the
                     // returned DataSet stays usable after the close in finally.
@@ -324,13 +327,13 @@ namespace FenveDor
         /// </summary>
         /// <param name="ASQL">SQL语句</param>
         /// <returns></returns>
-        public DataTable OpenQrySQLDataTable(string ASQL)
+        public DataTable OpenQrySQLDataTable(string ASQL, params SQLiteParameter[] AParams)
         {
             // Callers that use .Rows directly on the result, such as GetXTCS and GetFieldValue,
             // rely on a non-null table, meaning an existing file and a query that returns rows or
             // columns.
             DataTable Result = null;
-            DataSet ds = OpenQrySQLDataSet(ASQL);
+            DataSet ds = OpenQrySQLDataSet(ASQL, AParams);
             if (ds == null) 
             {
                 FErrorInfo.Add("OpenQrySQLDataTable.DataTable=null");
