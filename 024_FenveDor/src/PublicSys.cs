@@ -35,11 +35,11 @@ namespace FenveDor
             // executable path, not the current working directory.
             string result = Path.GetDirectoryName(PublicSys.ParamStr(0));
             // GetDirectoryName drops the trailing separator except at a drive root such as "C:\",
-            // so a backslash is added only when it is missing. Callers then append file names
-            // directly.
-            if (result[result.Length-1] != '\\')
+            // so the system's separator is added only when it is missing. Callers then append file
+            // names directly.
+            if (result[result.Length-1] != Path.DirectorySeparatorChar)
             {
-                result += "\\";
+                result += Path.DirectorySeparatorChar;
             }
             return result;
         }

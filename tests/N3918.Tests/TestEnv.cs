@@ -32,8 +32,9 @@ public class TestEnv : IDisposable {
         File.Delete(FAppFiles[i]);
       }
     }
-    // The data viewer that the module starts: any program does here, the device stand-in's.
-    File.Copy(typeof(TLoopbackDevice).Assembly.Location, PublicSys.afxGetAppPath() + "PRIRODOR.exe");
+    // The data viewer that the module starts beside the running program (here the test host): the
+    // one the build put beside this assembly.
+    File.Copy(typeof(PRIRODOR.AfxPRIRODOR).Assembly.Location, PublicSys.afxGetAppPath() + "PRIRODOR.exe");
     Device.Registers.LoadFromFile(FindUp(Path.Combine("stubs", "device", "N3918.txt")));
     Port = Device.Start(false, 0);
 
