@@ -20,6 +20,26 @@ public class UIHostTests {
     return LOP;
   }
 
+  /// <summary>
+  /// On connect the overview's list drops its focused row; a disconnect keeps it. The overview
+  /// creates the WPF card view, which Mono cannot load, so it runs with only its list view.
+  /// </summary>
+  [Fact]
+  public void OverviewConnect_ClearsListFocus() {
+    using var env = new TestEnv();
+    env.Connect();
+    var main = (FrameHostPageMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrameHostPageMain));
+    GC.SuppressFinalize(main);
+    var list = new FrameHostListView();
+    typeof(FrameHostPageMain).GetField("FFraViewList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, list);
+    list.InitList(env.Pages());
+    list.Grid.FocusedNode = list.Grid.Nodes[0];
+    main.UpdateConnectZT(false);
+    Assert.NotNull(list.Grid.FocusedNode);
+    main.UpdateConnectZT(true);
+    Assert.Null(list.Grid.FocusedNode);
+  }
+
   /// <summary>CC in FormMF: mode 0 to register 13, range 22, set value 20, slopes 23/24, ON 14.</summary>
   [Fact]
   public void ModeCC_WritesModeRegistersAndTurnsOn() {

@@ -64,6 +64,9 @@ namespace N6900.UIHost
             PutViewPage(1);
         }
 
+        /// <summary>
+        /// Empty, as in N61100's and N69200's overview: both views are made in the constructor.
+        /// </summary>
         public void InitShow()
         {
         }
@@ -99,8 +102,16 @@ namespace N6900.UIHost
 
         public void UpdateConnectZT(bool AbConnected)
         {
+            if (AbConnected)
+            {
+                FFraViewList.ClearFocusedRow();
+            }
         }
 
+        /// <summary>
+        /// Empty, as in N61100's and N69200's overview: TFrameHost hands slices and errors to the
+        /// channels, and the views read them on DoRefrashData.
+        /// </summary>
         public void DoWMObject(object AValue)
         {
         }
