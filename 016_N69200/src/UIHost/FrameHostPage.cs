@@ -86,6 +86,9 @@ namespace N69200.UIHost
             }
         }
 
+        /// <summary>
+        /// Empty, as N6900's detail page is: this page has no result labels to clear.
+        /// </summary>
         public void UpdateChl()
         {
         }

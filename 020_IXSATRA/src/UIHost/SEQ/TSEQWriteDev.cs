@@ -88,7 +88,8 @@ namespace IXSATRA.UIHost.SEQ
         }
 
         /// <summary>
-        /// 最后一步: nothing more to send, as for the SOC table.
+        /// 最后一步: nothing more to send, as for the SOC table (TSOCWriteDev.WriteSEQEnd). The SEQ
+        /// writers of N69200/N8350 end by selecting file 1 again; no file number is written here.
         /// </summary>
         public void WriteSEQEnd()
         {
