@@ -22,10 +22,15 @@ namespace N1200
 
         private void btnSendLOG_Click(object sender, EventArgs e)
         {
+            FenveDor.TWXLogItem.PostMainLog(edtLOG.Text);
         }
 
+        /// <summary>
+        /// The next poll (THostReadData.ReadData) fails once as if the line were cut.
+        /// </summary>
         private void btnDebugTXErr_Click(object sender, EventArgs e)
         {
+            CPub.G_DebugInfo.MNTXError = true;
         }
 
         #region ......Designer代码......

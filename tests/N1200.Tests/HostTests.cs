@@ -17,10 +17,13 @@ public class HostTests {
   /// <summary>The main window's part: WM 3025 from the poll threads goes to the host.</summary>
   private class THostForm : Form {
     public TFrameHost Host;
+    public readonly System.Collections.Generic.List<string> Logs = new System.Collections.Generic.List<string>();
 
     protected override void WndProc(ref Message m) {
       if (m.Msg == TMyWMTransferDataHelper.WM_TransferData) {
-        Host.ReceiveData(TMyWMTransferDataHelper.GetData(m.WParam.ToInt32()));
+        TMyWMDataTransfer data = TMyWMTransferDataHelper.GetData(m.WParam.ToInt32());
+        if (data.Data is TWXLogItem log) Logs.Add(log.Msg);
+        Host?.ReceiveData(data);
       }
       base.WndProc(ref m);
     }
@@ -129,6 +132,36 @@ public class HostTests {
       Assert.False(port.RCore.IsTXError);
     } finally {
       port.Free();
+    }
+  }
+
+  /// <summary>
+  /// The debug page: 通讯断开调试 fails the next poll once (the port's error latches and is logged),
+  /// and 发送LOG posts its text to the main window's log.
+  /// </summary>
+  [Fact]
+  public void DebugPage_TXErrFailsOneRead_SendLogReachesMainLog() {
+    using TestEnv env = new TestEnv();
+    THostObj host = new THostObj();
+    host.Connect(out string hint);
+    THostForm form = new THostForm();
+    PublicSys.G_MainMessageHandle = form.Handle;
+    try {
+      TFrameDebug dbg = new TFrameDebug();
+      TestEnv.Click(dbg, "btnSendLOG_Click");
+      TestEnv.Click(dbg, "btnDebugTXErr_Click");
+      THostPort port = host.HostPorts[0];
+      port.RCore.ReadData(DateTime.Now);
+      Assert.True(port.RCore.IsTXError);
+      port.RCore.ClearTXError();
+      port.RCore.ReadData(DateTime.Now);
+      Assert.False(port.RCore.IsTXError);
+      for (DateTime until = DateTime.Now.AddSeconds(5); form.Logs.Count < 2 && DateTime.Now < until;) Application.DoEvents();
+      Assert.Equal(new[] { "Test", port.PortName + ",(模拟)通讯失败" }, form.Logs);
+    } finally {
+      PublicSys.G_MainMessageHandle = IntPtr.Zero;
+      form.Dispose();
+      host.Disconnect();
     }
   }
 
