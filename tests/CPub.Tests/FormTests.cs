@@ -138,16 +138,17 @@ public class FormTests : IDisposable {
     protected override void CreateDevMgr() {
       FDevMgr = new TCustomDevicesConfig();
     }
+    public TCustomDevicesConfig Mgr => FDevMgr;
   }
 
   [Fact]
   public void ConfigDevices_ListsTheCards_DeleteThenOKSavesTheRest() {
     TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
-      "CREATE TABLE [MC8K] ([NID] VARCHAR(50), [TXMode] INTEGER, [LanHost] VARCHAR(50), [LanMAC] VARCHAR(50), [SystemID] INTEGER, [ComName] VARCHAR(20), [ComBoudrate] INTEGER, [ComCheck] INTEGER)",
+      "CREATE TABLE [MC8K] ([NID] VARCHAR(50), [TXMode] INTEGER, [LanHost] VARCHAR(50), [LanMAC] VARCHAR(50), [SystemID] INTEGER, [ComName] VARCHAR(20), [ComBoudrate] INTEGER, [ComCheck] INTEGER, [LanPort] INTEGER, [M_version] VARCHAR(50))",
       "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50), [CardID] VARCHAR(50), [Address] INTEGER)",
       "CREATE TABLE [MC8KIP] ([LanHost] VARCHAR(50), [LanPort] INTEGER, [DevLX] VARCHAR(50), [DevLXID] INTEGER)",
       "insert into MC8K (TXMode,LanHost,SystemID) values (0,'127.0.0.1',1)",
-      "insert into MC8K (TXMode,LanHost,SystemID) values (0,'127.0.0.2',2)");
+      "insert into MC8K (TXMode,LanHost,SystemID,LanPort,M_version) values (0,'127.0.0.2',2,7000,'V1.05')");
     Assert.True(G_DBMain.AfxdmDBMain.ConnDB(FEnv.PathOf("MgrMeasure.db")));
 
     TFormDevices form = new TFormDevices();
@@ -167,8 +168,10 @@ public class FormTests : IDisposable {
     Find<SimpleButton>(form, "btnOK").PerformClick();
 
     Assert.True(form.IsUpdate);
+    // The card keeps its stored port and version through load and OK.
+    Assert.Equal("V1.05", Assert.Single(form.Mgr.CardList).ProgVer);
     Assert.Equal(0, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K"));
-    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.2'"));
+    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.2' and LanPort=7000"));
     Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP"));
   }
 }

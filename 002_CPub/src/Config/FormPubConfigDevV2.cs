@@ -178,6 +178,8 @@ namespace CPub.Config
                 TField TIDField = new TField(Row);
                 TCard.TXMode = TIDField.DBAsInteger("TXMode");
                 TCard.LanIP = TIDField.DBAsString("LanHost");
+                TCard.LanPort = TIDField.DBAsInteger("LanPort");
+                TCard.ProgVer = TIDField.DBAsString("M_version");
                 TCard.LanMAC = TIDField.DBAsString("LanMAC");
                 TCard.SysID = TIDField.DBAsInteger("SystemID");
                 TCard.ComName = TIDField.DBAsString("ComName");
