@@ -64,6 +64,29 @@ public class UIHostTests {
     Assert.Equal((uint)NAPIConst.C_MFunc_CVD, env.Reg(3));
   }
 
+  /// <summary>An empty field is refused with its label's name, and the dialog stays open.</summary>
+  [Fact]
+  public void ModeDialog_EmptyFieldIsRefusedByItsName() {
+    string msg = null;
+    var frm = new FormMFOCP();
+    frm.Shown += (s, e) => {
+      var box = new Timer() { Interval = 100 };
+      box.Tick += (s2, e2) => {
+        Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm && f.Visible);
+        if (b == null) return;
+        box.Stop();
+        msg = TestEnv.Field<string>(b, "msgbox_text");
+        b.Close();
+      };
+      box.Start();
+      TestEnv.Click(frm, "btnOK_Click");
+      Assert.True(frm.Visible);
+      frm.Close();
+    };
+    frm.ShowDialog();
+    Assert.Equal("測試起點電壓[V]," + CPub.TAppPublic.C_Error, msg);
+  }
+
   /// <summary>
   /// With several loads the channel picker comes first; its 独立设值 choice opens FormMFCCBat,
   /// which writes each load's own set value and the shared run time, then starts each.

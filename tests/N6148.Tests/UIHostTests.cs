@@ -72,6 +72,30 @@ public class UIHostTests {
     Assert.StartsWith("250", pages[0].DTRetToLine(4, false));
   }
 
+  /// <summary>An empty field is refused with its label's name, and the dialog stays open.</summary>
+  [Fact]
+  public void ModeDialog_EmptyFieldIsRefusedByItsName() {
+    string msg = null;
+    var frm = new FormMFOCP();
+    frm.Shown += (s, e) => {
+      SetRows(frm, "1", "");
+      var box = new Timer() { Interval = 100 };
+      box.Tick += (s2, e2) => {
+        Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm && f.Visible);
+        if (b == null) return;
+        box.Stop();
+        msg = TestEnv.Field<string>(b, "msgbox_text");
+        b.Close();
+      };
+      box.Start();
+      ClickOK(frm);
+      Assert.True(frm.Visible);
+      frm.Close();
+    };
+    frm.ShowDialog();
+    Assert.Equal("截止电流[A]," + CPub.TAppPublic.C_Error, msg);
+  }
+
   /// <summary>VonVoff: Von, Voff and the current go to 801, 802, 805 and mode 108 to register 3.</summary>
   [Fact]
   public void ModeVon_WritesVonVoffAndMode() {

@@ -78,6 +78,7 @@ namespace ALSAVIA.UIHost
             FRowChlList.Add(AChlIndex);
             pnlWork.Height = LTop + 40;
             ClientSize = new Size(ClientSize.Width, pnlWork.Bottom + 44);
+            PutLabelHint();
         }
 
         /// <summary>

@@ -64,6 +64,7 @@ namespace N6148.UIHost
             FEdtList.Add(LEdt);
             pnlWork.Height = LTop + 40;
             ClientSize = new Size(ClientSize.Width, pnlWork.Bottom + 44);
+            PutLabelHint();
         }
 
         /// <summary>
