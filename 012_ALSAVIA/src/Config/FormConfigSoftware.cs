@@ -101,7 +101,7 @@ namespace ALSAVIA.Config
             // because no folder is created here.
             if(vPath != "" && !System.IO.Directory.Exists(vPath))
             {
-                G_AppGlobal.Lang.InfMsg("FormConfigSoftware_CheckTJ2", "保存数据天数，设置错误");
+                G_AppGlobal.Lang.InfMsg("FormConfigSoftware_CheckTJ2", "数据文件目录不存在");
                 return result;
             }
           
@@ -121,11 +121,11 @@ namespace ALSAVIA.Config
             chkLowUHint.Name = "chkLowUHint";
             chkLowUHint.Text = "低电压提示[V]";
             chkLowUHint.Location = new System.Drawing.Point(230, 111);
-            chkLowUHint.Size = new System.Drawing.Size(200, 19);
+            chkLowUHint.Size = new System.Drawing.Size(110, 19);
             edtLowUHintValue = new DevExpress.XtraEditors.TextEdit();
             edtLowUHintValue.Name = "edtLowUHintValue";
-            edtLowUHintValue.Location = new System.Drawing.Point(230, 131);
-            edtLowUHintValue.Size = new System.Drawing.Size(100, 20);
+            edtLowUHintValue.Location = new System.Drawing.Point(340, 110);
+            edtLowUHintValue.Size = new System.Drawing.Size(90, 20);
             chkVonVoff = new DevExpress.XtraEditors.CheckEdit();
             chkVonVoff.Name = "chkVonVoff";
             chkVonVoff.Text = "全局关V关C";
