@@ -68,6 +68,21 @@ namespace FenveDor
         }
 
         /// <summary>
+        /// 带参数值的SQL语句：只能传一个字符串的地方（如存储队列），参数值随语句的字符串实例传到ExecSQL
+        /// </summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<string, SQLiteParameter[]> FSQLParams = new System.Runtime.CompilerServices.ConditionalWeakTable<string, SQLiteParameter[]>();
+
+        /// <summary>
+        /// 返回带参数值的SQL语句（新的字符串实例），ExecSQL执行它时取回这些参数值
+        /// </summary>
+        public static string ParamSQL(string ASQL, params SQLiteParameter[] AParams)
+        {
+            string Result = new string(ASQL.ToCharArray());
+            FSQLParams.Add(Result, AParams);
+            return Result;
+        }
+
+        /// <summary>
         /// 根据DBIsNull来判断是否给出默认值
         /// </summary>
         /// <param name="FieldName"></param>
@@ -268,7 +283,8 @@ namespace FenveDor
                 using (SQLiteCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = ASQL;
-                    cmd.Parameters.AddRange(AParams);
+                    // A statement from ParamSQL, handed on as a string alone, brings its values.
+                    cmd.Parameters.AddRange(AParams.Length == 0 && FSQLParams.TryGetValue(ASQL, out SQLiteParameter[] LParams) ? LParams : AParams);
                     cmd.ExecuteNonQuery();
                 }
             }

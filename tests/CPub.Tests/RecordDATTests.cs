@@ -2,6 +2,7 @@ namespace CPub.Tests;
 
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -24,7 +25,7 @@ public class RecordDATTests : IDisposable {
     }
 
     protected override string FormatSQL(double ATime, object ASlice) {
-      return "insert into work_list (V) values (" + Convert.ToString(ASlice) + ")";
+      return TDmDB.ParamSQL("insert into work_list (V) values (@V)", new SQLiteParameter("@V", ASlice));
     }
   }
 

@@ -2,6 +2,7 @@ using System;
 using CPub.DataFile;
 using FenveDor;
 using CPub.DB;
+using System.Data.SQLite;
 
 namespace N6140.DataFile
 {
@@ -52,25 +53,17 @@ namespace N6140.DataFile
 
             N6140.Host.TChlPage ch = this.FChlPage as N6140.Host.TChlPage;
 
-            string sKey = "DetailRunTime,VValue,AValue,PValue";
-            string sValue = ATime.ToString() + ","
-                + Convert.ToString(ch.CapData.VValue) + ","
-                + Convert.ToString(ch.CapData.AValue) + ","
-                + Convert.ToString(ch.CapData.PValue);
-
-            sKey += ",Vxsw,Axsw,Pxsw";
-            sValue += "," + ch.CapData.Vxsw.ToString()
-                + "," + ch.CapData.Axsw.ToString()
-                + "," + ch.CapData.Pxsw.ToString();
-
-            sKey += ",RValue,Rxsw";
-            sValue += "," + Convert.ToString(ch.CapData.RValue)
-                + "," + ch.CapData.Rxsw.ToString();
-
-            sKey += ",SysTime,SysTimeF";
-            sValue += "," + TDmDB.QuotedStr(ch.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + ch.CapData.SysTime.ToOADate().ToString();
-
-            ret = string.Format("insert into Work_list ({0}) Values({1})", sKey, sValue);
+            // The values go with the statement as parameters; the recording queue hands them on
+            // to ExecSQL.
+            N6140.Host.TRXTimeSlice d = ch.CapData;
+            ret = TDmDB.ParamSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,RValue,Rxsw,SysTime,SysTimeF)"
+                + " Values(@DetailRunTime,@VValue,@AValue,@PValue,@Vxsw,@Axsw,@Pxsw,@RValue,@Rxsw,@SysTime,@SysTimeF)",
+                new SQLiteParameter("@DetailRunTime", ATime), new SQLiteParameter("@VValue", d.VValue),
+                new SQLiteParameter("@AValue", d.AValue), new SQLiteParameter("@PValue", d.PValue),
+                new SQLiteParameter("@Vxsw", d.Vxsw), new SQLiteParameter("@Axsw", d.Axsw), new SQLiteParameter("@Pxsw", d.Pxsw),
+                new SQLiteParameter("@RValue", d.RValue), new SQLiteParameter("@Rxsw", d.Rxsw),
+                new SQLiteParameter("@SysTime", d.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")),
+                new SQLiteParameter("@SysTimeF", d.SysTime.ToOADate()));
             return ret;
         }
     }
