@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using CPub;
 using FenveDor;
 
@@ -54,8 +55,8 @@ namespace N3410.Host
             string tmpSQL;
             DataTable AQry;
 
-            tmpSQL = "select * from MC8K where NID=" + TDmDB.QuotedStr(ACardID);
-            AQry = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL);
+            tmpSQL = "select * from MC8K where NID=@NID";
+            AQry = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL, new SQLiteParameter("@NID", ACardID));
             if (AQry.Rows.Count > 0)
             {
                 AChl.FSysID = Convert.ToInt32(AQry.Rows[0]["SystemID"]);
@@ -63,8 +64,8 @@ namespace N3410.Host
             AQry.Dispose();
 
             //通道配置
-            tmpSQL = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.DevID.NID);
-            AQry = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL);
+            tmpSQL = "select * from MCConfigChl where ChlNID=@ChlNID";
+            AQry = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL, new SQLiteParameter("@ChlNID", AChl.DevID.NID));
             if (AQry.Rows.Count > 0)
             {
                 DataRow ADRow = AQry.Rows[0];
@@ -83,16 +84,15 @@ namespace N3410.Host
             string tmpSQL = "select * from MC8K where";
             if (APort.TXMode == 1)
             {
-                tmpSQL = tmpSQL + " ComName=" + TDmDB.QuotedStr(APort.PortName) +
-                    " and ComBoudrate=" + APort.LPOrBoudrate;
+                tmpSQL = tmpSQL + " ComName=@PortName and ComBoudrate=@LPOrBoudrate";
             }
             else
             {
-                tmpSQL = tmpSQL + " LanHost=" + TDmDB.QuotedStr(APort.PortName) +
-                    " and LanPort=" + APort.LPOrBoudrate;
+                tmpSQL = tmpSQL + " LanHost=@PortName and LanPort=@LPOrBoudrate";
             }
             int i = 0;
-            DataTable AQry = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL);
+            DataTable AQry = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL,
+                new SQLiteParameter("@PortName", APort.PortName), new SQLiteParameter("@LPOrBoudrate", APort.LPOrBoudrate));
             foreach (DataRow ADRow in AQry.Rows)
             {
                 THostPortTXCS tmpObj = new THostPortTXCS();
@@ -166,8 +166,8 @@ namespace N3410.Host
                     {
                         string tmpCardID = tmpPort.TXCSList[j].FCardID;
                         //建立每个端口下的通道列表
-                        tmpSQL = "select * from MC8KChl where CardID=" + TDmDB.QuotedStr(tmpCardID);
-                        foreach (DataRow ADRow in G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL).Rows)
+                        tmpSQL = "select * from MC8KChl where CardID=@CardID";
+                        foreach (DataRow ADRow in G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(tmpSQL, new SQLiteParameter("@CardID", tmpCardID)).Rows)
                         {
                             THostChl tmpObj = new THostChl();
                             FHostChannels.Add(tmpObj);

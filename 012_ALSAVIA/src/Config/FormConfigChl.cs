@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
+using System.Data.SQLite;
 using CPub;
 using FenveDor;
 using DevExpress.XtraEditors;
@@ -182,8 +183,8 @@ namespace ALSAVIA.Config
         /// </summary>
         private void MgrData(bool ARead, TN8KChl AChl)
         {
-            string lvSql = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.GetNID());
-            DataTable lvDataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(lvSql);
+            string lvSql = "select * from MCConfigChl where ChlNID=@ChlNID";
+            DataTable lvDataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(lvSql, new SQLiteParameter("@ChlNID", AChl.GetNID()));
             if (ARead)
             {
                 if (lvDataTable.Rows.Count > 0)
@@ -201,7 +202,8 @@ namespace ALSAVIA.Config
                     DataRow lvRow = lvDataTable.Rows[0];
                     lvRow["Caption"] = AChl.BName;
                     lvRow["Enabled"] = PublicSys.MyBoolToInt(AChl.Enabled);
-                    G_DBMain.AfxdmDBMain.UpdateDataTable(lvDataTable, lvSql);
+                    // The adapter takes only the table's columns from its select, here one without values.
+                    G_DBMain.AfxdmDBMain.UpdateDataTable(lvDataTable, "select * from MCConfigChl");
                 }
             }
         }
@@ -328,8 +330,8 @@ namespace ALSAVIA.Config
                 // Clears the card's nodes so that channels are not duplicated if this card already
                 // had some.
                 lvCard.ClearNode();
-                lvSql = "select * from MC8KChl where CardID=" + TDmDB.QuotedStr(lvCard.NID);
-                DataTable ldcChl = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(lvSql);
+                lvSql = "select * from MC8KChl where CardID=@CardID";
+                DataTable ldcChl = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(lvSql, new SQLiteParameter("@CardID", lvCard.NID));
                 foreach (DataRow lvChlRow in ldcChl.Rows)
                 {
                     TN8KChl lvChl = lvCard.AddNode();

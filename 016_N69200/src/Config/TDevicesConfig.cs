@@ -5,6 +5,7 @@ namespace N69200.Config
     using FenveDor;
     using System;
     using System.Data;
+    using System.Data.SQLite;
 
     /// <summary>
     /// Device configuration for this load: the card list from the device dialog, each card's
@@ -79,25 +80,27 @@ namespace N69200.Config
             for (int j = 0; j < this.FCardList.Count; j++)
             {
                 TN8KCard card = this.FCardList[j];
-                text = "select * from MC8K where NID=" + TDmDB.QuotedStr(card.NID);
-                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text);
+                text = "select * from MC8K where NID=@NID";
+                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text, new SQLiteParameter("@NID", card.NID));
                 DataRow row = resultdt.NewRow();
                 card.WriteDataRow(row);
                 resultdt.Rows.Add(row);
-                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text);
+                // The adapter takes only the table's columns from its select, here one without values.
+                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, "select * from MC8K");
                 for (int k = 0; k < card.Nodes.Count; k++)
                 {
                     TN8KChl chl = card.Nodes[k];
-                    text = "insert into MC8KChl(CardID,NID,Address)Values(" + TDmDB.QuotedStr(card.NID) + "," + TDmDB.QuotedStr(chl.GetNID()) + "," + Convert.ToInt32(chl.DevAddr).ToString() + ")";
-                    G_DBMain.AfxdmDBMain.ExecSQL(text);
-                    text = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(chl.GetNID());
-                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text);
+                    text = "insert into MC8KChl(CardID,NID,Address)Values(@CardID,@NID,@Address)";
+                    G_DBMain.AfxdmDBMain.ExecSQL(text, new SQLiteParameter("@CardID", card.NID),
+                        new SQLiteParameter("@NID", chl.GetNID()), new SQLiteParameter("@Address", Convert.ToInt32(chl.DevAddr)));
+                    text = "select * from MCConfigChl where ChlNID=@ChlNID";
+                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text, new SQLiteParameter("@ChlNID", chl.GetNID()));
                     if (resultdt.Rows.Count <= 0)
                     {
                         DataRow row2 = resultdt.NewRow();
                         chl.WriteDataRow(row2, $"CH{num}");
                         resultdt.Rows.Add(row2);
-                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text);
+                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, "select * from MCConfigChl");
                     }
                     num++;
                 }
