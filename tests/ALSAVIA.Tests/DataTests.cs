@@ -1,11 +1,11 @@
 namespace ALSAVIA.Tests;
 
 using System;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using CPub;
 using FenveDor;
 using ALSAVIA.Config;
 using ALSAVIA.Host;
@@ -43,8 +43,9 @@ public class DataTests {
     Assert.False(page.RecordDAT.IsRun);
     Assert.Equal(new[] { 12.5, 12.25 }, db.OpenQrySQLDataTable("select VValue from Work_list order by DetailRunTime, ID").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])));
     Stopwatch sw2 = Stopwatch.StartNew();
-    while (G_DBWork.AfxdmDB.QueryRecordCount("select * from Work where sDataFile=" + TDmDB.QuotedStr(file)) < 1 && sw2.ElapsedMilliseconds < 10000) Thread.Sleep(100);
-    Assert.Equal(1, G_DBWork.AfxdmDB.QueryRecordCount("select * from Work where sDataFile=" + TDmDB.QuotedStr(file)));
+    Func<int> works = () => G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where sDataFile=@File", new SQLiteParameter("@File", file)).Rows.Count;
+    while (works() < 1 && sw2.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    Assert.Equal(1, works());
   }
 
   /// <summary>
@@ -54,18 +55,8 @@ public class DataTests {
   [Fact]
   public void DevicesConfig_ReadsRatings_HostConnectsFromSavedTables() {
     using var env = new TestEnv();
-    var card = new TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = env.Port, SysID = 1 };
-    var cfg = new TDevicesConfig();
-    cfg.ReadInfoV2(card);
-    Assert.Equal(150, card.M_V);
-    Assert.Equal(30, card.M_I);
-    cfg.CardList.Add(card);
-    cfg.SaveDBList();
-
-    env.Host = G_AppGlobal.AfxHostObj;
-    string hint;
-    env.Host.Connect(out hint);
-    Assert.True(env.Host.Connected, hint);
+    env.Connect();
+    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K where M_V=150 and M_I=30"));
     THostChl chl = Assert.Single(env.Host.ChlList);
     Assert.Equal(150, chl.FVRange.Max);
     Assert.Equal("CH1", chl.DevID.GetCaption());

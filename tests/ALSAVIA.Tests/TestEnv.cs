@@ -89,19 +89,17 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables as TDevicesConfig writes them: one host entry, ACards cards
-  /// with one load each (SysID i, card 127.0.0.1_i, channel 127.0.0.1_i_0 captioned CHi), then the
-  /// module's host object connected to them.
+  /// The module's device configuration of ACards loads on the device (SysID i, card 127.0.0.1_i,
+  /// channel 127.0.0.1_i_0 captioned CHi), then the module's host object connected to them.
   /// </summary>
   public THostObj Connect(int ACards = 1) {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
+    var LCfg = new ALSAVIA.Config.TDevicesConfig();
     for (int i = 1; i <= ACards; i++) {
-      string LCard = "127.0.0.1_" + i;
-      LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I) values ('" + LCard + "','127.0.0.1'," + Port + "," + i + ",1,'',150,30)");
-      LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('" + LCard + "','" + LCard + "_0',0)");
-      LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('" + LCard + "_0','CH" + i + "',1)");
+      var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = i };
+      LCfg.ReadInfoV2(LCard);
+      LCfg.CardList.Add(LCard);
     }
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

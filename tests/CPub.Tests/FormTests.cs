@@ -2,6 +2,7 @@ namespace CPub.Tests;
 
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -68,10 +69,14 @@ public class FormTests : IDisposable {
     File.WriteAllText(oldFile, "");
     string fmt = "yyyy-MM-dd HH:mm:ss";
     DateTime today = DateTime.Today;
-    TestEnv.CreateDB(FEnv.PathOf("MgrWork.db"), TestEnv.C_Work,
-      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('LAN_1_0','CH1','D1','a.ndat','" + today.AddSeconds(1).ToString(fmt) + "')",
-      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('LAN_1_1','CH2','D2','b.ndat','" + today.AddHours(-12).ToString(fmt) + "')",
-      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('LAN_1_0','CH1','D3','" + oldFile + "','" + today.AddDays(-30).ToString(fmt) + "')");
+    TDmDB work = TestEnv.CreateDB(FEnv.PathOf("MgrWork.db"), TestEnv.C_Work);
+    Action<string, string, string, string, DateTime> add = (nid, caption, dh, file, date) => work.ExecSQL(
+      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values (@ChlNID,@ChlCaption,@DH,@sDataFile,@KSDate)",
+      new SQLiteParameter("@ChlNID", nid), new SQLiteParameter("@ChlCaption", caption), new SQLiteParameter("@DH", dh),
+      new SQLiteParameter("@sDataFile", file), new SQLiteParameter("@KSDate", date.ToString(fmt)));
+    add("LAN_1_0", "CH1", "D1", "a.ndat", today.AddSeconds(1));
+    add("LAN_1_1", "CH2", "D2", "b.ndat", today.AddHours(-12));
+    add("LAN_1_0", "CH1", "D3", oldFile, today.AddDays(-30));
     Assert.True(G_DBWork.AfxdmDB.ConnDB(FEnv.PathOf("MgrWork.db")));
 
     FormPubHistory form = new FormPubHistory();

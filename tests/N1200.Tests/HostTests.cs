@@ -1,6 +1,7 @@
 namespace N1200.Tests;
 
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -34,7 +35,10 @@ public class HostTests {
     Assert.Equal("1.52", db.GetFieldValue("select M_version from MC8K", "M_version"));
     Assert.Equal("CH2", db.GetFieldValue("select Caption from MCConfigChl where ChlNID='127.0.0.1_1_2'", "Caption"));
 
-    db.ExecSQL("update MCConfigChl set Caption='Cell-2' where ChlNID='127.0.0.1_1_2'");
+    var form = new Config.FormConfigChl();
+    var frame = TestEnv.Find<DevExpress.XtraEditors.GroupControl>(form, "grpWork").Controls.OfType<Config.FrameConfigChl>().Single();
+    ((System.Data.DataTable)((DevExpress.XtraGrid.GridControl)frame.Controls[0]).DataSource).Rows[1]["CCol_Caption"] = "Cell-2";
+    TestEnv.Click(form, "btnOK_Click");
     Config.TDevicesConfig cfg = new Config.TDevicesConfig();
     CPub.TN8KCard card = new CPub.TN8KCard { LanIP = "127.0.0.1", LanPort = 1, SysID = 1 };
     card.AddNode().DevAddr = 2;

@@ -2,14 +2,13 @@ namespace N3410.Tests;
 
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using CPub;
 using DevExpress.XtraTreeList;
 using FenveDor;
-using N3410.Config;
 using N3410.DataFile;
 using N3410.DataFX;
 using N3410.Host;
@@ -36,7 +35,7 @@ public class DataTests {
     rec.DoTimer();
     string file = rec.AllPathFile;
     Assert.True(File.Exists(file));
-    Assert.Equal(1, G_DBWork.AfxdmDB.QueryRecordCount("select * from Work where sDataFile=" + TDmDB.QuotedStr(file)));
+    Assert.Single(G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where sDataFile=@File", new SQLiteParameter("@File", file)).Rows);
     var db = new TDmDB();
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
@@ -63,21 +62,9 @@ public class DataTests {
   [Fact]
   public void DevicesConfig_ReadsChannelLimits_HostConnectsFromSavedTables() {
     using var env = new TestEnv();
-    var card = new TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = env.Port, SysID = 1 };
-    var cfg = new TDevicesConfig();
-    cfg.ReadInfoV2(card);
-    Assert.Equal(new[] { 1, 2, 3 }, card.Nodes.Select(n => n.DevAddr));
-    Assert.Equal(32, card.Nodes[0].MaxU);
-    Assert.Equal(3, card.Nodes[2].MaxI);
-    Assert.Equal("1", card.ProgVer);
-    cfg.CardList.Add(card);
-    cfg.SaveDBList();
+    THostObj host = env.Connect();
     Assert.Equal(3, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KChl where M_U=32 and M_I=3"));
-
-    env.Host = G_AppGlobal.AfxHostObj;
-    string hint;
-    env.Host.Connect(out hint);
-    Assert.True(env.Host.Connected, hint);
-    Assert.Equal(new[] { "CH1", "CH2", "CH3" }, env.Host.HostPorts[0].ChlList.Select(c => c.DevID.GetCaption()));
+    Assert.Equal(new[] { 1, 2, 3 }, host.HostPorts[0].ChlList.Select(c => c.DevAddr));
+    Assert.Equal(new[] { "CH1", "CH2", "CH3" }, host.HostPorts[0].ChlList.Select(c => c.DevID.GetCaption()));
   }
 }

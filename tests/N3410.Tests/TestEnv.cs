@@ -13,7 +13,8 @@ using N3410.Host;
 /// One test's world: a temp folder, the program folder's Option.ini and Data.fmdb (put back as they
 /// were at the end), MgrMeasure.db and MgrWork.db laid out from the main program's schema files,
 /// and the loopback device on 127.0.0.1 with this module's register file. Connect() configures
-/// one card of three channels on it and connects the module's host object (G_AppGlobal).
+/// one card of three channels on it, through the module's device configuration, and connects the
+/// module's host object (G_AppGlobal).
 /// </summary>
 internal sealed class TestEnv : IDisposable {
   public readonly string Dir = Path.Combine(Path.GetTempPath(), "N3410Tests" + Guid.NewGuid().ToString("N"));
@@ -81,17 +82,15 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables for one card (SysID 1) with channels 1..3 on the device,
-  /// then the module's host object connected to it.
+  /// One card (SysID 1) on the device, its channels and their limits read and saved by the
+  /// module's device configuration, then the module's host object connected to it.
   /// </summary>
   public THostObj Connect() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
-    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version) values ('C1','127.0.0.1'," + Port + ",1,3,'')");
-    for (int i = 1; i <= 3; i++) {
-      LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address,M_U,M_I) values ('C1','C1_" + i + "'," + i + ",32,3)");
-      LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_" + i + "','CH" + i + "',1)");
-    }
+    var LCfg = new N3410.Config.TDevicesConfig();
+    var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = 1 };
+    LCfg.ReadInfoV2(LCard);
+    LCfg.CardList.Add(LCard);
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

@@ -2,6 +2,7 @@ namespace N3918.Tests;
 
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -169,7 +170,7 @@ public class HostTests : IDisposable {
       string file = null;
       Assert.True(WaitFor(() => (file = Directory.GetFiles(FEnv.Dir, "*.ndat").FirstOrDefault()) != null));
       Assert.True(WaitFor(() => CountRows(file, "select * from Work_list where VValue=12.5") > 0));
-      Assert.True(WaitFor(() => CountRows(FEnv.PathOf("MgrWork.db"), "select * from Work where ChlNID='C1_1' and ChlCaption='CH1'") == 1));
+      Assert.True(WaitFor(() => CountRows(FEnv.PathOf("MgrWork.db"), "select * from Work where ChlNID='127.0.0.1_1_1' and ChlCaption='CH1'") == 1));
       Assert.True(WaitFor(() => Cell(host, 0, "CCol_DataFile") == Path.GetFileName(file)));
 
       Menu(host, "mIDRDStop");
@@ -278,9 +279,13 @@ public class HostTests : IDisposable {
     string fmt = "yyyy-MM-dd HH:mm:ss";
     TDmDB work = new TDmDB();
     work.ConnDB(FEnv.PathOf("MgrWork.db"));
-    work.ExecSQL("insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('C1_1','CH1','D1','a.ndat','" + DateTime.Now.ToString(fmt) + "')");
-    work.ExecSQL("insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('C2_1','CH2','D2','b.ndat','" + DateTime.Now.AddDays(-1).ToString(fmt) + "')");
-    work.ExecSQL("insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values ('C1_1','CH1','D3','" + oldFile + "','" + DateTime.Now.AddDays(-30).ToString(fmt) + "')");
+    Action<string, string, string, string, int> add = (nid, caption, dh, file, days) => work.ExecSQL(
+      "insert into Work (ChlNID,ChlCaption,DH,sDataFile,KSDate) values (@ChlNID,@ChlCaption,@DH,@sDataFile,@KSDate)",
+      new SQLiteParameter("@ChlNID", nid), new SQLiteParameter("@ChlCaption", caption), new SQLiteParameter("@DH", dh),
+      new SQLiteParameter("@sDataFile", file), new SQLiteParameter("@KSDate", DateTime.Now.AddDays(days).ToString(fmt)));
+    add("C1_1", "CH1", "D1", "a.ndat", 0);
+    add("C2_1", "CH2", "D2", "b.ndat", -1);
+    add("C1_1", "CH1", "D3", oldFile, -30);
     RunHost(host => {
       int all = -1, filtered = -1;
       OnDialog("FormHistory", f => {

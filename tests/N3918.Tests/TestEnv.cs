@@ -14,7 +14,7 @@ using N3918;
 /// A temp folder, the program folder's files that the module reads beside the exe (Option.ini, the
 /// Data.fmdb template, the device list, the data viewer, put back when the test ends), the main and work databases in the temp
 /// folder, and the device stand-in on 127.0.0.1 with the module's register file: two cards, SysID 1
-/// and 2, one channel each (CH1, CH2).
+/// and 2, one channel each (CH1, CH2), entered by the module's device configuration.
 /// </summary>
 public class TestEnv : IDisposable {
   public readonly string Dir = Path.Combine(Path.GetTempPath(), "N3918Tests" + Guid.NewGuid().ToString("N"));
@@ -54,15 +54,15 @@ public class TestEnv : IDisposable {
         + "[TXMode] INTEGER, [LanMAC] VARCHAR(50), [ChlCount] INTEGER, [DevLX] VARCHAR(50), [LB] VARCHAR(50), [M_P] DOUBLE, [M_R] DOUBLE, [M_V_xsw] INTEGER, [M_I_xsw] INTEGER, "
         + "[M_RatedV] DOUBLE, [M_RatedA] DOUBLE, [M_RatedP] DOUBLE, [DevBB] INTEGER, [DevLXID] INTEGER)",
       "CREATE TABLE [MC8KChl] ([CardID] VARCHAR(50), [NID] VARCHAR(50), [Address] INTEGER)",
-      "CREATE TABLE [MCConfigChl] ([ID] INTEGER PRIMARY KEY, [ChlNID] VARCHAR(50), [Caption] VARCHAR(100), [Enabled] INTEGER)",
-      "insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")",
-      "insert into MC8K (NID,SystemID,LanHost,LanPort,ComCheck,M_version,M_V,M_I) values ('C1',1,'127.0.0.1'," + Port + ",0,'1',60,10)",
-      "insert into MC8K (NID,SystemID,LanHost,LanPort,ComCheck,M_version,M_V,M_I) values ('C2',2,'127.0.0.1'," + Port + ",0,'',60,10)",
-      "insert into MC8KChl values ('C1','C1_1',1)",
-      "insert into MC8KChl values ('C2','C2_1',1)",
-      "insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_1','CH1',1)",
-      "insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C2_1','CH2',1)");
+      "CREATE TABLE [MCConfigChl] ([ID] INTEGER PRIMARY KEY, [ChlNID] VARCHAR(50), [Caption] VARCHAR(100), [Enabled] INTEGER)");
     G_DBMain.AfxdmDBMain.ConnDB(PathOf("MgrMeasure.db"));
+    var cfg = new N3918.Config.TDevicesConfig();
+    for (int i = 1; i <= 2; i++) {
+      var card = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = i };
+      cfg.ReadInfoV2(card);
+      cfg.CardList.Add(card);
+    }
+    cfg.SaveDBList();
   }
 
   public void Dispose() {

@@ -85,13 +85,13 @@ internal sealed class TestEnv : IDisposable {
     }
   }
 
-  /// <summary>The device tables for one card (SysID 1, channel CH1 at address 1), then Connect.</summary>
+  /// <summary>The module's device configuration of one card (SysID 1, channel CH1), then Connect.</summary>
   public THostObj Connect() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
-    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I) values ('C1','127.0.0.1'," + Port + ",1,1,'',150,40)");
-    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C1','C1_1',1)");
-    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_1','CH1',1)");
+    var LCfg = new N61100.Config.TDevicesConfig();
+    var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = 1 };
+    LCfg.ReadInfoV2(LCard);
+    LCfg.CardList.Add(LCard);
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

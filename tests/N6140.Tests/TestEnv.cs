@@ -85,17 +85,17 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables for two cards C1/C2 (SysID 1/2), each one channel at
-  /// address 0, then the module's host object connected to them.
+  /// The module's device configuration of two cards (SysID 1/2), each one channel at address 0,
+  /// then the module's host object connected to them.
   /// </summary>
   public THostObj Connect() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
+    var LCfg = new N6140.Config.TDevicesConfig();
     for (int i = 1; i <= 2; i++) {
-      LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I,M_P) values ('C" + i + "','127.0.0.1'," + Port + "," + i + ",1,'',150,40,600)");
-      LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C" + i + "','C" + i + "_0',0)");
-      LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C" + i + "_0','CH" + i + "',1)");
+      var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = i };
+      LCfg.ReadInfoV2(LCard);
+      LCfg.CardList.Add(LCard);
     }
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using FenveDor;
 using N6140.APIInstrument;
 using N6140.Host;
@@ -248,12 +250,16 @@ public class UIHostTests {
     Assert.Equal(0u, env.Device.Registers.Get(1, 33));
   }
 
-  /// <summary>Channel config: a changed caption reaches the connected channels.</summary>
+  /// <summary>Channel config (FormPubConfigChl, as TFrameHost.ShowdlgConfigChl shows it): a changed caption reaches the connected channels.</summary>
   [Fact]
   public void ChannelCaption_UpdatedFromConfig() {
     using var env = new TestEnv();
     THostObj host = env.Connect();
-    G_DBMain.AfxdmDBMain.ExecSQL("update MCConfigChl set Caption='Load A' where ChlNID='C2_0'");
+    using (var form = new CPub.Config.FormPubConfigChl()) {
+      form.Show();
+      ((DataTable)TestEnv.Field<GridControl>(form, "grdList").DataSource).Rows[1]["CCol_BName"] = "Load A";
+      TestEnv.Field<SimpleButton>(form, "btnOK").PerformClick();
+    }
     host.UpdateChlName();
     Assert.Equal("Load A", host.ChlList[1].DevID.GetCaption());
   }

@@ -155,7 +155,10 @@ public class UIHostTests {
     host.Connect(out hint);
     Assert.False(host.HostChannels[0].Enabled);
     Assert.Equal("Load2", host.HostChannels[1].DevID.GetCaption());
-    G_DBMain.AfxdmDBMain.ExecSQL("update MCConfigChl set Caption='Bank' where ChlNID='127.0.0.1_2_0'");
+    frm = new N6148.Config.FormConfigChl();
+    ((DataTable)TestEnv.Field<GridControl>(frm, "grdList").DataSource).Rows[1]["CCol_BName"] = "Bank";
+    frm.Show();
+    ClickOK(frm);
     host.UpdateChlName();
     Assert.Equal("Bank", host.HostChannels[1].DevID.GetCaption());
   }

@@ -85,14 +85,18 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables for card C1 (SysID 1, firmware AVersion), one channel at
-  /// address 0, then the module's host object connected to it; the hint when it does not connect.
+  /// The module's device configuration of one N6900 card (SysID 1, the device reporting firmware
+  /// AVersion), one channel at address 0, then the module's host object connected to it; the hint
+  /// when it does not connect.
   /// </summary>
   public string TryConnect(string AVersion = "2.6") {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,DevLX) values ('C1','127.0.0.1'," + Port + ",1,1,'" + AVersion + "','N6900')");
-    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C1','C1_0',0)");
-    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_0','CH1',1)");
+    File.WriteAllText(PathOf("Version.txt"), "1 0xF800 \"N6900_H1.000S" + AVersion + "D\"");
+    Device.Registers.LoadFromFile(PathOf("Version.txt"));
+    var LCfg = new N6900.Config.TDevicesConfig();
+    var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = 1, DevLX = "N6900" };
+    LCfg.ReadInfoV2(LCard);
+    LCfg.CardList.Add(LCard);
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

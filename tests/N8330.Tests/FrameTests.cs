@@ -45,7 +45,7 @@ public class FrameTests {
     frm.RefrashList(pages[1].ZHRetList);
     Assert.Equal(1, frm.Grid.RowCount);
     Stopwatch sw = Stopwatch.StartNew();
-    string sql = "select * from WorkChlZHRet where ChlNID='C2_0' and Caption='CH2' and Detect=1";
+    string sql = "select * from WorkChlZHRet where ChlNID='127.0.0.1_2_0' and Caption='CH2' and Detect=1";
     while (G_DBWork.AfxdmDB.QueryRecordCount(sql) < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     Assert.Equal(1, G_DBWork.AfxdmDB.QueryRecordCount(sql));
   }
@@ -55,7 +55,6 @@ public class FrameTests {
   public void DevVerStr_FromCardRow() {
     using var env = new TestEnv();
     env.Connect();
-    G_DBMain.AfxdmDBMain.ExecSQL("update MC8K set DevBB=2 where NID='C1'");
     TChlPage page = env.Pages()[0];
     var args = new object[] { page, "", "", "" };
     typeof(FrameHostPageMain).GetMethod("_GetVerStr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Bare<FrameHostPageMain>(), args);

@@ -53,7 +53,7 @@ public class HostTests {
     list.RefrashList();
     var table = (DataTable)list.Grid.DataSource;
     Assert.Equal("CH1", table.Rows[0]["CCol_ChlName"]);
-    Assert.Equal("5.000", table.Rows[0]["CCol_V"]);
+    Assert.Equal("5.0000", table.Rows[0]["CCol_V"]);
     Assert.Equal("150.0", table.Rows[0]["CCol_A"]);
     Assert.Equal("Power", table.Rows[0]["CCol_FunMode"]);
     Assert.Equal("H", table.Rows[0]["CCol_ARange"]);
@@ -95,35 +95,26 @@ public class HostTests {
   [Fact]
   public void DevicesConfig_ReadsCard_HostConnectsFromSavedTables() {
     using var env = new TestEnv();
-    var card = new TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = env.Port, SysID = 1 };
-    var cfg = new TDevicesConfig();
-    cfg.ReadInfoV2(card);
-    Assert.Equal(new[] { 0 }, card.Nodes.Select(n => n.DevAddr));
-    Assert.Equal("1.28", card.ProgVer);
-    Assert.Equal(6, card.M_V);
-    Assert.Equal(3000, card.M_I);
-    Assert.Equal(2, card.DevBB);
-    cfg.CardList.Add(card);
-    cfg.SaveDBList();
+    env.Connect();
+    Assert.Equal(2, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K where M_version='1.28' and M_V=6 and M_I=3000 and DevBB=2"));
     Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.1'"));
-
-    env.Host = G_AppGlobal.AfxHostObj;
-    string hint;
-    env.Host.Connect(out hint);
-    Assert.True(env.Host.Connected, hint);
-    THostChl chl = Assert.Single(env.Host.ChlList);
+    THostChl chl = env.Host.ChlList[0];
     Assert.Equal("CH1", chl.DevID.GetCaption());
     string err = "";
     Assert.True(chl.ChkRangeV(6, ref err));
     Assert.False(chl.ChkRangeV(6.01, ref err));
   }
 
-  /// <summary>Channel configuration: a caption changed in MCConfigChl reaches the connected channel.</summary>
+  /// <summary>Channel configuration (FormPubConfigChl): a caption changed there reaches the connected channel.</summary>
   [Fact]
   public void ChannelConfig_UpdatesCaptionOfConnectedChannel() {
     using var env = new TestEnv();
     THostObj host = env.Connect();
-    G_DBMain.AfxdmDBMain.ExecSQL("update MCConfigChl set Caption='Bench A' where ChlNID='C2_0'");
+    using (var form = new CPub.Config.FormPubConfigChl()) {
+      form.Show();
+      ((DataTable)TestEnv.Field<DevExpress.XtraGrid.GridControl>(form, "grdList").DataSource).Rows[1]["CCol_BName"] = "Bench A";
+      TestEnv.Field<SimpleButton>(form, "btnOK").PerformClick();
+    }
     host.UpdateChlName();
     Assert.Equal(new[] { "CH1", "Bench A" }, host.ChlList.Select(c => c.DevID.GetCaption()));
   }

@@ -86,17 +86,17 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device tables for two cards on one LAN host (SysID 1 and 2, rated 6 V / 3000 mA, one
-  /// channel each, CH1 and CH2), then the module's host object connected to them.
+  /// The module's device configuration of two cards on one LAN host (SysID 1 and 2, rated 6 V /
+  /// 3000 mA, one channel each, CH1 and CH2), then the module's host object connected to them.
   /// </summary>
   public THostObj Connect() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
+    var LCfg = new N8330.Config.TDevicesConfig();
     for (int i = 1; i <= 2; i++) {
-      LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_V,M_I,M_V_xsw,M_version) values ('C" + i + "','127.0.0.1'," + Port + "," + i + ",1,6,3000,3,'1.28')");
-      LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C" + i + "','C" + i + "_0',0)");
-      LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C" + i + "_0','CH" + i + "',1)");
+      var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = i };
+      LCfg.ReadInfoV2(LCard);
+      LCfg.CardList.Add(LCard);
     }
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

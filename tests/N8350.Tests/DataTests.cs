@@ -2,6 +2,7 @@ namespace N8350.Tests;
 
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -48,8 +49,9 @@ public class DataTests {
     DataTable rows = db.OpenQrySQLDataTable("select VValue,AValue,PValue from Work_list");
     Assert.Equal(new object[] { 12.0, 1.5, 18.0 }, rows.Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble).Cast<object>());
     Stopwatch sw2 = Stopwatch.StartNew();
-    while (G_DBWork.AfxdmDB.QueryRecordCount("select * from Work where sDataFile=" + TDmDB.QuotedStr(file)) < 1 && sw2.ElapsedMilliseconds < 10000) Thread.Sleep(100);
-    Assert.Equal(1, G_DBWork.AfxdmDB.QueryRecordCount("select * from Work where ChlCaption='CH1' and sDataFile=" + TDmDB.QuotedStr(file)));
+    Func<int> works = () => G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where ChlCaption='CH1' and sDataFile=@File", new SQLiteParameter("@File", file)).Rows.Count;
+    while (works() < 1 && sw2.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    Assert.Equal(1, works());
   }
 
   /// <summary>
@@ -88,7 +90,10 @@ public class DataTests {
     host.Connect(out hint);
     Assert.False(host.ChlList[0].Enabled);
     Assert.Equal("Load2", host.ChlList[1].DevID.GetCaption());
-    G_DBMain.AfxdmDBMain.ExecSQL("update MCConfigChl set Caption='Bank' where ChlNID=" + TDmDB.QuotedStr(host.ChlList[1].DevID.NID));
+    frm = new N8350.Config.FormConfigChl();
+    frm.Show();
+    ((DataTable)TestEnv.Field<GridControl>(frm, "grdList").DataSource).Rows[1]["CCol_BName"] = "Bank";
+    TestEnv.Field<DevExpress.XtraEditors.SimpleButton>(frm, "btnOK").PerformClick();
     host.UpdateChlName();
     Assert.Equal("Bank", host.ChlList[1].DevID.GetCaption());
   }

@@ -10,8 +10,8 @@ using FenveDor;
 using N9000.Host;
 
 /// <summary>
-/// One test's world: a temp folder, the program folder's Option.ini and Data.fmdb (put back as they
-/// were at the end), MgrMeasure.db and MgrWork.db laid out from the main program's schema files,
+/// One test's world: a temp folder, the program folder's Option.ini, Data.fmdb and device list (put
+/// back as they were at the end), MgrMeasure.db and MgrWork.db laid out from the main program's schema files,
 /// and the loopback device on 127.0.0.1 with this module's register file. Connect() configures
 /// one NB101 card of one channel on it and connects the module's host object (G_AppGlobal).
 /// </summary>
@@ -20,8 +20,8 @@ internal sealed class TestEnv : IDisposable {
   public readonly TLoopbackDevice Device = new TLoopbackDevice();
   public readonly int Port;
   public THostObj Host;
-  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb" };
-  private readonly byte[][] FSaved = new byte[2][];
+  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb", CSTX.TTXCSProp.GetConfigFileName() };
+  private readonly byte[][] FSaved = new byte[3][];
 
   public TestEnv() {
     Directory.CreateDirectory(Dir);
@@ -95,12 +95,27 @@ internal sealed class TestEnv : IDisposable {
     return Host;
   }
 
+  /// <summary>
+  /// The hardware configuration after the device-list dialog returns: the list (the communication
+  /// board, SysID 0, and an NB101 card, SysID 1, on the device's port) loaded by the module's
+  /// TDevicesConfigAll, which reads the card from the device and writes the tables.
+  /// </summary>
   public void AddCard() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort,DevLX) values ('127.0.0.1'," + Port + ",'NB101')");
-    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I,M_RatedV,M_RatedA,M_RatedP,DevLX) values ('127.0.0.1_1','127.0.0.1'," + Port + ",1,1,'',10,30,10,30,300,'NB101')");
-    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address,DevLX) values ('127.0.0.1_1','127.0.0.1_1_0',0,'NB101')");
-    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('127.0.0.1_1_0','CH1',1)");
+    var LXml = new TMyNativeXML(true);
+    LXml.Root.NodeNew("Head").WriteInt("ItemCount", 2);
+    TMyXmlNode LItems = LXml.Root.NodeNew("Items");
+    string[] LVersions = { "NCOM_H1.000S1.000D", "NB101_H1.000S1.000D" };
+    for (int i = 0; i < 2; i++) {
+      TMyXmlNode LItem = LItems.NodeNew("Item" + i);
+      LItem.WriteInt("TXMode", (int)Config.TTXIOMode.Lan);
+      LItem.WriteBool("TXBoard", i == 0);
+      LItem.WriteInt("SystemID", i);
+      LItem.WriteString("LanIP", "127.0.0.1");
+      LItem.WriteInt("LanPort", Port);
+      LItem.WriteString("Version", LVersions[i]);
+    }
+    LXml.SaveFile(FAppFiles[2]);
+    typeof(Config.TDevicesConfigAll).GetMethod("LoadDevicesFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new Config.TDevicesConfigAll(), null);
   }
 
   /// <summary>The channel page of the host's first channel, as FrameHostPageMain.UpdateChl builds it.</summary>

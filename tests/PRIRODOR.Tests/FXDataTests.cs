@@ -2,13 +2,11 @@ namespace PRIRODOR.Tests;
 
 using System;
 using System.Data.SQLite;
-using System.Globalization;
 using System.IO;
 using System.Reflection;
 using ClosedXML.Excel;
 using CPub.DB;
 using DevExpress.XtraTreeList;
-using FenveDor;
 using PRIRODOR.DataFX;
 using Xunit;
 
@@ -44,9 +42,9 @@ public class FXDataTests : IDisposable {
     db.VisibleP_WL = true;
     for (int i = 0; i < ARows.Length; i++) {
       DateTime t = FT0.AddSeconds(i);
-      db.ExecSQL(string.Format(CultureInfo.InvariantCulture,
-        "insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,SysTime,SysTimeF) Values({0},{1},{2},{3},3,2,1,{4},{5})",
-        i, ARows[i][0], ARows[i][1], ARows[i][2], TDmDB.QuotedStr(t.ToString("yyyy-MM-dd HH:mm:ss.fff")), t.ToOADate()));
+      db.ExecSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,SysTime,SysTimeF) Values(@DetailRunTime,@VValue,@AValue,@PValue,3,2,1,@SysTime,@SysTimeF)",
+        new SQLiteParameter("@DetailRunTime", i), new SQLiteParameter("@VValue", ARows[i][0]), new SQLiteParameter("@AValue", ARows[i][1]),
+        new SQLiteParameter("@PValue", ARows[i][2]), new SQLiteParameter("@SysTime", t.ToString("yyyy-MM-dd HH:mm:ss.fff")), new SQLiteParameter("@SysTimeF", t.ToOADate()));
     }
     return file;
   }

@@ -109,47 +109,35 @@ public class StartTests : IDisposable {
   }
 
   /// <summary>
-  /// After the start, a device configuration saves its cards and channels as the modules do
-  /// (TN8KCard.WriteDataRow, MC8KChl and MC8KIP inserts, MCConfigChl rows that are later edited),
-  /// and a host reads them back.
+  /// After the start, a module's device configuration (N6900's) saves its card and channels, the
+  /// channel dialog (FormPubConfigChl) renames and disables one of them, and the tables read back.
   /// </summary>
   [Fact]
   public void DevicesConfig_SavesAndReadsBack_OnTheUpgradedDatabase() {
     UpDBFile();
     TDmDBMain db = G_DBMain.AfxdmDBMain;
+    var cfg = new N6900.Config.TDevicesConfig();
     TN8KCard card = new TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = 7000, SysID = 1, ProgVer = "1.5", DevLXName = "N1200", M_V = 60 };
-    TN8KChl chl = card.AddNode();
-    chl.DevAddr = 2;
-
-    string sql = "select * from MC8K where NID=" + TDmDB.QuotedStr(card.NID);
-    DataTable dt = db.OpenQrySQLDataTable(sql);
-    DataRow row = dt.NewRow();
-    card.WriteDataRow(row);
-    dt.Rows.Add(row);
-    db.UpdateDataTable(dt, sql);
-    db.ExecSQL("insert into MC8KChl(CardID,NID,Address)Values(" + TDmDB.QuotedStr(card.NID) + "," + TDmDB.QuotedStr(chl.GetNID()) + ",2)");
-    db.ExecSQL("insert into MC8KIP (LanHost,LanPort,DevLX,DevLXID) Values('127.0.0.1',7000,'',0)");
-    sql = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(chl.GetNID());
-    dt = db.OpenQrySQLDataTable(sql);
-    row = dt.NewRow();
-    chl.WriteDataRow(row, "CH1");
-    dt.Rows.Add(row);
-    db.UpdateDataTable(dt, sql);
-    // The channel dialog edits the stored row in place (FormPubConfigChl.MgrData).
-    dt = db.OpenQrySQLDataTable(sql);
-    dt.Rows[0]["Caption"] = "Bat1";
-    dt.Rows[0]["Enabled"] = 0;
-    db.UpdateDataTable(dt, sql);
+    card.AddNode().DevAddr = 2;
+    card.AddNode().DevAddr = 3;
+    cfg.CardList.Add(card);
+    cfg.SaveDBList();
+    var form = new CPub.Config.FormPubConfigChl();
+    form.Show();
+    DataTable grid = (DataTable)((DevExpress.XtraGrid.GridControl)form.Controls.Find("grdList", true)[0]).DataSource;
+    grid.Rows[0]["CCol_BName"] = "Bat1";
+    grid.Rows[0]["CCol_Enabled"] = false;
+    ((DevExpress.XtraEditors.SimpleButton)form.Controls.Find("btnOK", true)[0]).PerformClick();
 
     DataRow card1 = db.OpenQrySQLDataTable("select * from MC8K where LanHost='127.0.0.1' and LanPort=7000").Rows[0];
     Assert.Equal("127.0.0.1_1", Convert.ToString(card1["NID"]));
     Assert.Equal(1, Convert.ToInt32(card1["SystemID"]));
-    Assert.Equal(1, Convert.ToInt32(card1["ChlCount"]));
+    Assert.Equal(2, Convert.ToInt32(card1["ChlCount"]));
     Assert.Equal(60, PublicSys.ToFloatDef(card1["M_V"], 0));
     Assert.Equal(0, PublicSys.ToFloatDef(card1["M_VMin"], 0));
     Assert.Equal("N1200", Convert.ToString(card1["DevLX"]));
     Assert.Equal(2, Convert.ToInt32(db.OpenQrySQLDataTable("select * from MC8KChl where CardID='127.0.0.1_1'").Rows[0]["Address"]));
-    DataRow conf = db.OpenQrySQLDataTable(sql).Rows[0];
+    DataRow conf = db.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID='127.0.0.1_1_2'").Rows[0];
     Assert.Equal("Bat1", Convert.ToString(conf["Caption"]));
     Assert.Equal(0, Convert.ToInt32(conf["Enabled"]));
   }
@@ -163,7 +151,8 @@ public class StartTests : IDisposable {
     UpDBFile();
     string file = Path.Combine(FDir, "N01240305140709_09250.ndat");
     Assert.True(TDmDBFileNDAT.CreateFile(file));
-    G_DBWork.AfxdmDB.ExecSQL("Insert into Work(ChlNID,ChlCaption,DH,sDataFile,KSDate)Values('127.0.0.1_1_2','CH1','N01240305140709'," + TDmDB.QuotedStr(file) + ",'2024-03-05 14:07:09')");
+    G_DBWork.AfxdmDB.ExecSQL("Insert into Work(ChlNID,ChlCaption,DH,sDataFile,KSDate)Values('127.0.0.1_1_2','CH1','N01240305140709',@File,'2024-03-05 14:07:09')",
+      new SQLiteParameter("@File", file));
     TDmDBFileNDAT data = new TDmDBFileNDAT();
     Assert.True(data.ConnFile(file));
     data.VisibleP_WL = true;
