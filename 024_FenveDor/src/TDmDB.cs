@@ -246,6 +246,23 @@ namespace FenveDor
         }
 
         /// <summary>
+        /// The values of statements handed on as one string (a batch of SQL texts), until ExecSQL
+        /// runs them.
+        /// </summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<string, SQLiteParameter[]> FSQLParams = new System.Runtime.CompilerServices.ConditionalWeakTable<string, SQLiteParameter[]>();
+
+        /// <summary>
+        /// A copy of ASQL that carries AParams: ExecSQL binds them when it is given this copy and
+        /// no values of its own.
+        /// </summary>
+        public static string ParamSQL(string ASQL, params SQLiteParameter[] AParams)
+        {
+            string Result = string.Copy(ASQL);
+            FSQLParams.Add(Result, AParams);
+            return Result;
+        }
+
+        /// <summary>
         /// 执行一个SQL语句，通常用于插入/更新/删除
         /// </summary>
         /// <param name="ASQL">SQL语句</param>
@@ -264,6 +281,7 @@ namespace FenveDor
                 // When the file does not exist, the statement is skipped without an exception and
                 // without an error entry.
                 if (!IsConnected()) { return; }
+                if (AParams.Length == 0 && FSQLParams.TryGetValue(ASQL, out SQLiteParameter[] LParams)) { AParams = LParams; }
 
                 using (SQLiteCommand cmd = conn.CreateCommand())
                 {
@@ -446,7 +464,8 @@ namespace FenveDor
         /// </summary>                            
         /// <param name="Adt">DataTable:即提交的离线数据对象</param>         
         /// <param name="ASQL">对应的SQL语句</param>     
-        public void UpdateDataTable(DataTable Adt,string ASQL)
+        /// <param name="AParams">语句中的参数值</param>
+        public void UpdateDataTable(DataTable Adt,string ASQL, params SQLiteParameter[] AParams)
         {
             if (!IsTrans) { OpenConn(); }
             try
@@ -455,6 +474,7 @@ namespace FenveDor
 
                 using (SQLiteDataAdapter cmd = new SQLiteDataAdapter(ASQL, conn))
                 {
+                    cmd.SelectCommand.Parameters.AddRange(AParams);
                     // The builder generates INSERT, UPDATE and DELETE commands from the adapter's
                     // SELECT. Brackets quote identifiers so that names with spaces or reserved
                     // words work.
