@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using CPub;
 using CPub.LangV2;
 using FenveDor;
@@ -93,8 +94,8 @@ namespace N8352.Host
                     for (int n = 0; n < hostPort.FTXCSList.Count; n++)
                     {
                         string sCardID = hostPort.FTXCSList[n].CardID;
-                        string sqlStr = "select * from MC8KChl where CardID=" + TDmDB.QuotedStr(sCardID);
-                        foreach (DataRow row in G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr).Rows)
+                        string sqlStr = "select * from MC8KChl where CardID=@CardID";
+                        foreach (DataRow row in G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr, new SQLiteParameter("@CardID", sCardID)).Rows)
                         {
                             THostChl chl = new THostChl();
                             FChlList.Add(chl);
@@ -141,8 +142,8 @@ namespace N8352.Host
         /// </summary>
         private void _LoadTXCSChl(THostChl AChl, string ACardID)
         {
-            string sqlStr = "select * from MC8K where NID=" + TDmDB.QuotedStr(ACardID);
-            DataTable dataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr);
+            string sqlStr = "select * from MC8K where NID=@NID";
+            DataTable dataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr, new SQLiteParameter("@NID", ACardID));
             if (dataTable.Rows.Count > 0)
             {
                 DataRow row = dataTable.Rows[0];
@@ -160,8 +161,8 @@ namespace N8352.Host
                 AChl.FRatedP = PublicSys.ToFloatDef(row["M_RatedP"], 0);
             }
             dataTable.Dispose();
-            sqlStr = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.DevID.NID);
-            dataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr);
+            sqlStr = "select * from MCConfigChl where ChlNID=@ChlNID";
+            dataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr, new SQLiteParameter("@ChlNID", AChl.DevID.NID));
             if (dataTable.Rows.Count > 0)
             {
                 DataRow row = dataTable.Rows[0];
@@ -178,8 +179,8 @@ namespace N8352.Host
         private void _LoadTXCSPort(THostPort APort)
         {
             int count = 0;
-            string sqlStr = "select * from MC8K where LanHost=" + TDmDB.QuotedStr(APort.PortName) + " and LanPort=" + APort.FLPOrBoudrate.ToString();
-            DataTable dataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr);
+            string sqlStr = "select * from MC8K where LanHost=@LanHost and LanPort=@LanPort";
+            DataTable dataTable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr, new SQLiteParameter("@LanHost", APort.PortName), new SQLiteParameter("@LanPort", APort.FLPOrBoudrate));
             foreach (DataRow row in dataTable.Rows)
             {
                 THostPortTXCS txcsInfo = new THostPortTXCS();
@@ -241,8 +242,8 @@ namespace N8352.Host
             for (int i = 0; i < FChlList.Count; i++)
             {
                 THostChl chl = FChlList[i];
-                string sqlStr = "select Caption from MCConfigChl Where ChlNID=" + TDmDB.QuotedStr(chl.DevID.NID);
-                DataTable dt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr);
+                string sqlStr = "select Caption from MCConfigChl Where ChlNID=@ChlNID";
+                DataTable dt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sqlStr, new SQLiteParameter("@ChlNID", chl.DevID.NID));
                 if (dt.Rows.Count > 0)
                     chl.FDevID.PutCaption(Convert.ToString(dt.Rows[0]["Caption"]));
             }

@@ -2,6 +2,7 @@ using CPub;
 using FenveDor;
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace IXSATRA.Config
@@ -132,8 +133,8 @@ namespace IXSATRA.Config
             {
                 L_C = FCardList[X];
 
-                L_S = "select * from MC8K where NID=" + TDmDB.QuotedStr(L_C.NID);
-                L_D = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(L_S);
+                L_S = "select * from MC8K where NID=@NID";
+                L_D = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(L_S, new SQLiteParameter("@NID", L_C.NID));
 
                 // A new card row is added on every save without checking whether the select
                 // returned one, so the table must not already hold this NID.
@@ -141,20 +142,18 @@ namespace IXSATRA.Config
                 L_C.WriteDataRow(L_R);
                 L_D.Rows.Add(L_R);
 
-                G_DBMain.AfxdmDBMain.UpdateDataTable(L_D, L_S);
+                G_DBMain.AfxdmDBMain.UpdateDataTable(L_D, L_S, new SQLiteParameter("@NID", L_C.NID));
 
                 for (int I = 0; I < L_C.Nodes.Count; I++)
                 {
                     L_Chl= L_C.Nodes[I];
 
-                    L_S = "insert into MC8KChl(CardID,NID,Address)Values(" +
-                        TDmDB.QuotedStr(L_C.NID) + "," +
-                        TDmDB.QuotedStr(L_Chl.GetNID()) + "," +
-                        Convert.ToInt32(L_Chl.DevAddr) + ")";
-                    G_DBMain.AfxdmDBMain.ExecSQL(L_S);
+                    L_S = "insert into MC8KChl(CardID,NID,Address)Values(@CardID,@NID,@Address)";
+                    G_DBMain.AfxdmDBMain.ExecSQL(L_S, new SQLiteParameter("@CardID", L_C.NID),
+                        new SQLiteParameter("@NID", L_Chl.GetNID()), new SQLiteParameter("@Address", Convert.ToInt32(L_Chl.DevAddr)));
 
-                    L_S = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(L_Chl.GetNID());
-                    L_D2 = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(L_S);
+                    L_S = "select * from MCConfigChl where ChlNID=@ChlNID";
+                    L_D2 = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(L_S, new SQLiteParameter("@ChlNID", L_Chl.GetNID()));
                     // Existing channel config rows are kept, which preserves user edits; only
                     // missing ones get defaults.
                     if (L_D2.Rows.Count <= 0)
@@ -163,7 +162,7 @@ namespace IXSATRA.Config
                         L_Chl.WriteDataRow(L_R, $"CH{L_I}");
                         L_D2.Rows.Add(L_R);
 
-                        G_DBMain.AfxdmDBMain.UpdateDataTable(L_D2, L_S);
+                        G_DBMain.AfxdmDBMain.UpdateDataTable(L_D2, L_S, new SQLiteParameter("@ChlNID", L_Chl.GetNID()));
                     }
                     L_I = L_I + 1;
                 }

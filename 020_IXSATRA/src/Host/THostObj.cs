@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using CPub;
 using CPub.LangV2;
 using FenveDor;
@@ -109,7 +110,7 @@ namespace IXSATRA.Host
                     for (int n = 0; n < APort.FTXCSList.Count; n++)
                     {
                         string ACardID = APort.FTXCSList[n].CardID;
-                        ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KChl where CardID=" + TDmDB.QuotedStr(ACardID));
+                        ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KChl where CardID=@CardID", new SQLiteParameter("@CardID", ACardID));
                         foreach (DataRow ARow in ATable.Rows)
                         {
                             THostChl AChl = new THostChl();
@@ -160,7 +161,7 @@ namespace IXSATRA.Host
         /// </summary>
         private void _LoadTXCSChl(THostChl AChl, string ACardID)
         {
-            DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where NID=" + TDmDB.QuotedStr(ACardID));
+            DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where NID=@NID", new SQLiteParameter("@NID", ACardID));
             if (ATable.Rows.Count > 0)
             {
                 DataRow ARow = ATable.Rows[0];
@@ -178,7 +179,7 @@ namespace IXSATRA.Host
                 AChl.FRatedP = PublicSys.ToFloatDef(ARow["M_RatedP"], 0);
             }
             ATable.Dispose();
-            ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.DevID.NID));
+            ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", AChl.DevID.NID));
             if (ATable.Rows.Count > 0)
             {
                 DataRow ARow = ATable.Rows[0];
@@ -195,7 +196,7 @@ namespace IXSATRA.Host
         private void _LoadTXCSPort(THostPort APort)
         {
             int ACount = 0;
-            DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where LanHost=" + TDmDB.QuotedStr(APort.PortName) + " and LanPort=" + APort.LPOrBoudrate.ToString());
+            DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where LanHost=@LanHost and LanPort=@LanPort", new SQLiteParameter("@LanHost", APort.PortName), new SQLiteParameter("@LanPort", APort.LPOrBoudrate));
             foreach (DataRow ARow in ATable.Rows)
             {
                 THostPortTXCS ATXCS = new THostPortTXCS();
@@ -257,7 +258,7 @@ namespace IXSATRA.Host
             for (int i = 0; i < FChlList.Count; i++)
             {
                 THostChl AChl = FChlList[i];
-                DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select Caption from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.DevID.NID));
+                DataTable ATable = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select Caption from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", AChl.DevID.NID));
                 if (ATable.Rows.Count > 0)
                 {
                     AChl.FDevID.PutCaption(Convert.ToString(ATable.Rows[0]["Caption"]));

@@ -1,7 +1,6 @@
 using System;
-using System.Globalization;
+using System.Data.SQLite;
 using System.Linq;
-using System.Text;
 using CPubBattery.APIInstrument;
 using CPubBattery.Host;
 using CPub.DB;
@@ -57,42 +56,14 @@ namespace IXSATRA.Host
         /// </summary>
         private string _FmtSQL(TRXTimeSlice ARXSlice, double ATime, DateTime ASysTime, object ASlice)
         {
-            StringBuilder s1 = new StringBuilder();
-            StringBuilder s2 = new StringBuilder();
-
-            s1.Append("DetailRunTime");
-            // Invariant culture keeps decimal points in the SQL regardless of the Windows locale.
-            s2.Append(ATime.ToString(CultureInfo.InvariantCulture));
-
-            s1.Append(",VValue");
-            s2.Append(",");
-            s2.Append(ARXSlice.VValue.ToString(CultureInfo.InvariantCulture));
-
-            s1.Append(",AValue");
-            s2.Append(",");
-            s2.Append(ARXSlice.AValue.ToString(CultureInfo.InvariantCulture));
-
-            s1.Append(",PValue");
-            s2.Append(",");
-            s2.Append(ARXSlice.PValue.ToString(CultureInfo.InvariantCulture));
-
-            s1.Append(",Vxsw,Axsw,Pxsw");
-            s2.Append(",");
-            s2.Append(ARXSlice.Vxsw.ToString());
-            s2.Append(",");
-            s2.Append(ARXSlice.Axsw.ToString());
-            s2.Append(",");
-            s2.Append(ARXSlice.Pxsw.ToString());
-
-            s1.Append(",SysTime,SysTimeF");
-            s2.Append(",");
-            // Time is stored twice: as text with milliseconds and as an OLE date number for
+            // The values go with the statement (TDmDB.ParamSQL) and are bound when the batch runs
+            // it. Time is stored twice: as text with milliseconds and as an OLE date number for
             // sorting.
-            s2.Append(TDmDB.QuotedStr(ASysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")));
-            s2.Append(",");
-            s2.Append(ASysTime.ToOADate().ToString(CultureInfo.InvariantCulture));
-
-            return string.Format("insert into Work_list ({0}) Values({1})", s1.ToString(), s2.ToString());
+            return TDmDB.ParamSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,SysTime,SysTimeF) Values(@DetailRunTime,@VValue,@AValue,@PValue,@Vxsw,@Axsw,@Pxsw,@SysTime,@SysTimeF)",
+                new SQLiteParameter("@DetailRunTime", ATime), new SQLiteParameter("@VValue", ARXSlice.VValue),
+                new SQLiteParameter("@AValue", ARXSlice.AValue), new SQLiteParameter("@PValue", ARXSlice.PValue),
+                new SQLiteParameter("@Vxsw", ARXSlice.Vxsw), new SQLiteParameter("@Axsw", ARXSlice.Axsw), new SQLiteParameter("@Pxsw", ARXSlice.Pxsw),
+                new SQLiteParameter("@SysTime", ASysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")), new SQLiteParameter("@SysTimeF", ASysTime.ToOADate()));
         }
         protected override string FormatSQL(double ATime, object ASlice)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using FenveDor;
@@ -336,8 +337,8 @@ namespace N9000.Config
         /// </summary>
         private void MgrData(bool ARead, TN8KChl AChl)
         {
-            string SQLText = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.GetNID());
-            DataTable DT = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(SQLText);
+            string SQLText = "select * from MCConfigChl where ChlNID=@ChlNID";
+            DataTable DT = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(SQLText, new SQLiteParameter("@ChlNID", AChl.GetNID()));
             if (ARead)
             {
                 if (DT.Rows.Count > 0)
@@ -352,7 +353,7 @@ namespace N9000.Config
                 DataRow r = DT.Rows[0];
                 r["Caption"] = AChl.BName;
                 r["Enabled"] = PublicSys.MyBoolToInt(AChl.Enabled);
-                G_DBMain.AfxdmDBMain.UpdateDataTable(DT, SQLText);
+                G_DBMain.AfxdmDBMain.UpdateDataTable(DT, SQLText, new SQLiteParameter("@ChlNID", AChl.GetNID()));
             }
         }
 
