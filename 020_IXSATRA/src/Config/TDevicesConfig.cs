@@ -95,11 +95,17 @@ namespace IXSATRA.Config
                 try
                 {
                     // A failed read leaves that card field unchanged, never zeroed. The firmware
-                    // version and the high current range (203) are what THostChl reads too.
+                    // version and the high current range (203) are what THostChl reads too; the
+                    // rated voltage (202) gives THostChl its voltage decimals.
                     L_d = L_Port.ReadFirmwareVER(2);
                     if (L_d > 0)
                     {
                         ACard.ProgVer = Math.Round(L_d, 3).ToString();
+                    }
+
+                    if (L_Port.ReadFloat(202, out L_d))
+                    {
+                        ACard.M_V = L_d;
                     }
 
                     if (L_Port.ReadFloat(203, out L_d))
