@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -31,9 +32,10 @@ public class DataTests {
     var db = new TDmDB();
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
-    while (db.QueryRecordCount("select * from Work_list where VValue=4.5 and AValue=1.5") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    while (db.QueryRecordCount("select * from Work_list") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     op.RDStop();
-    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=4.5 and AValue=1.5"));
+    DataRow row = Assert.Single(db.OpenQrySQLDataTable("select * from Work_list").Select());
+    Assert.Equal((4.5, 1.5), (Convert.ToDouble(row["VValue"]), Convert.ToDouble(row["AValue"])));
     Assert.False(page.RecordDAT.IsRun);
     CPubBattery.Config.AfxAppConfig.CustomDirData = "";
   }

@@ -40,6 +40,7 @@ public class HostTests {
     view.RefrashList();
     DataTable table = (DataTable)view.Grid.DataSource;
     Assert.Equal("CH1", table.Rows[0]["CCol_ChlName"]);
+    // One decimal: from the rated 60 V that the device configuration read (register 202).
     Assert.Equal("12.5", table.Rows[0]["CCol_V"]);
     Assert.Equal("1.2", table.Rows[0]["CCol_A"]);
     Assert.Equal("Power", table.Rows[0]["CCol_FunMode"]);

@@ -87,17 +87,18 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device tables for two cards on one LAN host (SysID 1 and 2, rated 60 V / 60 A, one
-  /// channel each, CH1 and CH2), then the module's host object connected to them.
+  /// The device tables, written by the module's device configuration from the device: two cards
+  /// on one LAN host (SysID 1 and 2, rated 60 V / 60 A, one channel each, CH1 and CH2), then the
+  /// module's host object connected to them.
   /// </summary>
   public THostObj Connect() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
+    var LCfg = new IXSATRA.Config.TDevicesConfig();
     for (int i = 1; i <= 2; i++) {
-      LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_V,M_I,M_version) values ('C" + i + "','127.0.0.1'," + Port + "," + i + ",1,60,60,'1.22')");
-      LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C" + i + "','C" + i + "_0',0)");
-      LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C" + i + "_0','CH" + i + "',1)");
+      var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = i };
+      LCfg.ReadInfoV2(LCard);
+      LCfg.CardList.Add(LCard);
     }
+    LCfg.SaveDBList();
     Host = G_AppGlobal.AfxHostObj;
     string LHint;
     Host.Connect(out LHint);

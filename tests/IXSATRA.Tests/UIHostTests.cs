@@ -68,7 +68,7 @@ public class UIHostTests {
     Assert.Equal(3u, env.Device.Registers.Get(2, 12));
     var saved = new TMFPowerPZItemList();
     saved.LoadFormXMLFile(FormMFPowerBat.ConfigFileName());
-    Assert.Equal(7, saved.FindItem("C2_0").SetV);
+    Assert.Equal(7, saved.FindItem("127.0.0.1_2_0").SetV);
     File.Delete(FormMFPowerBat.ConfigFileName());
   }
 

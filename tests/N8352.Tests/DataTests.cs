@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -32,8 +33,8 @@ public class DataTests {
     var db = new TDmDB();
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
-    while (db.QueryRecordCount("select * from Work_list where VValue=12.5") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    while (db.QueryRecordCount("select * from Work_list") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     op.RDStop();
-    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=12.5"));
+    Assert.Equal(12.5, Convert.ToDouble(Assert.Single(db.OpenQrySQLDataTable("select * from Work_list").Select())["VValue"]));
   }
 }

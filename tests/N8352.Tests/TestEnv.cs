@@ -83,8 +83,9 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables for one card (SysID 1, rated 60 V / 100 A / 6000 W) with
-  /// one channel, then the module's host object connected to it.
+  /// The device tables, written by the module's device configuration from the device: one card
+  /// (SysID 1, rated 60 V / 100 A / 6000 W) with one channel, CH1; then the module's host object
+  /// connected to it.
   /// </summary>
   public THostObj Connect() {
     AddCard();
@@ -96,11 +97,11 @@ internal sealed class TestEnv : IDisposable {
   }
 
   public void AddCard() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort) values ('127.0.0.1'," + Port + ")");
-    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I,M_RatedV,M_RatedA,M_RatedP) values ('C1','127.0.0.1'," + Port + ",1,1,'',60,100,60,100,6000)");
-    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address) values ('C1','C1_0',0)");
-    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('C1_0','CH1',1)");
+    var LCfg = new N8352.Config.TDevicesConfig();
+    var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = 1 };
+    LCfg.ReadInfoV2(LCard);
+    LCfg.CardList.Add(LCard);
+    LCfg.SaveDBList();
   }
 
   /// <summary>The channel page of the host's first channel, as TFrameHost.UpdateChl builds it.</summary>

@@ -1,5 +1,4 @@
 using System.Data;
-using System.IO;
 using System.Reflection;
 using FenveDor;
 using N9000.Host;
@@ -17,43 +16,18 @@ public class ConfigTests {
   [Fact]
   public void DeviceList_FillsTables_ConnectFindsCard() {
     using var env = new TestEnv();
-    string file = CSTX.TTXCSProp.GetConfigFileName();
-    byte[] saved = File.Exists(file) ? File.ReadAllBytes(file) : null;
-    try {
-      var xml = new TMyNativeXML(true);
-      xml.Root.NodeNew("Head").WriteInt("ItemCount", 2);
-      TMyXmlNode items = xml.Root.NodeNew("Items");
-      string[] versions = { "NCOM_H1.000S1.000D", "NB101_H1.000S1.000D" };
-      for (int i = 0; i < 2; i++) {
-        TMyXmlNode item = items.NodeNew("Item" + i);
-        item.WriteInt("TXMode", (int)Config.TTXIOMode.Lan);
-        item.WriteBool("TXBoard", i == 0);
-        item.WriteInt("SystemID", i);
-        item.WriteString("LanIP", "127.0.0.1");
-        item.WriteInt("LanPort", env.Port);
-        item.WriteString("Version", versions[i]);
-      }
-      xml.SaveFile(file);
-      typeof(Config.TDevicesConfigAll).GetMethod("LoadDevicesFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new Config.TDevicesConfigAll(), null);
+    env.Connect();
+    DataRow ip = (DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KIP").Rows);
+    Assert.Equal(("127.0.0.1", env.Port, "NB101"), ((string)ip["LanHost"], System.Convert.ToInt32(ip["LanPort"]), (string)ip["DevLX"]));
+    DataRow card = (DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K").Rows);
+    Assert.Equal(1, System.Convert.ToInt32(card["SystemID"]));
+    Assert.Equal(10.0, System.Convert.ToDouble(card["M_V"]));
+    Assert.Equal(30.0, System.Convert.ToDouble(card["M_I"]));
+    Assert.Equal("CH1", ((DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl").Rows))["Caption"]);
 
-      DataRow ip = (DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KIP").Rows);
-      Assert.Equal(("127.0.0.1", env.Port, "NB101"), ((string)ip["LanHost"], System.Convert.ToInt32(ip["LanPort"]), (string)ip["DevLX"]));
-      DataRow card = (DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K").Rows);
-      Assert.Equal(1, System.Convert.ToInt32(card["SystemID"]));
-      Assert.Equal(10.0, System.Convert.ToDouble(card["M_V"]));
-      Assert.Equal(30.0, System.Convert.ToDouble(card["M_I"]));
-      Assert.Equal("CH1", ((DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl").Rows))["Caption"]);
-
-      env.Host = G_AppGlobal.AfxHostObj;
-      env.Host.Connect(out string hint);
-      Assert.True(env.Host.Connected, hint);
-      THostChlNB101 chl = Assert.IsType<THostChlNB101>(Assert.Single(env.Host.ChlList));
-      Assert.Equal("CH1", chl.DevID.GetCaption());
-      Assert.Equal(1, chl.FSysID);
-    } finally {
-      File.Delete(file);
-      if (saved != null) File.WriteAllBytes(file, saved);
-    }
+    THostChlNB101 chl = Assert.IsType<THostChlNB101>(Assert.Single(env.Host.ChlList));
+    Assert.Equal("CH1", chl.DevID.GetCaption());
+    Assert.Equal(1, chl.FSysID);
   }
 
   /// <summary>

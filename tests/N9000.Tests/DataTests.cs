@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -35,12 +36,12 @@ public class DataTests {
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
     // The data-file timer's part (FrameHostPageMain.DoTimerDataFile): a row once a save interval.
-    while (db.QueryRecordCount("select * from Work_list where VValue=3.7") < 1 && sw.ElapsedMilliseconds < 10000) {
+    while (db.QueryRecordCount("select * from Work_list") < 1 && sw.ElapsedMilliseconds < 10000) {
       page.RecordDAT.WriteData2(null);
       Thread.Sleep(100);
     }
     op.RDStop();
-    Assert.NotEqual(0, db.QueryRecordCount("select * from Work_list where VValue=3.7"));
+    Assert.Contains(3.7, db.OpenQrySQLDataTable("select * from Work_list").Select().Select(r => Convert.ToDouble(r["VValue"])));
     Assert.False(page.RecordDAT.IsRun);
   }
 }

@@ -20,8 +20,8 @@ internal sealed class TestEnv : IDisposable {
   public readonly TLoopbackDevice Device = new TLoopbackDevice();
   public readonly int Port;
   public THostObj Host;
-  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb" };
-  private readonly byte[][] FSaved = new byte[2][];
+  private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb", CSTX.TTXCSProp.GetConfigFileName() };
+  private readonly byte[][] FSaved = new byte[3][];
 
   public TestEnv() {
     Directory.CreateDirectory(Dir);
@@ -82,9 +82,10 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables, as the hardware configuration writes them, for one card
-  /// (SysID 1, rated 10 V / 30 A / 300 W) with one channel, then the module's host object
-  /// connected to it.
+  /// The device tables, written by the hardware configuration (TDevicesConfigAll, after the
+  /// device-list dialog returns) from the device list and the device: one NB101 card (SysID 1,
+  /// rated 10 V / 30 A / 300 W) with one channel, CH1, behind its communication board (SysID 0);
+  /// then the module's host object connected to it.
   /// </summary>
   public THostObj Connect() {
     AddCard();
@@ -96,11 +97,21 @@ internal sealed class TestEnv : IDisposable {
   }
 
   public void AddCard() {
-    TDmDBMain LDB = G_DBMain.AfxdmDBMain;
-    LDB.ExecSQL("insert into MC8KIP (LanHost,LanPort,DevLX) values ('127.0.0.1'," + Port + ",'NB101')");
-    LDB.ExecSQL("insert into MC8K (NID,LanHost,LanPort,SystemID,ChlCount,M_version,M_V,M_I,M_RatedV,M_RatedA,M_RatedP,DevLX) values ('127.0.0.1_1','127.0.0.1'," + Port + ",1,1,'',10,30,10,30,300,'NB101')");
-    LDB.ExecSQL("insert into MC8KChl (CardID,NID,Address,DevLX) values ('127.0.0.1_1','127.0.0.1_1_0',0,'NB101')");
-    LDB.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values ('127.0.0.1_1_0','CH1',1)");
+    var LXml = new TMyNativeXML(true);
+    LXml.Root.NodeNew("Head").WriteInt("ItemCount", 2);
+    TMyXmlNode LItems = LXml.Root.NodeNew("Items");
+    string[] LVersions = { "NCOM_H1.000S1.000D", "NB101_H1.000S1.000D" };
+    for (int i = 0; i < 2; i++) {
+      TMyXmlNode LItem = LItems.NodeNew("Item" + i);
+      LItem.WriteInt("TXMode", (int)Config.TTXIOMode.Lan);
+      LItem.WriteBool("TXBoard", i == 0);
+      LItem.WriteInt("SystemID", i);
+      LItem.WriteString("LanIP", "127.0.0.1");
+      LItem.WriteInt("LanPort", Port);
+      LItem.WriteString("Version", LVersions[i]);
+    }
+    LXml.SaveFile(FAppFiles[2]);
+    typeof(Config.TDevicesConfigAll).GetMethod("LoadDevicesFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new Config.TDevicesConfigAll(), null);
   }
 
   /// <summary>The channel page of the host's first channel, as FrameHostPageMain.UpdateChl builds it.</summary>
