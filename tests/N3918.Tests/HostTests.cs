@@ -204,7 +204,7 @@ public class HostTests : IDisposable {
       string file = null;
       Assert.True(WaitFor(() => (file = Directory.GetFiles(FEnv.Dir, "*.ndat").FirstOrDefault()) != null));
       Assert.True(WaitFor(() => CountRows(file, "select * from Work_list") > 0));
-      string copy = Path.Combine(PublicSys.afxGetAppPath().TrimEnd('\\'), "Temp", Path.GetFileName(file));
+      string copy = Path.Combine(PublicSys.afxGetAppPath(), "Temp", Path.GetFileName(file));
       try {
         bool shown = false;
         OnDialog("FormExportNDAT", f => shown = true);

@@ -82,9 +82,10 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device configuration's tables, as the hardware configuration writes them, for one card
-  /// (SysID 1, rated 10 V / 30 A / 300 W) with one channel, then the module's host object
-  /// connected to it.
+  /// The device tables, written by the hardware configuration (TDevicesConfigAll, after the
+  /// device-list dialog returns) from the device list and the device: one NB101 card (SysID 1,
+  /// rated 10 V / 30 A / 300 W) with one channel, CH1, behind its communication board (SysID 0);
+  /// then the module's host object connected to it.
   /// </summary>
   public THostObj Connect() {
     AddCard();
