@@ -10,13 +10,9 @@ namespace DevExpress.Skins
 
         private readonly List<Assembly> FAssemblies = new List<Assembly>();
 
-        public IList<Assembly> Assemblies { get { return FAssemblies; } }
-
         public void RegisterAssembly(Assembly AAssembly)
         {
             if (AAssembly != null && !FAssemblies.Contains(AAssembly)) FAssemblies.Add(AAssembly);
         }
-
-        public static void EnableFormSkins() { }
     }
 }

@@ -18,9 +18,6 @@ namespace DevExpress.Utils
 
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
-        public Image Image { get; set; }
 
         public Color BackColor
         {

@@ -29,9 +29,6 @@ namespace DevExpress.Utils
                     FList.Images.Add(new Bitmap(FList.ImageSize.Width, FList.ImageSize.Height));
             }
         }
-        public Color TransparentColor { get { return FList.TransparentColor; } set { FList.TransparentColor = value; } }
         public Size ImageSize { get { return FList.ImageSize; } set { FList.ImageSize = value; } }
-
-        public static implicit operator ImageList(ImageCollection AValue) { return AValue?.FList; }
     }
 }

@@ -1,11 +1,10 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a keyboard shortcut of a bar item.
+// Stand-in for DevExpress WinForms (not served by any registry): the keyboard shortcut of an editor button (accepted, not used).
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public class KeyShortcut
     {
-        public KeyShortcut(Keys AKey) { Key = AKey; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys AKey) { }
     }
 }

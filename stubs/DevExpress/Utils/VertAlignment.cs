@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): vertical text alignment.
 namespace DevExpress.Utils
 {
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum VertAlignment { Default, Center }
 }

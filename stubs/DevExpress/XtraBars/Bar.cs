@@ -8,11 +8,7 @@ namespace DevExpress.XtraBars
     {
         private ToolStrip FView;
 
-        public Bar() { }
-        public Bar(BarManager AManager) { Manager = AManager; }
-        public Bar(BarManager AManager, string AName) : this(AManager) { BarName = AName; Text = AName; }
-
-        public BarManager Manager { get; set; }
+        internal BarManager Manager { get; set; }
         public string BarName { get; set; } = "";
         public string Text { get; set; } = "";
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
@@ -20,14 +16,9 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public Point FloatLocation { get; set; }
-        public Point Offset { get; set; }
-        public bool Visible { get; set; } = true;
         public BarOptions OptionsBar { get; } = new BarOptions();
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-
-        /// <summary>The ToolStrip that shows the bar, once its manager has built it.</summary>
-        public ToolStrip View { get { return FView; } }
 
         /// <summary>Builds the ToolStrip of the links into ATarget.</summary>
         internal void Build(Control ATarget, bool AMainMenu)
@@ -37,7 +28,6 @@ namespace DevExpress.XtraBars
             FView.Text = Text;
             FView.GripStyle = ToolStripGripStyle.Hidden;
             FView.Dock = System.Windows.Forms.DockStyle.Top;
-            FView.Visible = Visible;
             if (Manager != null && Manager.LargeImages != null && HasLarge()) FView.ImageScalingSize = new Size(32, 32);
             foreach (LinkPersistInfo l in LinksPersistInfo)
             {

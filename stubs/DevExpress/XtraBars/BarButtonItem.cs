@@ -1,5 +1,4 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a bar button: plain, check (Down, radio-like by GroupIndex) or drop-down (DropDownControl).
-using System;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -10,12 +9,8 @@ namespace DevExpress.XtraBars
 
         public BarButtonStyle ButtonStyle { get; set; }
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public bool ActAsDropDown { get; set; }
         public PopupMenu DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
-
-        public event ItemClickEventHandler DownChanged;
 
         public bool Down
         {
@@ -28,20 +23,19 @@ namespace DevExpress.XtraBars
                     foreach (BarItem it in Manager.Items)
                         if (it != this && it is BarButtonItem b && b.GroupIndex == GroupIndex) b.Down = false;
                 Changed();
-                DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
             }
         }
 
         public override void PerformClick(LinkPersistInfo ALink)
         {
-            if (Enabled && (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown))
-                Down = GroupIndex != 0 && !AllowAllUp ? true : !Down;
+            if (Enabled && (ButtonStyle == BarButtonStyle.Check))
+                Down = GroupIndex != 0 ? true : !Down;
             base.PerformClick(ALink);
         }
 
         protected override ToolStripItem CreateViewCore(LinkPersistInfo ALink, bool AInMenu)
         {
-            bool dropDown = (ButtonStyle == BarButtonStyle.DropDown || ButtonStyle == BarButtonStyle.CheckDropDown) && DropDownControl != null;
+            bool dropDown = ButtonStyle == BarButtonStyle.DropDown && DropDownControl != null;
             if (!dropDown) return base.CreateViewCore(ALink, AInMenu);
             ToolStripDropDownItem v;
             if (AInMenu) v = new ToolStripMenuItem();

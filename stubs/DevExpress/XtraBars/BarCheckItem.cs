@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a bar item with a checked state that a click toggles (radio-like within a GroupIndex).
+// Stand-in for DevExpress WinForms (not served by any registry): a bar item with a checked state that a click toggles.
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -7,10 +7,6 @@ namespace DevExpress.XtraBars
     {
         private bool FChecked;
 
-        public int GroupIndex { get; set; }
-
-        public event ItemClickEventHandler CheckedChanged;
-
         public bool Checked
         {
             get { return FChecked; }
@@ -18,17 +14,13 @@ namespace DevExpress.XtraBars
             {
                 if (FChecked == value) return;
                 FChecked = value;
-                if (value && GroupIndex != 0 && Manager != null)
-                    foreach (BarItem it in Manager.Items)
-                        if (it != this && it is BarCheckItem c && c.GroupIndex == GroupIndex) c.Checked = false;
                 Changed();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
             }
         }
 
         public override void PerformClick(LinkPersistInfo ALink)
         {
-            if (Enabled) Checked = GroupIndex != 0 ? true : !Checked;
+            if (Enabled) Checked = !Checked;
             base.PerformClick(ALink);
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): where a bar is docked.
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { Top, Standalone }
 }

@@ -9,7 +9,7 @@ namespace DevExpress.XtraBars
 {
     public class BarItem : Component
     {
-        private string FCaption = "", FHint = "";
+        private string FCaption = "";
         private bool FEnabled = true;
         private BarItemVisibility FVisibility = BarItemVisibility.Always;
         private BarItemPaintStyle FPaintStyle;
@@ -19,37 +19,27 @@ namespace DevExpress.XtraBars
 
         public BarItem() { ImageOptions = new BarItemImageOptions(this); }
 
-        public BarManager Manager { get; set; }
+        internal BarManager Manager { get; set; }
         public string Name { get; set; } = "";
         public int Id { get; set; }
         public object Tag { get; set; }
         public BarItemImageOptions ImageOptions { get; }
         public BarItemCaptionAlignment CaptionAlignment { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
-        public string Description { get; set; } = "";
-        public AppearanceObject ItemAppearance { get; } = new AppearanceObject();
 
         public string Caption { get { return FCaption; } set { FCaption = value ?? ""; Changed(); } }
-        public string Hint { get { return FHint; } set { FHint = value ?? ""; Changed(); } }
         public bool Enabled { get { return FEnabled; } set { FEnabled = value; Changed(); } }
         public BarItemVisibility Visibility { get { return FVisibility; } set { FVisibility = value; Changed(); } }
         public BarItemPaintStyle PaintStyle { get { return FPaintStyle; } set { FPaintStyle = value; Changed(); } }
-        public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
-        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
-        public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
-        public int LargeImageIndex { get { return ImageOptions.LargeImageIndex; } set { ImageOptions.LargeImageIndex = value; } }
 
         public event ItemClickEventHandler ItemClick;
 
-        /// <summary>Runs the item's command: raises ItemClick on the item, then on its manager.</summary>
+        /// <summary>Runs the item's command: raises ItemClick.</summary>
         public void PerformClick() { PerformClick(null); }
 
         public virtual void PerformClick(LinkPersistInfo ALink)
         {
             if (!Enabled) return;
-            ItemClickEventArgs e = new ItemClickEventArgs(this, ALink);
-            ItemClick?.Invoke(this, e);
-            Manager?.RaiseItemClick(e);
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         /// <summary>Creates the ToolStrip item that shows this item on a bar or, with AInMenu, in a menu.</summary>
@@ -84,29 +74,25 @@ namespace DevExpress.XtraBars
             LinkPersistInfo link = AView.Tag as LinkPersistInfo;
             BarItemPaintStyle ps = link != null ? link.PaintStyle : PaintStyle;
             AView.Text = FCaption;
-            AView.ToolTipText = FHint != "" ? FHint : FCaption;
+            AView.ToolTipText = FCaption;
             AView.Enabled = FEnabled;
-            bool visible = FVisibility != BarItemVisibility.Never && FVisibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);
+            bool visible = FVisibility != BarItemVisibility.Never && (link == null || link.Visible);
             AView.Visible = visible;
             ToolStripSeparator sep;
             if (FSeparators.TryGetValue(AView, out sep)) sep.Visible = visible;
             bool inMenu = FMenuViews.Contains(AView);
             AView.Image = GetImage(inMenu);
-            if (AView.Image == null || ps == BarItemPaintStyle.Caption) AView.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            if (AView.Image == null) AView.DisplayStyle = ToolStripItemDisplayStyle.Text;
             else if (inMenu || ps == BarItemPaintStyle.CaptionGlyph || this is BarLargeButtonItem) AView.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             else AView.DisplayStyle = ToolStripItemDisplayStyle.Image;
             if (this is BarLargeButtonItem && !inMenu)
-                AView.TextImageRelation = CaptionAlignment == BarItemCaptionAlignment.Right ? TextImageRelation.ImageBeforeText
-                    : CaptionAlignment == BarItemCaptionAlignment.Left ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageAboveText;
+                AView.TextImageRelation = CaptionAlignment == BarItemCaptionAlignment.Right ? TextImageRelation.ImageBeforeText : TextImageRelation.ImageAboveText;
         }
 
         private Image GetImage(bool AInMenu)
         {
-            bool large = this is BarLargeButtonItem && !AInMenu;
-            if (large && ImageOptions.LargeImage != null) return ImageOptions.LargeImage;
-            if (ImageOptions.Image != null) return ImageOptions.Image;
             if (Manager == null) return null;
-            if (large && ImageOptions.LargeImageIndex >= 0)
+            if (this is BarLargeButtonItem && !AInMenu && ImageOptions.LargeImageIndex >= 0)
             {
                 Image img = ImageFromList(Manager.LargeImages, ImageOptions.LargeImageIndex);
                 if (img != null) return img;

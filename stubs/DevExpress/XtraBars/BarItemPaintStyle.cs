@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): what a bar item shows, text and/or image.
 namespace DevExpress.XtraBars
 {
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarItemPaintStyle { Standard, CaptionGlyph }
 }

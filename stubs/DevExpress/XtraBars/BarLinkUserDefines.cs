@@ -2,5 +2,5 @@
 namespace DevExpress.XtraBars
 {
     [System.Flags]
-    public enum BarLinkUserDefines { None = 0, Caption = 1, PaintStyle = 2, Width = 4, Glyph = 8, KeyTip = 16 }
+    public enum BarLinkUserDefines { PaintStyle = 2, Width = 4 }
 }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress WinForms (not served by any registry): owns the bars and items of a form and builds their ToolStrips at EndInit.
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -26,7 +25,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
 
         public Control Form
         {
@@ -38,19 +36,13 @@ namespace DevExpress.XtraBars
             }
         }
 
-        public bool Built { get; private set; }
-
-        public event ItemClickEventHandler ItemClick;
-
-        internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
+        private bool Built;
 
         public void BeginInit() { FInit = true; }
         public void EndInit() { FInit = false; Build(); }
-        public void BeginUpdate() { FInit = true; }
-        public void EndUpdate() { FInit = false; if (Built) Build(); }
 
         /// <summary>Builds the ToolStrip of each bar into its dock control.</summary>
-        public void Build()
+        private void Build()
         {
             Built = true;
             foreach (Bar b in Bars) b.Build(FindDock(b), b == MainMenu);
@@ -59,10 +51,8 @@ namespace DevExpress.XtraBars
         private Control FindDock(Bar ABar)
         {
             if (ABar.DockStyle == BarDockStyle.Standalone) return ABar.StandaloneBarDockControl;
-            DockStyle want = ABar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : ABar.DockStyle == BarDockStyle.Left ? DockStyle.Left
-                : ABar.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
             foreach (BarDockControl d in DockControls)
-                if (!(d is StandaloneBarDockControl) && d.Dock == want) return d;
+                if (!(d is StandaloneBarDockControl) && d.Dock == DockStyle.Top) return d;
             foreach (BarDockControl d in DockControls)
                 if (!(d is StandaloneBarDockControl)) return d;
             return FForm;

@@ -21,17 +21,13 @@ namespace DevExpress.XtraBars
             bool AMostRecentlyUsed, int AWidth, object AGlyph, BarItemPaintStyle APaintStyle) : this(AItem, ABeginGroup)
         {
             UserDefine = AUserDefine;
-            KeyTip = AKeyTip;
             Visible = AVisible;
-            Width = AWidth;
             UserPaintStyle = APaintStyle;
         }
 
         public BarItem Item { get; set; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; } = true;
-        public string KeyTip { get; set; } = "";
-        public int Width { get; set; }
         public BarLinkUserDefines UserDefine { get; set; }
 
         private BarItemPaintStyle FUserPaintStyle;

@@ -1,13 +1,11 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a context menu of bar item links (WinForms ContextMenuStrip).
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
     public class PopupMenu : Component, ISupportInitialize
     {
-        public PopupMenu() { }
         public PopupMenu(IContainer AContainer) { AContainer?.Add(this); }
 
         public void BeginInit() { }
@@ -16,16 +14,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarManager Manager { get; set; }
         public string Name { get; set; } = "";
-
-        /// <summary>Shows the menu at APoint (screen coordinates).</summary>
-        public void ShowPopup(Point APoint)
-        {
-            ContextMenuStrip menu = new ContextMenuStrip();
-            FillItems(menu.Items);
-            menu.Show(APoint);
-        }
-
-        public void ShowPopup(BarManager AManager, Point APoint) { Manager = AManager; ShowPopup(APoint); }
 
         internal void FillItems(ToolStripItemCollection AItems) { FillLinks(LinksPersistInfo, AItems); }
 

@@ -3,6 +3,5 @@ namespace DevExpress.XtraBars
 {
     public class StandaloneBarDockControl : BarDockControl
     {
-        public bool AutoSize { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a named series of points shown as ViewType.
+// Stand-in for DevExpress WinForms (not served by any registry): a series of points (the chart draws them as bars; name and view type are not kept).
 using System.ComponentModel;
 
 namespace DevExpress.XtraCharts
@@ -6,10 +6,8 @@ namespace DevExpress.XtraCharts
     public class Series : ISupportInitialize
     {
         public Series() { }
-        public Series(string AName, ViewType AViewType) { Name = AName; ViewType = AViewType; }
+        public Series(string AName, ViewType AViewType) { }
 
-        public string Name { get; set; } = "";
-        public ViewType ViewType { get; set; } = ViewType.Bar;
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
 
         public void BeginInit() { }

@@ -5,7 +5,6 @@ namespace DevExpress.XtraCharts
 {
     public class SeriesPoint
     {
-        public SeriesPoint() { }
         public SeriesPoint(object AArgument, double[] AValues) { Argument = AArgument; Values = AValues; }
 
         public object Argument { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a TextEdit with buttons at its right; a click raises ButtonClick.
+// Stand-in for DevExpress WinForms (not served by any registry): a TextEdit with buttons at its right; a click runs the editor's button action.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -17,23 +17,8 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
 
-        public event ButtonPressedEventHandler ButtonClick
-        {
-            add { Properties.ButtonClick += value; }
-            remove { Properties.ButtonClick -= value; }
-        }
-
-        public event ButtonPressedEventHandler ButtonPressed
-        {
-            add { Properties.ButtonPressed += value; }
-            remove { Properties.ButtonPressed -= value; }
-        }
-
-        /// <summary>Presses the editor button AButton, as a click on it does.</summary>
-        public virtual void PerformClick(EditorButton AButton)
-        {
-            Properties.RaiseButtonClick(this, AButton);
-        }
+        /// <summary>What a click on the editor button AButton does.</summary>
+        protected virtual void PerformClick(EditorButton AButton) { }
 
         private bool FOwnVisible = true;
         private readonly System.Collections.Generic.List<Button> FButtons = new System.Collections.Generic.List<Button>();
@@ -97,14 +82,8 @@ namespace DevExpress.XtraEditors
         {
             switch (AKind)
             {
-                case ButtonPredefines.Combo: case ButtonPredefines.Down: case ButtonPredefines.DropDown: return "\u25BE";
-                case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "\u25B4";
-                case ButtonPredefines.Plus: return "+";
-                case ButtonPredefines.Minus: return "-";
-                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
-                case ButtonPredefines.OK: return "ok";
-                case ButtonPredefines.Glyph: return "";
-                default: return "...";
+                case ButtonPredefines.Combo: case ButtonPredefines.SpinDown: return "\u25BE";
+                default: return "\u25B4";
             }
         }
     }

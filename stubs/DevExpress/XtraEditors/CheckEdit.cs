@@ -1,7 +1,6 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a check box (WinForms CheckBox) whose EditValue is its checked state.
 using System;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -15,20 +14,10 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemCheckEdit Properties { get; }
-        public new AppearanceObject Appearance { get { return Properties.Appearance; } }
-
-        public event EventHandler EditValueChanged;
-
-        public object EditValue
-        {
-            get { return Checked ? Properties.ValueChecked : Properties.ValueUnchecked; }
-            set { Checked = value != null && (Equals(value, Properties.ValueChecked) || (value is bool b && b)); }
-        }
 
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this);
         }
     }

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         public int SelectedIndex
         {
@@ -30,12 +29,6 @@ namespace DevExpress.XtraEditors
                 if (value < -1 || value >= Properties.Items.Count) value = -1;
                 EditValue = value >= 0 ? Properties.Items[value] : null;
             }
-        }
-
-        public object SelectedItem
-        {
-            get { return FSelectedIndex >= 0 ? Properties.Items[FSelectedIndex] : null; }
-            set { EditValue = value; }
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -57,17 +50,15 @@ namespace DevExpress.XtraEditors
             if (n == FSelectedIndex) return;
             FSelectedIndex = n;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        public override void PerformClick(EditorButton AButton)
+        protected override void PerformClick(EditorButton AButton)
         {
-            if (AButton.Kind == ButtonPredefines.Combo || AButton.Kind == ButtonPredefines.DropDown) ShowPopup();
-            base.PerformClick(AButton);
+            if (AButton.Kind == ButtonPredefines.Combo) ShowPopup();
         }
 
         /// <summary>Shows the items under the editor; picking one makes it the value.</summary>
-        public void ShowPopup()
+        private void ShowPopup()
         {
             ContextMenuStrip menu = new ContextMenuStrip();
             for (int i = 0; i < Properties.Items.Count; i++)

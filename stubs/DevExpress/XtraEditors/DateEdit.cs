@@ -19,14 +19,13 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public override void PerformClick(EditorButton AButton)
+        protected override void PerformClick(EditorButton AButton)
         {
-            if (AButton.Kind == ButtonPredefines.Combo || AButton.Kind == ButtonPredefines.DropDown) ShowPopup();
-            base.PerformClick(AButton);
+            if (AButton.Kind == ButtonPredefines.Combo) ShowPopup();
         }
 
         /// <summary>Shows a calendar under the editor; picking a day makes it the value (time of day kept).</summary>
-        public void ShowPopup()
+        private void ShowPopup()
         {
             MonthCalendar cal = new MonthCalendar();
             cal.MaxSelectionCount = 1;

@@ -12,6 +12,5 @@ namespace DevExpress.XtraEditors
 
         public bool ShowIcon { get { return FOwner.ShowIcon; } set { FOwner.ShowIcon = value; } }
         public Icon Icon { get { return FOwner.Icon; } set { FOwner.Icon = value; } }
-        public Image Image { get; set; }
     }
 }

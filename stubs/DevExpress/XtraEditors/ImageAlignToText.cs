@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): where an image stands beside the text.
 namespace DevExpress.XtraEditors
 {
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageAlignToText { LeftCenter, TopCenter, BottomCenter }
 }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): where a button image stands.
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageLocation { MiddleCenter }
 }

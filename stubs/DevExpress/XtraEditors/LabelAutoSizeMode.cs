@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): how a LabelControl sizes itself.
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { None, Vertical }
 }

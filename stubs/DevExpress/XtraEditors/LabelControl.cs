@@ -16,10 +16,6 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; }
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public bool AllowHtmlString { get; set; }
-        public bool LineVisible { get; set; }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -27,7 +23,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 FAutoSizeMode = value;
-                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                AutoSize = false;
             }
         }
     }

@@ -1,16 +1,13 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a list box (WinForms ListBox).
 using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
     public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
-        public ListBoxControl() { Appearance = new AppearanceObject(this); IntegralHeight = false; Items = new Controls.ListBoxItemCollection(base.Items); }
+        public ListBoxControl() { IntegralHeight = false; Items = new Controls.ListBoxItemCollection(base.Items); }
 
         public new Controls.ListBoxItemCollection Items { get; }
-
-        public AppearanceObject Appearance { get; }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a panel (WinForms Panel) with a DevExpress border style.
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
@@ -13,7 +12,6 @@ namespace DevExpress.XtraEditors
         public PanelControl() { Appearance = new AppearanceObject(this); BorderStyle = BorderStyles.Default; }
 
         public AppearanceObject Appearance { get; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a progress bar (WinForms ProgressBar) whose Position is its value.
-using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -14,13 +13,5 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemProgressBar Properties { get; }
-
-        public int Position
-        {
-            get { return Value; }
-            set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
-        }
-
-        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(value); } }
     }
 }

@@ -4,5 +4,5 @@ using System;
 namespace DevExpress.XtraEditors
 {
     [Flags]
-    public enum ShowNullValuePromptOptions { Default = 0, NoPrompt = 1, EditorFocused = 2, EditValueIsNull = 4, EmptyValue = 8, EditorReadOnly = 16 }
+    public enum ShowNullValuePromptOptions { EditValueIsNull = 4, EmptyValue = 8, EditorReadOnly = 16 }
 }

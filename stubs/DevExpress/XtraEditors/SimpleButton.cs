@@ -1,6 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a push button (WinForms Button) with appearance and image options.
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
@@ -15,14 +14,8 @@ namespace DevExpress.XtraEditors
         }
 
         public new AppearanceObject Appearance { get; }
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
-        public Controls.BorderStyles ButtonStyle { get; set; }
-        public bool AllowHtmlDraw { get; set; }
         public string ToolTip { get; set; } = "";
 
         protected override void OnHandleCreated(System.EventArgs e)

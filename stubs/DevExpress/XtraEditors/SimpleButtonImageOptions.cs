@@ -15,8 +15,6 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions(ButtonBase AOwner) { FOwner = AOwner; }
 
         public Image Image { get { return FOwner.Image; } set { FOwner.Image = value; } }
-        public ImageLocation Location { get; set; }
-        public int ImageToTextIndent { get; set; }
 
         public object ImageList
         {
@@ -45,19 +43,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 FImageToTextAlignment = value;
-                switch (value)
-                {
-                    case ImageAlignToText.LeftTop: case ImageAlignToText.LeftCenter: case ImageAlignToText.LeftBottom:
-                        FOwner.TextImageRelation = TextImageRelation.ImageBeforeText; break;
-                    case ImageAlignToText.RightTop: case ImageAlignToText.RightCenter: case ImageAlignToText.RightBottom:
-                        FOwner.TextImageRelation = TextImageRelation.TextBeforeImage; break;
-                    case ImageAlignToText.TopLeft: case ImageAlignToText.TopCenter: case ImageAlignToText.TopRight:
-                        FOwner.TextImageRelation = TextImageRelation.ImageAboveText; break;
-                    case ImageAlignToText.BottomLeft: case ImageAlignToText.BottomCenter: case ImageAlignToText.BottomRight:
-                        FOwner.TextImageRelation = TextImageRelation.TextAboveImage; break;
-                    default:
-                        FOwner.TextImageRelation = TextImageRelation.Overlay; break;
-                }
+                FOwner.TextImageRelation = value == ImageAlignToText.LeftCenter ? TextImageRelation.ImageBeforeText
+                    : value == ImageAlignToText.TopCenter ? TextImageRelation.ImageAboveText : TextImageRelation.TextAboveImage;
             }
         }
     }

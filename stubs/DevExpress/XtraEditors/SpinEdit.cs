@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a ButtonEdit holding a decimal Value; Up and Down step it by Properties.Increment.
+// Stand-in for DevExpress WinForms (not served by any registry): a ButtonEdit holding a decimal Value; Up and Down step it by 1.
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -15,8 +15,6 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
 
-        public event EventHandler ValueChanged;
-
         public decimal Value
         {
             get
@@ -26,26 +24,20 @@ namespace DevExpress.XtraEditors
                 try { return Convert.ToDecimal(v, CultureInfo.CurrentCulture); }
                 catch (FormatException) { return 0m; }
             }
-            set { EditValue = Properties.CheckRange(Properties.IsFloatValue ? value : Math.Round(value)); }
+            set { EditValue = Properties.IsFloatValue ? value : Math.Round(value); }
         }
 
         public override object EditValue
         {
             get { return base.EditValue; }
-            set
-            {
-                base.EditValue = value is string s ? ParseEditText(s) : value;
-                ValueChanged?.Invoke(this, EventArgs.Empty);
-            }
+            set { base.EditValue = value is string s ? ParseEditText(s) : value; }
         }
 
-        public override void PerformClick(EditorButton AButton)
+        protected override void PerformClick(EditorButton AButton)
         {
-            if (!Properties.ReadOnly && (AButton.Kind == ButtonPredefines.SpinUp || AButton.Kind == ButtonPredefines.Up || AButton.Kind == ButtonPredefines.Plus))
-                Value = Value + Properties.Increment;
-            else if (!Properties.ReadOnly && (AButton.Kind == ButtonPredefines.SpinDown || AButton.Kind == ButtonPredefines.Down || AButton.Kind == ButtonPredefines.Minus))
-                Value = Value - Properties.Increment;
-            base.PerformClick(AButton);
+            if (Properties.ReadOnly) return;
+            if (AButton.Kind == ButtonPredefines.SpinUp) Value = Value + 1;
+            else if (AButton.Kind == ButtonPredefines.SpinDown) Value = Value - 1;
         }
 
         protected override object ParseEditText(string AText)
@@ -59,8 +51,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             if (Properties.ReadOnly) return;
-            if (e.KeyCode == Keys.Up) { Value = Value + Properties.Increment; e.Handled = true; }
-            else if (e.KeyCode == Keys.Down) { Value = Value - Properties.Increment; e.Handled = true; }
+            if (e.KeyCode == Keys.Up) { Value = Value + 1; e.Handled = true; }
+            else if (e.KeyCode == Keys.Down) { Value = Value - 1; e.Handled = true; }
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a form (WinForms Form) with look-and-feel settings.
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
@@ -10,7 +9,6 @@ namespace DevExpress.XtraEditors
         public XtraForm() { Appearance = new AppearanceObject(this); IconOptions = new FormIconOptions(this); }
 
         public AppearanceObject Appearance { get; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormIconOptions IconOptions { get; }
     }
 }

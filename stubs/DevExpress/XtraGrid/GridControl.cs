@@ -2,9 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -31,10 +29,7 @@ namespace DevExpress.XtraGrid
 
         public ViewList ViewCollection { get; } = new ViewList();
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool ShowOnlyPredefinedDetails { get; set; }
 
         public BaseView MainView
         {
@@ -48,8 +43,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return FMainView; } set { MainView = value; } }
-
         /// <summary>The rows the grid shows (DataTable, DataView, list ...).</summary>
         public new object DataSource
         {
@@ -62,8 +55,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public void RefreshDataSource() { RefreshRows(); }
-
         /// <summary>Re-reads the rows of the data source and shows the focused row again.</summary>
         internal void RefreshRows()
         {
@@ -72,7 +63,6 @@ namespace DevExpress.XtraGrid
             Invalidate();
             if (FMainView is ColumnView v) ShowFocusedRow(v.FocusedRowHandle);
         }
-        public void ForceInitialize() { BuildColumns(); }
         public void BeginUpdate() { }
         public void EndUpdate() { BuildColumns(); }
 
@@ -100,15 +90,13 @@ namespace DevExpress.XtraGrid
                         dc.HeaderText = c.GetCaption();
                         dc.Width = Math.Max(c.Width, 5);
                         dc.SortMode = DataGridViewColumnSortMode.NotSortable;
-                        dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (gv != null && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly));
+                        dc.ReadOnly = !c.OptionsColumn.AllowEdit || (gv != null && !gv.OptionsBehavior.Editable);
                         if (c.DisplayFormat.FormatString != "") dc.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
                         dc.Tag = c;
                         Columns.Add(dc);
                     }
                     if (gv != null)
                     {
-                        RowHeadersVisible = gv.OptionsView.ShowIndicator;
-                        ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
                         AutoSizeColumnsMode = gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                         MultiSelect = gv.OptionsSelection.MultiSelect;
                         if (gv.IndicatorWidth > 0) RowHeadersWidth = gv.IndicatorWidth;
@@ -152,11 +140,10 @@ namespace DevExpress.XtraGrid
             GridColumn c = Columns[e.ColumnIndex].Tag as GridColumn;
             if (gv.OptionsView.EnableAppearanceEvenRow && e.RowIndex % 2 == 1 && !gv.Appearance.EvenRow.BackColor.IsEmpty)
                 e.CellStyle.BackColor = gv.Appearance.EvenRow.BackColor;
-            RowCellCustomDrawEventArgs d = gv.RaiseCustomDrawCell(e.RowIndex, c, e.Value, Convert.ToString(e.Value));
+            RowCellCustomDrawEventArgs d = gv.RaiseCustomDrawCell(e.RowIndex, c);
             if (d == null) return;
             if (!d.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = d.Appearance.BackColor;
             if (!d.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = d.Appearance.ForeColor;
-            if (d.DisplayText != Convert.ToString(e.Value)) { e.Value = d.DisplayText; e.FormattingApplied = true; }
         }
 
         protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
@@ -173,18 +160,6 @@ namespace DevExpress.XtraGrid
         {
             base.OnDoubleClick(e);
             (FMainView as ColumnView)?.RaiseDoubleClick();
-        }
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            (FMainView as ColumnView)?.RaiseClick();
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            (FMainView as ColumnView)?.RaiseMouseDown(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

@@ -1,8 +1,6 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a tab control (WinForms TabControl) whose headers can be hidden.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
@@ -10,15 +8,10 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         private DefaultBoolean FShowTabHeader = DefaultBoolean.Default;
-        private XtraTabPage FPrevPage;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
         public new XtraTabPageCollection TabPages { get; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public new AppearanceObject Appearance { get; } = new AppearanceObject();
-
-        public event TabPageChangedEventHandler SelectedPageChanged;
 
         public XtraTabPage SelectedTabPage
         {
@@ -52,14 +45,6 @@ namespace DevExpress.XtraTab
                     ItemSize = new Size(0, 18);
                 }
             }
-        }
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            XtraTabPage now = SelectedTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(FPrevPage, now));
-            FPrevPage = now;
         }
 
         public void BeginInit() { }

@@ -14,23 +14,17 @@ namespace DevExpress.XtraTab
         public int Count { get { return FOwner.TabPages.Count; } }
         public XtraTabPage this[int AIndex] { get { return (XtraTabPage)FOwner.TabPages[AIndex]; } }
 
-        public XtraTabPage Add() { return Add(""); }
-
-        public XtraTabPage Add(string AText)
+        public XtraTabPage Add()
         {
-            XtraTabPage p = new XtraTabPage(AText);
-            Add(p);
+            XtraTabPage p = new XtraTabPage();
+            FOwner.TabPages.Add(p);
             return p;
         }
 
-        public void Add(XtraTabPage APage) { FOwner.TabPages.Add(APage); }
-        public void AddRange(XtraTabPage[] APages) { foreach (XtraTabPage p in APages) Add(p); }
-        public void Insert(int AIndex, XtraTabPage APage) { FOwner.TabPages.Insert(AIndex, APage); }
+        public void AddRange(XtraTabPage[] APages) { FOwner.TabPages.AddRange(APages); }
         public void Remove(XtraTabPage APage) { FOwner.TabPages.Remove(APage); }
         public void RemoveAt(int AIndex) { FOwner.TabPages.RemoveAt(AIndex); }
         public void Clear() { FOwner.TabPages.Clear(); }
-        public bool Contains(XtraTabPage APage) { return FOwner.TabPages.Contains(APage); }
-        public int IndexOf(XtraTabPage APage) { return FOwner.TabPages.IndexOf(APage); }
 
         public IEnumerator<XtraTabPage> GetEnumerator()
         {

@@ -8,19 +8,14 @@ namespace DevExpress.XtraTreeList
 {
     public class CustomDrawNodeCellEventArgs : EventArgs
     {
-        public CustomDrawNodeCellEventArgs(TreeListNode ANode, TreeListColumn AColumn, object ACellValue, string ACellText)
+        public CustomDrawNodeCellEventArgs(TreeListNode ANode, TreeListColumn AColumn)
         {
             Node = ANode;
             Column = AColumn;
-            CellValue = ACellValue;
-            CellText = ACellText;
         }
 
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; }
-        public object CellValue { get; }
-        public string CellText { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Handled { get; set; }
     }
 }

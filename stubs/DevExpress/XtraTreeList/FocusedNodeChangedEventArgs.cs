@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WinForms (not served by any registry): the node that lost and the node that got the focus.
+// Stand-in for DevExpress WinForms (not served by any registry): the node that got the focus.
 using System;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -6,8 +6,7 @@ namespace DevExpress.XtraTreeList
 {
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode AOldNode, TreeListNode ANode) { OldNode = AOldNode; Node = ANode; }
-        public TreeListNode OldNode { get; }
+        public FocusedNodeChangedEventArgs(TreeListNode ANode) { Node = ANode; }
         public TreeListNode Node { get; }
     }
 }

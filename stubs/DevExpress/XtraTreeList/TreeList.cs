@@ -1,5 +1,5 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a tree list over a WinForms TreeView: one node per row of DataSource (hierarchy by
-// KeyFieldName/ParentFieldName when given) or per AppendNode, each showing its visible columns' values.
+// Stand-in for DevExpress WinForms (not served by any registry): a tree list over a WinForms TreeView: one node per row of DataSource
+// or per AppendNode, each showing its visible columns' values.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace DevExpress.XtraTreeList
         private object FDataSource;
         private IBindingList FBoundList;
         private TreeListNode FFocusedNode;
-        private int FNextId, FUpdating;
+        private int FUpdating;
         private bool FSyncing;
         private readonly List<TreeListNode> FSelection = new List<TreeListNode>();
 
@@ -36,15 +36,10 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
-        public string KeyFieldName { get; set; } = "";
-        public string ParentFieldName { get; set; } = "";
-        public object RootValue { get; set; } = 0;
-        public string DataMember { get; set; } = "";
         public int TreeLevelWidth { get; set; } = 18;
         public int HorzScrollStep { get; set; } = 3;
         public int FixedLineWidth { get; set; } = 2;
         public int MinWidth { get; set; }
-        public int AllNodesCount { get { return AllNodes().Count; } }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
@@ -63,7 +58,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        private IList DataList { get { return FDataSource == null ? null : ListBindingHelper.GetList(FDataSource, DataMember) as IList; } }
+        private IList DataList { get { return FDataSource == null ? null : ListBindingHelper.GetList(FDataSource) as IList; } }
 
         public TreeListNode FocusedNode
         {
@@ -76,11 +71,9 @@ namespace DevExpress.XtraTreeList
                 FSyncing = true;
                 try { SelectedNode = value?.View; }
                 finally { FSyncing = false; }
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(value));
             }
         }
-
-        public TreeListColumn FocusedColumn { get; set; }
 
         /// <summary>The selected nodes: with OptionsSelection.MultiSelect, Ctrl+click adds or removes a node
         /// and Shift+click takes the range from the focused node; otherwise the focused node.</summary>
@@ -119,28 +112,13 @@ namespace DevExpress.XtraTreeList
         }
 
         public object GetRowCellValue(TreeListNode ANode, TreeListColumn AColumn) { return ANode?.GetValue(AColumn); }
-        public object GetRowCellValue(TreeListNode ANode, string AFieldName) { return ANode?.GetValue(AFieldName); }
-        public void SetRowCellValue(TreeListNode ANode, TreeListColumn AColumn, object AValue) { ANode?.SetValue(AColumn, AValue); }
-        public object GetDataRecordByNode(TreeListNode ANode) { return ANode?.DataRow; }
 
         /// <summary>Adds an unbound node holding ANodeData (one value per column) under AParentNode.</summary>
         public TreeListNode AppendNode(object ANodeData, TreeListNode AParentNode)
         {
-            TreeListNode n = new TreeListNode(this, AParentNode, FNextId++, null, ANodeData as object[]);
+            TreeListNode n = new TreeListNode(this, AParentNode, null, ANodeData as object[]);
             AddNode(n);
             return n;
-        }
-
-        public TreeListNode AppendNode(object ANodeData, TreeListNode AParentNode, object ATag)
-        {
-            TreeListNode n = AppendNode(ANodeData, AParentNode);
-            n.Tag = ATag;
-            return n;
-        }
-
-        public TreeListNode AppendNode(object ANodeData, int AParentNodeId)
-        {
-            return AppendNode(ANodeData, FindNodeByID(AParentNodeId));
         }
 
         private void AddNode(TreeListNode ANode)
@@ -150,36 +128,8 @@ namespace DevExpress.XtraTreeList
             RefreshNode(ANode);
         }
 
-        public void DeleteNode(TreeListNode ANode)
-        {
-            if (ANode == null) return;
-            if (ANode.ParentNode != null) ANode.ParentNode.Nodes.Remove(ANode); else Nodes.Remove(ANode);
-            ANode.View.Remove();
-            if (FFocusedNode != null && !AllNodes().Contains(FFocusedNode)) FocusedNode = Nodes.FirstNode;
-        }
-
-        public void ClearNodes()
-        {
-            FSelection.Clear();
-            Nodes.Clear();
-            base.Nodes.Clear();
-            FocusedNode = null;
-        }
-
-        public TreeListNode FindNodeByID(int AId)
-        {
-            foreach (TreeListNode n in AllNodes()) if (n.Id == AId) return n;
-            return null;
-        }
-
-        public TreeListNode FindNodeByFieldValue(string AFieldName, object AValue)
-        {
-            foreach (TreeListNode n in AllNodes()) if (Equals(n.GetValue(AFieldName), AValue)) return n;
-            return null;
-        }
-
         /// <summary>Every node, depth first.</summary>
-        public List<TreeListNode> AllNodes()
+        private List<TreeListNode> AllNodes()
         {
             List<TreeListNode> r = new List<TreeListNode>();
             Collect(Nodes, r);
@@ -191,14 +141,10 @@ namespace DevExpress.XtraTreeList
             foreach (TreeListNode n in ANodes) { AResult.Add(n); Collect(n.Nodes, AResult); }
         }
 
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
         public new void BeginUpdate() { FUpdating++; base.BeginUpdate(); }
         public new void EndUpdate() { if (FUpdating > 0) FUpdating--; base.EndUpdate(); if (FUpdating == 0) RefreshNodes(); }
         public void BeginInit() { FUpdating++; }
         public void EndInit() { if (FUpdating > 0) FUpdating--; RebuildNodes(); }
-        public void RefreshDataSource() { RebuildNodes(); }
-        public void ForceInitialize() { RebuildNodes(); }
         public new void ExpandAll() { base.ExpandAll(); }
 
         /// <summary>Writes the visible columns (header row) and every node's shown values to an .xlsx file.</summary>
@@ -235,13 +181,6 @@ namespace DevExpress.XtraTreeList
             return p?.GetValue(ARow);
         }
 
-        internal void SetDataValue(object ARow, string AFieldName, object AValue)
-        {
-            IList l = DataList;
-            if (l == null || string.IsNullOrEmpty(AFieldName)) return;
-            ListBindingHelper.GetListItemProperties(l).Find(AFieldName, true)?.SetValue(ARow, AValue);
-        }
-
         internal int VisibleColumnCount()
         {
             int n = 0;
@@ -251,7 +190,7 @@ namespace DevExpress.XtraTreeList
 
         private void BoundListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && string.IsNullOrEmpty(ParentFieldName))
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0)
             {
                 IList l = DataList;
                 foreach (TreeListNode n in Nodes)
@@ -275,22 +214,9 @@ namespace DevExpress.XtraTreeList
                 base.Nodes.Clear();
                 FFocusedNode = null;
                 FSelection.Clear();
-                Dictionary<object, TreeListNode> byKey = new Dictionary<object, TreeListNode>();
-                bool tree = KeyFieldName != "" && ParentFieldName != "";
                 List<object> rows = new List<object>();
                 foreach (object r in l) rows.Add(r);
-                foreach (object r in rows)
-                {
-                    TreeListNode parent = null;
-                    if (tree)
-                    {
-                        object pk = GetDataValue(r, ParentFieldName);
-                        if (pk != null) byKey.TryGetValue(pk, out parent);
-                    }
-                    TreeListNode n = new TreeListNode(this, parent, FNextId++, r, null);
-                    if (tree) { object k = GetDataValue(r, KeyFieldName); if (k != null) byKey[k] = n; }
-                    AddNode(n);
-                }
+                foreach (object r in rows) AddNode(new TreeListNode(this, null, r, null));
             }
             finally { base.EndUpdate(); FSyncing = false; }
             TreeListNode now = Nodes.Count == 0 ? null : Nodes[Math.Max(0, Math.Min(focused < 0 ? 0 : focused, Nodes.Count - 1))];
@@ -298,7 +224,7 @@ namespace DevExpress.XtraTreeList
             FSyncing = true;
             try { SelectedNode = now?.View; }
             finally { FSyncing = false; }
-            if (old != now) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, now));
+            if (old != now) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(now));
         }
 
         /// <summary>Shows the current values of every node.</summary>
@@ -320,9 +246,8 @@ namespace DevExpress.XtraTreeList
                 string t = c.Format.GetDisplayText(v);
                 if (CustomDrawNodeCell != null)
                 {
-                    CustomDrawNodeCellEventArgs e = new CustomDrawNodeCellEventArgs(ANode, c, v, t);
+                    CustomDrawNodeCellEventArgs e = new CustomDrawNodeCellEventArgs(ANode, c);
                     CustomDrawNodeCell(this, e);
-                    t = e.CellText;
                     if (!e.Appearance.BackColor.IsEmpty) back = e.Appearance.BackColor;
                     if (!e.Appearance.ForeColor.IsEmpty) fore = e.Appearance.ForeColor;
                 }

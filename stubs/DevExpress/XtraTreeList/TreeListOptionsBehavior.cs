@@ -4,8 +4,5 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
-        public bool PopulateServiceColumns { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
     }
 }

@@ -5,8 +5,5 @@ namespace DevExpress.XtraTreeList
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
     }
 }

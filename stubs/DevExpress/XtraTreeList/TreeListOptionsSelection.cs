@@ -4,7 +4,5 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 }

@@ -14,9 +14,6 @@ namespace DevExpress.XtraEditors.Controls
             foreach (object o in AItems) Add(o);
         }
 
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-
         protected override void InsertItem(int index, object item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }

@@ -6,30 +6,23 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines AKind) { Kind = AKind; }
-        public EditorButton(ButtonPredefines AKind, string ACaption) : this(AKind) { Caption = ACaption; }
 
         public EditorButton(ButtonPredefines AKind, string ACaption, int AWidth, bool AEnabled, bool AVisible, bool AIsLeft,
-            ImageLocation AImageLocation, Image AImage, KeyShortcut AShortcut) : this(AKind, ACaption)
+            ImageLocation AImageLocation, Image AImage, KeyShortcut AShortcut) : this(AKind)
         {
+            Caption = ACaption;
             Width = AWidth;
             Enabled = AEnabled;
             Visible = AVisible;
-            IsLeft = AIsLeft;
             Image = AImage;
-            Shortcut = AShortcut;
         }
 
         public ButtonPredefines Kind { get; set; }
-        public bool IsLeft { get; set; }
-        public KeyShortcut Shortcut { get; set; }
         public string Caption { get; set; } = "";
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public int Width { get; set; } = -1;
-        public object Tag { get; set; }
         public Image Image { get; set; }
-        public int Index { get; internal set; }
     }
 }

@@ -18,10 +18,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void ClearItems() { base.ClearItems(); Changed(); }
         protected override void SetItem(int index, EditorButton item) { base.SetItem(index, item); Changed(); }
 
-        private void Changed()
-        {
-            for (int i = 0; i < Count; i++) this[i].Index = i;
-            CollectionChanged?.Invoke(this, EventArgs.Empty);
-        }
+        private void Changed() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
 }

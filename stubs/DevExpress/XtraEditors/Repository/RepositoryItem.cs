@@ -24,11 +24,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
-        public object Tag { get; set; }
         public AppearanceObject Appearance { get { return FAppearance ?? (FAppearance = new AppearanceObject()); } }
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
 
         public virtual bool ReadOnly
         {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress WinForms (not served by any registry): the properties of a ButtonEdit: its buttons and whether typing is allowed.
-using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
@@ -14,15 +13,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return FTextEditStyle; }
             set { FTextEditStyle = value; ReadOnly = ReadOnly; }
-        }
-
-        public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-
-        internal void RaiseButtonClick(object ASender, EditorButton AButton)
-        {
-            ButtonPressed?.Invoke(ASender, new ButtonPressedEventArgs(AButton));
-            ButtonClick?.Invoke(ASender, new ButtonPressedEventArgs(AButton));
         }
     }
 }

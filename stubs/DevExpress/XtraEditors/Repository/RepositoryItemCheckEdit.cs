@@ -13,11 +13,6 @@ namespace DevExpress.XtraEditors.Repository
             set { FCaption = value; if (OwnerEdit != null) OwnerEdit.Text = value; }
         }
 
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public bool AllowGrayed { get; set; }
-        public bool AutoWidth { get; set; }
-
         public override bool ReadOnly
         {
             get { return base.ReadOnly; }

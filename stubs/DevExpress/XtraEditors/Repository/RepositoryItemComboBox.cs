@@ -6,7 +6,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
     }
 }

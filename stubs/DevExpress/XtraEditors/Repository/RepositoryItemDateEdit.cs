@@ -3,7 +3,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
-        public RepositoryItemDateEdit() { DisplayFormat.FormatString = "d"; EditFormat.FormatString = "d"; }
+        public RepositoryItemDateEdit() { DisplayFormat.FormatString = "d"; }
 
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
         public DevExpress.Utils.DefaultBoolean CalendarTimeEditing { get; set; } = DevExpress.Utils.DefaultBoolean.Default;

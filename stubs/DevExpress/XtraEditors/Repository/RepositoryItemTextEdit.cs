@@ -8,24 +8,11 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        private int FMaxLength;
-
         public MaskProperties Mask { get; } = new MaskProperties();
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
-        public string NullValuePrompt { get; set; } = "";
         public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
-        public char PasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
-
-        public int MaxLength
-        {
-            get { return FMaxLength; }
-            set { FMaxLength = value; if (OwnerEdit is TextBox t) t.MaxLength = value > 0 ? value : 32767; }
-        }
 
         public override bool ReadOnly
         {

@@ -13,13 +13,9 @@ namespace DevExpress.XtraGrid.Columns
 
         public ColumnView View { get; internal set; }
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
         public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
-        public string ToolTip { get; set; } = "";
         public RepositoryItem ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();

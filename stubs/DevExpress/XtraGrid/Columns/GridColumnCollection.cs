@@ -35,12 +35,6 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string AName)
-        {
-            foreach (GridColumn c in this) if (c.Name == AName) return c;
-            return null;
-        }
-
         protected override void InsertItem(int index, GridColumn item)
         {
             base.InsertItem(index, item);

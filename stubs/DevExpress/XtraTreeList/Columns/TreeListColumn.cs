@@ -1,6 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a tree list column: the field it shows, its caption, place and width.
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraTreeList.Columns
 {
@@ -12,10 +11,7 @@ namespace DevExpress.XtraTreeList.Columns
 
         public TreeList TreeList { get; internal set; }
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
         public int Width { get; set; } = 75;
-        public int MinWidth { get; set; } = 20;
-        public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();

@@ -13,37 +13,9 @@ namespace DevExpress.XtraTreeList.Columns
 
         public void AddRange(TreeListColumn[] AColumns) { foreach (TreeListColumn c in AColumns) Add(c); }
 
-        public TreeListColumn Add()
-        {
-            TreeListColumn c = new TreeListColumn();
-            Add(c);
-            return c;
-        }
-
-        public TreeListColumn AddField(string AFieldName)
-        {
-            TreeListColumn c = Add();
-            c.FieldName = AFieldName;
-            return c;
-        }
-
-        public TreeListColumn AddVisible(string AFieldName, string ACaption = null)
-        {
-            TreeListColumn c = AddField(AFieldName);
-            c.Caption = ACaption ?? AFieldName;
-            c.Visible = true;
-            return c;
-        }
-
         public TreeListColumn ColumnByFieldName(string AFieldName)
         {
             foreach (TreeListColumn c in this) if (c.FieldName == AFieldName) return c;
-            return null;
-        }
-
-        public TreeListColumn ColumnByName(string AName)
-        {
-            foreach (TreeListColumn c in this) if (c.Name == AName) return c;
             return null;
         }
 

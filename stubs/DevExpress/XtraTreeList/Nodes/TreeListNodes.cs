@@ -9,7 +9,5 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeList TreeList { get; }
         public TreeListNode ParentNode { get; }
-        public TreeListNode FirstNode { get { return Count > 0 ? this[0] : null; } }
-        public TreeListNode LastNode { get { return Count > 0 ? this[Count - 1] : null; } }
     }
 }

@@ -8,7 +8,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private GridControl FGridControl;
 
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
 
         public GridControl GridControl
         {
@@ -18,8 +17,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Shows the view's current layout and data in its GridControl.</summary>
         public virtual void LayoutChanged() { }
-
-        public virtual void RefreshData() { LayoutChanged(); }
 
         public void BeginInit() { }
         public void EndInit() { LayoutChanged(); }

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
@@ -11,25 +10,19 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class ColumnView : BaseView
     {
-        public const int InvalidRowHandle = -2147483648;
+        internal const int InvalidRowHandle = -2147483648;
 
         private int FFocusedRowHandle = InvalidRowHandle;
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
         public GridColumnCollection Columns { get; }
-        public GridColumn FocusedColumn { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event EventHandler DoubleClick;
-        public event EventHandler Click;
-        public event MouseEventHandler MouseDown;
         public event KeyEventHandler KeyDown;
-        public event CellValueChangedEventHandler CellValueChanged;
 
         internal void RaiseDoubleClick() { DoubleClick?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
 
         /// <summary>The rows of the data source, or null when there is none.</summary>
@@ -46,8 +39,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount { get { IList l = DataList; return l != null ? l.Count : 0; } }
         public int DataRowCount { get { return RowCount; } }
 
-        public bool IsValidRowHandle(int ARowHandle) { return ARowHandle >= 0 && ARowHandle < RowCount; }
-
         public int FocusedRowHandle
         {
             get
@@ -61,7 +52,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 int prev = FocusedRowHandle;
                 FFocusedRowHandle = value;
                 GridControl?.ShowFocusedRow(value);
-                if (prev != FocusedRowHandle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, FocusedRowHandle));
+                if (prev != FocusedRowHandle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(FocusedRowHandle));
             }
         }
 
@@ -69,31 +60,23 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetFocusFromGrid(int ARowHandle)
         {
             if (ARowHandle == FocusedRowHandle) return;
-            int prev = FocusedRowHandle;
             FFocusedRowHandle = ARowHandle;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, FocusedRowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(FocusedRowHandle));
         }
 
         /// <summary>Index of the focused row in the data source (rows are shown unsorted).</summary>
-        public int GetFocusedDataSourceRowIndex() { return IsValidRowHandle(FocusedRowHandle) ? FocusedRowHandle : -1; }
-        public int GetDataSourceRowIndex(int ARowHandle) { return IsValidRowHandle(ARowHandle) ? ARowHandle : -1; }
+        public int GetFocusedDataSourceRowIndex() { return FocusedRowHandle >= 0 ? FocusedRowHandle : -1; }
 
         public void BeginDataUpdate() { }
 
         /// <summary>Shows the data source's current rows, keeping the columns and the focused row.</summary>
         public void EndDataUpdate() { if (GridControl != null && GridControl.MainView == this) GridControl.RefreshRows(); }
 
-        public override void RefreshData() { EndDataUpdate(); }
-
-        public object GetRow(int ARowHandle)
+        private object GetRow(int ARowHandle)
         {
             IList l = DataList;
             return l != null && ARowHandle >= 0 && ARowHandle < l.Count ? l[ARowHandle] : null;
         }
-
-        public DataRow GetDataRow(int ARowHandle) { return (GetRow(ARowHandle) as DataRowView)?.Row; }
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         private PropertyDescriptor FindProperty(string AFieldName)
         {
@@ -109,69 +92,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return row != null && p != null ? p.GetValue(row) : null;
         }
 
-        public object GetRowCellValue(int ARowHandle, GridColumn AColumn) { return AColumn == null ? null : GetRowCellValue(ARowHandle, AColumn.FieldName); }
-
-        public string GetRowCellDisplayText(int ARowHandle, GridColumn AColumn)
-        {
-            return AColumn == null ? "" : AColumn.DisplayFormat.GetDisplayText(GetRowCellValue(ARowHandle, AColumn));
-        }
-
-        public string GetRowCellDisplayText(int ARowHandle, string AFieldName) { return GetRowCellDisplayText(ARowHandle, Columns.ColumnByFieldName(AFieldName)); }
-
-        public object GetFocusedRowCellValue(string AFieldName) { return GetRowCellValue(FocusedRowHandle, AFieldName); }
-        public object GetFocusedRowCellValue(GridColumn AColumn) { return GetRowCellValue(FocusedRowHandle, AColumn); }
-
-        public void SetRowCellValue(int ARowHandle, string AFieldName, object AValue)
-        {
-            object row = GetRow(ARowHandle);
-            PropertyDescriptor p = FindProperty(AFieldName);
-            if (row == null || p == null) return;
-            p.SetValue(row, AValue);
-            GridControl?.Invalidate();
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(ARowHandle, Columns.ColumnByFieldName(AFieldName), AValue));
-        }
-
-        public void SetRowCellValue(int ARowHandle, GridColumn AColumn, object AValue) { if (AColumn != null) SetRowCellValue(ARowHandle, AColumn.FieldName, AValue); }
-        public void SetFocusedRowCellValue(string AFieldName, object AValue) { SetRowCellValue(FocusedRowHandle, AFieldName, AValue); }
-        public void SetFocusedRowCellValue(GridColumn AColumn, object AValue) { SetRowCellValue(FocusedRowHandle, AColumn, AValue); }
-
-        public void DeleteRow(int ARowHandle)
-        {
-            IList l = DataList;
-            if (l != null && ARowHandle >= 0 && ARowHandle < l.Count) l.RemoveAt(ARowHandle);
-            LayoutChanged();
-        }
-
-        public void DeleteSelectedRows() { DeleteRow(FocusedRowHandle); }
-
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
-
-        public int[] GetSelectedRows()
-        {
-            if (GridControl != null && GridControl.SelectedRows.Count > 0)
-            {
-                int[] r = new int[GridControl.SelectedRows.Count];
-                for (int i = 0; i < r.Length; i++) r[i] = GridControl.SelectedRows[r.Length - 1 - i].Index;
-                Array.Sort(r);
-                return r;
-            }
-            return IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
-        }
-
-        public void SelectRow(int ARowHandle) { if (GridControl != null && ARowHandle >= 0 && ARowHandle < GridControl.Rows.Count) GridControl.Rows[ARowHandle].Selected = true; }
-        public void UnselectRow(int ARowHandle) { if (GridControl != null && ARowHandle >= 0 && ARowHandle < GridControl.Rows.Count) GridControl.Rows[ARowHandle].Selected = false; }
-        public void ClearSelection() { GridControl?.ClearSelection(); }
-        public void SelectAll() { GridControl?.SelectAll(); }
-
-        public GridColumn GetVisibleColumn(int AIndex)
-        {
-            foreach (GridColumn c in Columns) if (c.Visible && c.VisibleIndex == AIndex) return c;
-            return null;
-        }
-
         /// <summary>Writes the visible columns (header row) and every row's shown values to an .xlsx file.</summary>
         public void ExportToXlsx(string AFileName)
         {
@@ -182,7 +102,7 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int i = 0; i < RowCount; i++)
             {
                 int h = i;
-                rows.Add(cols.ConvertAll(c => GetRowCellDisplayText(h, c)));
+                rows.Add(cols.ConvertAll(c => c.DisplayFormat.GetDisplayText(GetRowCellValue(h, c.FieldName))));
             }
             DevExpress.Utils.XlsxTable.Write(AFileName, cols.ConvertAll(c => c.GetCaption()), rows);
         }

@@ -4,7 +4,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsBehavior
     {
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
     }
 }

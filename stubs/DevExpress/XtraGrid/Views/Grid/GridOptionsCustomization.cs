@@ -7,7 +7,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
     }
 }

@@ -4,7 +4,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 }

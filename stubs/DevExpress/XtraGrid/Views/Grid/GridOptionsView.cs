@@ -5,14 +5,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
-        public bool ShowFooter { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool AutoWidth { get; set; }
     }
 }

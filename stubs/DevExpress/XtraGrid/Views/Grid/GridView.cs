@@ -16,8 +16,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public int IndicatorWidth { get; set; } = -1;
-        public int RowHeight { get; set; } = -1;
-        public int TopRowIndex { get; set; }
         public int DetailHeight { get; set; } = 350;
         public int FixedLineWidth { get; set; } = 2;
 
@@ -25,10 +23,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
 
         /// <summary>Lets the handlers colour the cell; returns their appearance, or null without handlers.</summary>
-        internal RowCellCustomDrawEventArgs RaiseCustomDrawCell(int ARowHandle, GridColumn AColumn, object AValue, string AText)
+        internal RowCellCustomDrawEventArgs RaiseCustomDrawCell(int ARowHandle, GridColumn AColumn)
         {
             if (CustomDrawCell == null) return null;
-            RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(ARowHandle, AColumn, AValue, AText);
+            RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(ARowHandle, AColumn);
             CustomDrawCell(this, e);
             return e;
         }
@@ -42,9 +40,5 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomDrawRowIndicator(this, e);
             return info.DisplayText;
         }
-
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void BestFitColumns() { }
     }
 }

@@ -6,12 +6,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 }

@@ -5,6 +5,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public string DisplayText { get; set; } = "";
         public bool IsRowIndicator { get; set; }
-        public int ImageIndex { get; set; } = -1;
     }
 }

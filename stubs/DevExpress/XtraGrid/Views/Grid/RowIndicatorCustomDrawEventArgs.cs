@@ -1,6 +1,5 @@
 // Stand-in for DevExpress WinForms (not served by any registry): a row indicator cell about to be shown; Info.DisplayText is its text.
 using System;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
@@ -9,7 +8,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowIndicatorCustomDrawEventArgs(int ARowHandle, IndicatorObjectInfoArgs AInfo) { RowHandle = ARowHandle; Info = AInfo; }
         public int RowHandle { get; }
         public IndicatorObjectInfoArgs Info { get; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Handled { get; set; }
     }
 }
