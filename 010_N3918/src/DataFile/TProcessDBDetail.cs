@@ -32,12 +32,6 @@ namespace N3918.DataFile
             FTmr.Tick += EvtTimerExecThread;
         }
 
-        public void Free()
-        {
-            FTmr.Enabled = false;
-        }
-
-
         /// <summary>
         /// Runs on the save thread; holding FLockSave means two batches never write to the file at
         /// once, and a failing statement rolls the whole batch back.
@@ -107,11 +101,6 @@ namespace N3918.DataFile
                 UnLockSQList();
             }
             FDatFileName = AFileName;
-        }
-
-        public void ClearBuffer()
-        {
-            FBakSQLList.Clear();
         }
 
         public string GetFile()

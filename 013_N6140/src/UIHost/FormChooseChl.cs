@@ -160,21 +160,6 @@ namespace N6140.UIHost
             this.UpdateAllChk();
         }
 
-        public void LoadChl_All(TChlPageList AList, bool AllChk = true)
-        {
-            this.LoadChl(AList, 0, AllChk);
-        }
-
-        public void LoadChl_OFF(TChlPageList AList, bool AllChk = true)
-        {
-            this.LoadChl(AList, 2, AllChk);
-        }
-
-        public void LoadChl_ON(TChlPageList AList, bool AllChk = true)
-        {
-            this.LoadChl(AList, 1, AllChk);
-        }
-
         public void GetDestChl(TChlPageList AList)
         {
             for(int i = 0; i < this.DestChannel.Count; i++)

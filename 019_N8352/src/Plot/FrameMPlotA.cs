@@ -17,8 +17,7 @@ namespace N8352.Plot
     {
         private CPub.Plot.TPubPlotOCX FPlotCtrl;
         /// <summary>
-        /// Axis IDs are also indexes into FDataYMin/FDataYMax, and they must match the radio-button
-        /// Tags "1", "2" and "3".
+        /// Axis IDs must match the radio-button Tags "1", "2" and "3".
         /// </summary>
         private int FYID_A = 1;
         private int FYID_P = 2;
@@ -26,8 +25,6 @@ namespace N8352.Plot
         private int FYID_V;
         private int FSelectedYID_R;
         private System.Collections.Generic.List<System.Windows.Forms.Control> FBtnPltChooseList;
-        private double[] FDataYMin;
-        private double[] FDataYMax;
         /// <summary>
         /// Starts at 0, which is FYID_V, so the cursor stays on the voltage axis until a cursor
         /// menu item is chosen.
@@ -108,12 +105,6 @@ namespace N8352.Plot
             FPlotCtrl.Core.PutYStyle(FYID_R, S, gs);
             FPlotCtrl.Core.UpdateYRange(FYID_R, 0, 10);
 
-            // Six slots indexed directly by axis ID, of which only 0–3 are used. Both arrays start
-            // at 0 rather than -99, so until UpdateFX_ClearRange runs the tracked range always
-            // includes 0.
-            FDataYMin = new double[6];
-            FDataYMax = new double[6];
-
             S = LangV2.CommonRs.C_Time;
             FPlotCtrl.Core.PutXTitle(S);
 
@@ -131,11 +122,6 @@ namespace N8352.Plot
             this.FPlotCtrl.Core.ClearData();
         }
         #endregion
-
-        public CPub.Plot.TPubPlotOCX PlotCtrl
-        {
-            get { return FPlotCtrl; }
-        }
 
         #region 曲线选择
         private void rbPltA_CheckedChanged(object sender, EventArgs e)
@@ -181,34 +167,9 @@ namespace N8352.Plot
             FPlotCtrl.Core.EndMyUpdate();
         }
 
-        /// <summary>
-        /// Plots the point, then widens that axis's min/max; the axis range itself changes only in
-        /// UpdateFX_YRange. A value of -99 means no sample since the last UpdateFX_ClearRange, so
-        /// the first sample seeds both.
-        /// </summary>
         private void AddLine(int AYID, System.DateTime ASystime, double AValue)
         {
-            double X;
-
-            X = ASystime.ToOADate();
-            this.FPlotCtrl.Core.AddLine(AYID, X, AValue);
-
-            if (FDataYMax[AYID] == -99)
-            {
-                FDataYMax[AYID] = AValue;
-            }
-            if (FDataYMin[AYID] == -99)
-            {
-                FDataYMin[AYID] = AValue;
-            }
-            if (AValue > FDataYMax[AYID])
-            {
-                FDataYMax[AYID] = AValue;
-            }
-            if (AValue < FDataYMin[AYID])
-            {
-                FDataYMin[AYID] = AValue;
-            }
+            this.FPlotCtrl.Core.AddLine(AYID, ASystime.ToOADate(), AValue);
         }
 
         public void AddLineV(System.DateTime ASystime, double AValue)
@@ -224,55 +185,6 @@ namespace N8352.Plot
         public void AddLineP(System.DateTime ASystime, double AValue)
         {
             AddLine(FYID_P, ASystime, AValue);
-        }
-
-        public void AddLineR(System.DateTime ASystime, double AValue)
-        {
-            AddLine(FYID_R, ASystime, AValue);
-        }
-
-        /// <summary>
-        /// Call this before a new run of samples so the first AddLine seeds min and max.
-        /// </summary>
-        public void UpdateFX_ClearRange()
-        {
-            for (int n = 0; n < FDataYMin.Length; n++)
-            {
-                FDataYMin[n] = -99;
-            }
-            for (int n = 0; n < FDataYMax.Length; n++)
-            {
-                FDataYMax[n] = -99;
-            }
-        }
-
-        public void UpdateFX_YRange()
-        {
-            UpdateFX_YRange(FYID_V);
-            UpdateFX_YRange(FYID_A);
-            UpdateFX_YRange(FYID_P);
-            UpdateFX_YRange(FYID_R);
-
-            FPlotCtrl.Core.DoLineLayout();
-        }
-
-        /// <summary>
-        /// The lower bound is min - 1 and the upper bound is at least 10. Samples 2.5–4.0 give
-        /// 1.5..10, and samples 3–42 give 2..42. With no samples since clearing, the range is
-        /// -100..10.
-        /// </summary>
-        private void UpdateFX_YRange(int AYID)
-        {
-            double YMax;
-
-            YMax = FDataYMax[AYID];
-            if (YMax < 10) YMax = 10;
-            FPlotCtrl.Core.UpdateYRange(AYID, FDataYMin[AYID] - 1, YMax);
-        }
-
-        public void UpdateFX_XRange(System.DateTime AMin, System.DateTime AMax)
-        {
-            this.FPlotCtrl.Core.UpdateXRange(AMin.ToOADate(), AMax.ToOADate());
         }
         #endregion
 

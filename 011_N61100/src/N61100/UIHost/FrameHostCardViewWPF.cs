@@ -15,7 +15,6 @@ namespace N61100.UIHost
 		private SymeRel.RoomStatus.FrameRoomHost FCore = null;
 		private ContextMenuStrip FPM = null;
         private TChlPageList FChlList = null;
-        private int FDVT = 0;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.PanelControl pnlWork;
@@ -116,29 +115,8 @@ namespace N61100.UIHost
             FCore.PutItemTitle(AIndex, AChl.DevID.GetCaption());
             FCore.PutItemValue(AIndex, 0, AChl.DTVValue(false));
             FCore.PutItemValue(AIndex, 1, AChl.DTAValue(false));
-            string strv;
-            // Column 2 shows the R value when FDVT is 1 and the P value otherwise. Its unit is
-            // reset below, so switching modes corrects the unit set by InitList.
-            if (FDVT == 1)
-            {
-                strv = AChl.DTRValue(false);
-            }
-            else
-            {
-                strv = AChl.DTPValue(false);
-            }
-            FCore.PutItemValue(AIndex, 2, strv);
-
-            string strDW;
-            if (FDVT == 1)
-            {
-                strDW = CPub.TAppPublic.GetRDW(false);
-            }
-            else
-            {
-                strDW = CPub.TAppPublic.GetPDW(false);
-            }
-            FCore.PutItemValueDW(AIndex, 2, strDW);
+            FCore.PutItemValue(AIndex, 2, AChl.DTPValue(false));
+            FCore.PutItemValueDW(AIndex, 2, CPub.TAppPublic.GetPDW(false));
 
             FCore.PutItemMF(AIndex, AChl.DTModeFunc());
             FCore.PutItemDevState(AIndex, AChl.DTDevState());
@@ -176,12 +154,6 @@ namespace N61100.UIHost
 
         private void FrameHostCardViewWPF_Resize(object sender, EventArgs e)
         {
-        }
-
-        public void PutVDT(int AOP)
-        {
-            // Takes effect on the next RefrashList.
-            FDVT = AOP;
         }
 
         protected override void Dispose(bool disposing)

@@ -8,115 +8,23 @@ namespace ALSAVIA.UIHost.SEQV3
     // SEQ流程步单项的信息
     class TSEQStepItem
     {
-        public static string[] CAFCheckLBStr; // 检查项目的字符串说明
-
+        // Called at start by G_AppGlobal.LoadObj; the steps need nothing loaded.
         public static void LoadObj()
         {
-            // Indexed by the integer value of TSEQ_CheckLB; DTCheckLB reads this array directly,
-            // so LoadObj must run before any step is displayed, and the order OFF, voltage,
-            // current, power must match the enum values.
-            CAFCheckLBStr = new string[4];
-            CAFCheckLBStr[0] = "OFF";
-            CAFCheckLBStr[1] = G_AppGlobal.Lang.ReadCommonName("voltage", "电压");
-            CAFCheckLBStr[2] = G_AppGlobal.Lang.ReadCommonName("current", "电流");
-            CAFCheckLBStr[3] = G_AppGlobal.Lang.ReadCommonName("power", "功率");
         }
 
         public TSEQ_MF ModeFunc { get; set; }                                                      // 模式功能
-        /// <summary>
-        /// Indexed by the integer value of TSEQ_MF in DTModeFunc, so the order CC, CV, CR, CP must
-        /// match the enum values; a mode outside 0..3 throws IndexOutOfRangeException.
-        /// </summary>
-        public static string[] CAFModeFunctionStr = { "CC", "CV", "CR", "CP" };                         // 固定的恒压等模式文字
         public double SetValue { get; set; }                                                       // 设定值
         public double Rate1 { get; set; }                                                          // 转换时间1
         public double Rate2 { get; set; }                                                          // 转换时间2
         public double OnTime { get; set; }                                                         // 单步时间(如果有LOAD=ON，也是停留时间.)
         public TSEQ_CheckLB ChkLB { get; set; }                                                    // 检查对象
         /// <summary>
-        /// Sent unchanged to register 251 and stored in XML, but not in the CSV file, so a CSV
-        /// round trip resets it to 0.
+        /// Sent unchanged to register 251 and stored in XML.
         /// </summary>
         public int StopTJ { get; set; }                                                            // 检查不中止条件
         public double ChkMin { get; set; }                                                         // 检查下限
         public double ChkMax { get; set; }                                                         // 检查上限
-
-        public String DTModeFunc()
-        {
-            return CAFModeFunctionStr[GetModeFuncToInt()];
-        }
-
-        public String DTValue()
-        {
-            return SetValue.ToString() + GetValueDW();
-        }
-
-
-        /// <summary>
-        /// Slopes only apply to CC steps; any other mode shows an empty string, matching
-        /// WriteSEQFileStep, which only sends registers 212/213 for CC.
-        /// </summary>
-        public String DTRate()
-        {
-            string ret = "";
-            if (ModeFunc == TSEQ_MF.CC)
-            {
-                // Example: Rate1 = 0.5 and Rate2 = 1 give "0.5<unit>;1<unit>", where the unit
-                // comes from GetRateDW, which is the current-per-time unit in CC mode.
-                ret = Rate1.ToString() + GetRateDW() + ";" + Rate2.ToString() + GetRateDW();
-            }
-            return ret;
-        }
-
-        public string DTOnTime()
-        {
-            return OnTime.ToString();
-        }
-
-
-
-        /// <summary>
-        /// Builds the check column text, for example "&lt;voltage name&gt;;1.5~3&lt;V unit&gt;".
-        /// With ChkNone (0) only the OFF text is shown and the limits are left out.
-        /// </summary>
-        public string DTCheckLB()
-        {
-            string ret, rs = "", ADW = "";
-            int in1;
-            in1 = (int)ChkLB;
-            // ChkLB indexes CAFCheckLBStr directly, so a value read from a file outside 0..3
-            // throws here.
-            ret = CAFCheckLBStr[in1];
-            if (in1 > 0)
-            {
-                switch (ChkLB)
-                {
-                    case TSEQ_CheckLB.ChkV: ADW = PubTypes.PutReplaceDWCaption("[V]", ""); break;
-                    case TSEQ_CheckLB.ChkA: ADW = PubTypes.PutReplaceDWCaption("[A]", ""); break;
-                    case TSEQ_CheckLB.ChkW: ADW = PubTypes.PutReplaceDWCaption("[W]", ""); break;
-                }
-                rs = ";" + ChkMin.ToString() + "~" + ChkMax.ToString() + ADW;
-            }
-            return ret + rs;
-        }
-
-        /// <summary>
-        /// Copies every persisted field, so a field added to the step must also be added here and
-        /// in MgrXML, or copies and saved files will drop it.
-        /// </summary>
-        public void Assign(TSEQStepItem ASource)
-        {
-            ModeFunc = ASource.ModeFunc;
-            SetValue = ASource.SetValue;
-            Rate1 = ASource.Rate1;
-            Rate2 = ASource.Rate2;
-            OnTime = ASource.OnTime;
-            ChkLB = ASource.ChkLB;
-            StopTJ = ASource.StopTJ;
-            ChkMin = ASource.ChkMin;
-            ChkMax = ASource.ChkMax;
-        }
-
 
         /*读写 XMLParse Node结合的流程步对象 
          * ANode:步节点(写或读)
@@ -155,38 +63,6 @@ namespace ALSAVIA.UIHost.SEQV3
 
 
 
-        // 取值单位
-        public string GetValueDW()
-        {
-            string ret = "";
-            switch (ModeFunc)
-            {
-                case TSEQ_MF.CC: ret = "[A]"; break;
-                case TSEQ_MF.CV: ret = "[V]"; break;
-                case TSEQ_MF.CR: ret = "[R]"; break;
-                case TSEQ_MF.CP: ret = "[W]"; break;
-            }
-            return PubTypes.PutReplaceDWCaption(ret, "");
-        }
-
-
-        // 取转换斜率单位
-        public string GetRateDW()
-        {
-            // CV ramps voltage; every other mode, including CR and CP, shows its slope in current
-            // per time.
-            string ret;
-            if (ModeFunc == TSEQ_MF.CV)
-            {
-                ret = "[V]/[TMS]";
-            }
-            else
-            {
-                ret = "[A]/[TMS]";
-            }
-
-            return PubTypes.PutReplaceDWCaption(ret, "");
-        }
 
         // 取ModeFunc的Int
         public int GetModeFuncToInt()
@@ -222,12 +98,6 @@ namespace ALSAVIA.UIHost.SEQV3
         public int RunCount { get; set; }
         public int LinkFileBH { get; set; }
 
-        public void Assign(TSEQListConfig ASource)
-        {
-            RunCount = ASource.RunCount;
-            LinkFileBH = ASource.LinkFileBH;
-        }
-
         // 与 XML 节点的读取对象
         // ANode: 写入的 NODE
         // ARead: True-读入, False-写出  
@@ -253,24 +123,9 @@ namespace ALSAVIA.UIHost.SEQV3
     // TSeqFile 对象 SEQ一个盘的信息
     class TSEQFile
     {
-        bool FIsChanged;                        // 最近一次变化状态记录
         TSEQListConfig FConfig;                 // 配置文件
 
         TSEQISteptemList FList;                 // 步列表
-
-
-        /// <summary>
-        /// Column positions are shared by LoadCSVFile and SaveCSVFile, so the header order in
-        /// SaveCSVFile must follow these indices.
-        /// </summary>
-        const int C_CSVCol_ModeFun_n = 0;
-        const int C_CSVCol_SetValue_n = 1;
-        const int C_CSVCol_Rate1_n = 2;
-        const int C_CSVCol_Rate2_n = 3;
-        const int C_CSVCol_OnTime_n = 4;
-        const int C_CSVCol_ChkLB_n = 5;
-        const int C_CSVCol_ChkValueMin_n = 6;
-        const int C_CSVCol_ChkValueMax_n = 7;
 
         public TSEQFile()
         {
@@ -330,48 +185,10 @@ namespace ALSAVIA.UIHost.SEQV3
             }
         }
 
-        //通知本文件存在变化
-        public void DoChanged()
-        {
-            FIsChanged = true;
-        }
-
-
-        //清除本文件的变化状态
-        public void ClearChanged()
-        {
-            FIsChanged = false;
-        }
-
-
         //清除所有流程步信息
         public void ClearItems()
         {
             FList.Clear();
-        }
-
-
-        //删除指定位置的流程步信息
-        public void DeleteItem(int AIndex)
-        {
-            if (AIndex < 0)
-            {
-                return;
-            }
-
-            if (AIndex >= FList.Count)
-            {
-                return;
-            }
-
-            FList.RemoveAt(AIndex);
-        }
-
-
-        //删除指定的项目
-        public void DeleteItem2(TSEQStepItem AItem)
-        {
-            FList.Remove(AItem);
         }
 
 
@@ -391,19 +208,6 @@ namespace ALSAVIA.UIHost.SEQV3
         }
 
 
-        //增加一个流程项目
-        public void AddItem(TSEQStepItem AItem)
-        {
-            FList.Add(AItem);
-        }
-
-
-        //是否有改变
-        public bool IsChanged
-        {
-           get { return FIsChanged;   }
-        }
-
         public int BH { get; set; }                     //本盘的BH (绑定代用注记)
 
         public TSEQISteptemList Steps
@@ -416,77 +220,6 @@ namespace ALSAVIA.UIHost.SEQV3
             get { return FConfig; }                 //配置信息
         }
            
-        //============================
-        //读入本盘的CSV文件
-
-        public void LoadCSVFile(string AFileName)
-        {
-            // The list is cleared before the existence check, so a missing file leaves the file
-            // with no steps instead of keeping the previous ones.
-            FList.Clear();
-            if (!File.Exists(AFileName))
-                return;
-            System.Data.DataTable lData = TCSVFile.OpenFile(AFileName, true); //获取所有表格信息
-
-            for (int i = 0; i < lData.Rows.Count; i++)
-            {
-                //判断是否到最大步数
-                if (FList.Count >= APIInstrument.NAPIConst_SEQV3.SEQStepNum_Max)
-                {
-                    break;
-                }
-
-                FenveDor.DB.TField lFld = new FenveDor.DB.TField(lData.Rows[i]);
-
-                TSEQStepItem item = new TSEQStepItem();
-                item.ModeFunc = (TSEQ_MF)lFld.DBAsInteger(C_CSVCol_ModeFun_n);
-                item.SetValue = lFld.DBAsFloat(C_CSVCol_SetValue_n);
-                item.Rate1 = lFld.DBAsFloat(C_CSVCol_Rate1_n);
-                item.Rate2 = lFld.DBAsFloat(C_CSVCol_Rate2_n);
-                item.OnTime = lFld.DBAsFloat(C_CSVCol_OnTime_n);
-                item.ChkLB = (TSEQ_CheckLB)lFld.DBAsInteger(C_CSVCol_ChkLB_n);
-                // StopTJ is not a CSV column, so steps loaded from CSV keep StopTJ at 0.
-                item.ChkMin = lFld.DBAsFloat(C_CSVCol_ChkValueMin_n);
-                item.ChkMax = lFld.DBAsFloat(C_CSVCol_ChkValueMax_n);
-                FList.Add(item);
-            }
-        }
-              
-        //保存文件
-        public void SaveCSVFile(string AFileName)
-        {
-            //创建这个表
-            System.Data.DataTable lData = new System.Data.DataTable("CSVList");
-            // Column order must match the C_CSVCol_* indices, because LoadCSVFile reads by
-            // position and not by header text.
-            lData.Columns.Add("功能", typeof(int));
-            lData.Columns.Add("设定值", typeof(double));
-            lData.Columns.Add("上升斜率", typeof(double));
-            lData.Columns.Add("下降斜率", typeof(double));
-            lData.Columns.Add("单步延时", typeof(double));
-            lData.Columns.Add("检查内容", typeof(int));
-            lData.Columns.Add("下限值", typeof(double));
-            lData.Columns.Add("上限值", typeof(double));
-
-            System.Data.DataRow rowItem;
-
-            for (int i = 0; i < FList.Count; i++)
-            {
-                rowItem = lData.NewRow();
-                TSEQStepItem item = FList[i];
-
-                rowItem[C_CSVCol_ModeFun_n] = item.GetModeFuncToInt();
-                rowItem[C_CSVCol_SetValue_n] = item.SetValue;
-                rowItem[C_CSVCol_Rate1_n] = item.Rate1;
-                rowItem[C_CSVCol_Rate2_n] = item.Rate2;
-                rowItem[C_CSVCol_OnTime_n] = item.OnTime;
-                rowItem[C_CSVCol_ChkLB_n] = item.GetChkLBInt();
-                rowItem[C_CSVCol_ChkValueMin_n] = item.ChkMin;
-                rowItem[C_CSVCol_ChkValueMax_n] = item.ChkMax;
-                lData.Rows.Add(rowItem);
-            }
-            TCSVFile.SaveFile(lData, AFileName, true);
-        }
 
 
     }

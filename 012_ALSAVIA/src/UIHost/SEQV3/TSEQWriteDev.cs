@@ -17,17 +17,6 @@ namespace ALSAVIA.UIHost.SEQV3
         private bool FLastbRet;
         private string FLastError;
 
-        
-        // SEQ 文件检查错误
-        private bool ChkFileInfo(string AMsg)
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendLine(CPub.LangV2.CommonRs.C_SEQ_FileW + FFileBH.ToString());
-            sb.AppendLine(AMsg);
-            FLastError = sb.ToString();
-            return FLastbRet;
-        }
-
 
         // SEQ 流程步检查错误
         private bool ChkStepInfo(string AMsg)
