@@ -157,21 +157,7 @@ namespace Transport.Tests
     [Fact]
     public void RangeErrorOfWriteIsReportedOnce()
     {
-      using (var LResponder = new TestResponder(ARequest =>
-             {
-               var LReply = new byte[25];
-               LReply[0] = 139;
-               NTXConvData.FillWord(25, ref LReply, 1);
-               Array.Copy(ARequest, 3, LReply, 3, 5);
-               LReply[8] = 8;
-               NTXConvData.FillWord(50, ref LReply, 9);
-               NTXConvData.FillFloat(0, ref LReply, 13);
-               NTXConvData.FillFloat(10, ref LReply, 17);
-               LReply[23] = 10;
-               LReply[24] = 13;
-               NTXConvData.FillWord((ushort)LReply.Sum(B => B), ref LReply, 21);
-               return LReply;
-             }))
+      using (var LResponder = new TestResponder(ARequest => TestResponder.RangeError(ARequest, 0, 10)))
       {
         var LPort = OpenUdp(LResponder.Port);
         Assert.Equal(-1, LPort.WriteDouble(50, 99));

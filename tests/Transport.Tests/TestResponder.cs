@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using NSDK2020;
 
 namespace Transport.Tests
 {
@@ -37,5 +39,25 @@ namespace Transport.Tests
     public int Port => ((IPEndPoint)FUdp.Client.LocalEndPoint).Port;
 
     public void Dispose() => FUdp.Close();
+
+    /// <summary>
+    /// A device's refusal of the framed write ARequest: a 139 reply that carries the register and
+    /// its range (the stand-in stubs/device stores every write).
+    /// </summary>
+    public static byte[] RangeError(byte[] ARequest, float AMin, float AMax)
+    {
+      var LReply = new byte[25];
+      LReply[0] = 139;
+      NTXConvData.FillWord(25, ref LReply, 1);
+      Array.Copy(ARequest, 3, LReply, 3, 5);
+      LReply[8] = 8;
+      Array.Copy(ARequest, 4, LReply, 9, 2);
+      NTXConvData.FillFloat(AMin, ref LReply, 13);
+      NTXConvData.FillFloat(AMax, ref LReply, 17);
+      LReply[23] = 10;
+      LReply[24] = 13;
+      NTXConvData.FillWord((ushort)LReply.Sum(B => B), ref LReply, 21);
+      return LReply;
+    }
   }
 }
