@@ -56,7 +56,7 @@ public class DataTests {
   public void DevicesConfig_ReadsRatings_HostConnectsFromSavedTables() {
     using var env = new TestEnv();
     env.Connect();
-    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K where M_V=150 and M_I=30"));
+    Assert.Equal(1, G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where M_V=@M_V and M_I=@M_I", new SQLiteParameter("@M_V", 150), new SQLiteParameter("@M_I", 30)).Rows.Count);
     THostChl chl = Assert.Single(env.Host.ChlList);
     Assert.Equal(150, chl.FVRange.Max);
     Assert.Equal("CH1", chl.DevID.GetCaption());

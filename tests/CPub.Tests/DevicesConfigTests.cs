@@ -1,6 +1,8 @@
 namespace CPub.Tests;
 
 using System;
+using System.Data;
+using System.Linq;
 using FenveDor;
 using Xunit;
 
@@ -27,8 +29,8 @@ public class DevicesConfigTests : IDisposable {
       "CREATE TABLE [MC8K] ([NID] VARCHAR(50))",
       "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50))",
       "CREATE TABLE [MC8KIP] ([LanHost] VARCHAR(50), [LanPort] INTEGER, [DevLX] VARCHAR(50), [DevLXID] INTEGER)",
-      "insert into MC8K (NID) values ('gone')",
-      "insert into MC8KIP (LanHost,LanPort) values ('gone',1)");
+      "insert into MC8K default values",
+      "insert into MC8KIP default values");
     Assert.True(G_DBMain.AfxdmDBMain.ConnDB(FEnv.PathOf("MgrMeasure.db")));
 
     TCustomDevicesConfig cfg = new TCustomDevicesConfig();
@@ -39,9 +41,7 @@ public class DevicesConfigTests : IDisposable {
 
     TDmDBMain db = G_DBMain.AfxdmDBMain;
     Assert.Equal(0, db.QueryRecordCount("select * from MC8K"));
-    Assert.Equal(2, db.QueryRecordCount("select * from MC8KIP"));
-    Assert.Equal(1, db.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.1' and LanPort=7000"));
-    Assert.Equal(1, db.QueryRecordCount("select * from MC8KIP where LanHost='COM3' and LanPort=9600"));
+    Assert.Equal(new[] { "127.0.0.1:7000", "COM3:9600" }, db.OpenQrySQLDataTable("select * from MC8KIP").Rows.Cast<DataRow>().Select(r => r["LanHost"] + ":" + r["LanPort"]));
   }
 
   [Fact]

@@ -108,14 +108,16 @@ public class FormTests : IDisposable {
 
   [Fact]
   public void ConfigChl_LoadsTheChannels_AndOKSavesNameAndEnabled() {
-    TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
+    TDmDB db = TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
       "CREATE TABLE [MC8K] ([NID] VARCHAR(50), [TXMode] INTEGER, [LanHost] VARCHAR(50), [LanMAC] VARCHAR(50), [SystemID] INTEGER, [ComName] VARCHAR(20), [ComBoudrate] INTEGER, [ComCheck] INTEGER, [M_version] VARCHAR(50))",
       "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50), [CardID] VARCHAR(50), [Address] INTEGER)",
-      "CREATE TABLE [MCConfigChl] ([ID] INTEGER PRIMARY KEY, [ChlNID] VARCHAR(50), [Caption] VARCHAR(100), [Enabled] INTEGER)",
-      "insert into MC8K (NID,TXMode,LanHost,SystemID) values ('127.0.0.1_1',0,'127.0.0.1',1)",
-      "insert into MC8KChl (CardID,Address) values ('127.0.0.1_1',0)",
-      "insert into MC8KChl (CardID,Address) values ('127.0.0.1_1',1)",
-      "insert into MCConfigChl (ChlNID,Caption,Enabled) values ('127.0.0.1_1_0','old',1)");
+      "CREATE TABLE [MCConfigChl] ([ID] INTEGER PRIMARY KEY, [ChlNID] VARCHAR(50), [Caption] VARCHAR(100), [Enabled] INTEGER)");
+    db.ExecSQL("insert into MC8K (LanHost,SystemID) values (@LanHost,@SystemID)", new SQLiteParameter("@LanHost", "127.0.0.1"), new SQLiteParameter("@SystemID", 1));
+    for (int i = 0; i < 2; i++) {
+      db.ExecSQL("insert into MC8KChl (CardID,Address) values (@CardID,@Address)", new SQLiteParameter("@CardID", "127.0.0.1_1"), new SQLiteParameter("@Address", i));
+    }
+    db.ExecSQL("insert into MCConfigChl (ChlNID,Caption,Enabled) values (@ChlNID,@Caption,@Enabled)",
+      new SQLiteParameter("@ChlNID", "127.0.0.1_1_0"), new SQLiteParameter("@Caption", "old"), new SQLiteParameter("@Enabled", 1));
     Assert.True(G_DBMain.AfxdmDBMain.ConnDB(FEnv.PathOf("MgrMeasure.db")));
 
     FormPubConfigChl form = new FormPubConfigChl();
@@ -134,8 +136,9 @@ public class FormTests : IDisposable {
     Find<SimpleButton>(form, "btnOK").PerformClick();
 
     Assert.True(form.IsUpdate);
-    Assert.Equal("CH1", G_DBMain.AfxdmDBMain.GetFieldValue("select Caption from MCConfigChl where ChlNID='127.0.0.1_1_0'"));
-    Assert.Equal("0", G_DBMain.AfxdmDBMain.GetFieldValue("select Enabled from MCConfigChl where ChlNID='127.0.0.1_1_0'"));
+    DataRow conf = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", "127.0.0.1_1_0")).Rows[0];
+    Assert.Equal("CH1", conf["Caption"]);
+    Assert.Equal("0", Convert.ToString(conf["Enabled"]));
   }
 
   /// <summary>The module's device dialog supplies the device manager.</summary>
@@ -148,12 +151,13 @@ public class FormTests : IDisposable {
 
   [Fact]
   public void ConfigDevices_ListsTheCards_DeleteThenOKSavesTheRest() {
-    TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
+    TDmDB db = TestEnv.CreateDB(FEnv.PathOf("MgrMeasure.db"),
       "CREATE TABLE [MC8K] ([NID] VARCHAR(50), [TXMode] INTEGER, [LanHost] VARCHAR(50), [LanMAC] VARCHAR(50), [SystemID] INTEGER, [ComName] VARCHAR(20), [ComBoudrate] INTEGER, [ComCheck] INTEGER, [LanPort] INTEGER, [M_version] VARCHAR(50))",
       "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50), [CardID] VARCHAR(50), [Address] INTEGER)",
-      "CREATE TABLE [MC8KIP] ([LanHost] VARCHAR(50), [LanPort] INTEGER, [DevLX] VARCHAR(50), [DevLXID] INTEGER)",
-      "insert into MC8K (TXMode,LanHost,SystemID) values (0,'127.0.0.1',1)",
-      "insert into MC8K (TXMode,LanHost,SystemID,LanPort,M_version) values (0,'127.0.0.2',2,7000,'V1.05')");
+      "CREATE TABLE [MC8KIP] ([LanHost] VARCHAR(50), [LanPort] INTEGER, [DevLX] VARCHAR(50), [DevLXID] INTEGER)");
+    db.ExecSQL("insert into MC8K (LanHost,SystemID) values (@LanHost,@SystemID)", new SQLiteParameter("@LanHost", "127.0.0.1"), new SQLiteParameter("@SystemID", 1));
+    db.ExecSQL("insert into MC8K (LanHost,SystemID,LanPort,M_version) values (@LanHost,@SystemID,@LanPort,@M_version)",
+      new SQLiteParameter("@LanHost", "127.0.0.2"), new SQLiteParameter("@SystemID", 2), new SQLiteParameter("@LanPort", 7000), new SQLiteParameter("@M_version", "V1.05"));
     Assert.True(G_DBMain.AfxdmDBMain.ConnDB(FEnv.PathOf("MgrMeasure.db")));
 
     TFormDevices form = new TFormDevices();
@@ -176,7 +180,6 @@ public class FormTests : IDisposable {
     // The card keeps its stored port and version through load and OK.
     Assert.Equal("V1.05", Assert.Single(form.Mgr.CardList).ProgVer);
     Assert.Equal(0, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K"));
-    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.2' and LanPort=7000"));
-    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP"));
+    Assert.Equal("127.0.0.2:7000", Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KIP").Rows.Cast<DataRow>().Select(r => r["LanHost"] + ":" + r["LanPort"])));
   }
 }

@@ -41,13 +41,13 @@ public class RecordDATTests : IDisposable {
     FEnv.Dispose();
   }
 
-  private static int WaitCount(string AFile, string ASQL, int ACount) {
+  private static int WaitCount(string AFile, string ASQL, int ACount, params SQLiteParameter[] AParams) {
     TDmDB db = new TDmDB();
     db.ConnDB(AFile);
     Stopwatch sw = Stopwatch.StartNew();
     int n = 0;
     while (sw.ElapsedMilliseconds < 10000) {
-      n = db.QueryRecordCount(ASQL);
+      n = db.OpenQrySQLDataTable(ASQL, AParams)?.Rows.Count ?? 0;
       if (n >= ACount) {
         break;
       }
@@ -83,8 +83,9 @@ public class RecordDATTests : IDisposable {
       string file2 = rec.AllPathFile;
       Assert.NotEqual(file1, file2);
       rec.WriteData(3.5);
-      Assert.Equal(1, WaitCount(file2, "select * from work_list where V=3.5", 1));
-      Assert.Equal(2, WaitCount(FEnv.PathOf("MgrWork.db"), "select * from Work where ChlNID='LAN_1_0' and ChlCaption='CH1'", 2));
+      Assert.Equal(1, WaitCount(file2, "select * from work_list where V=@V", 1, new SQLiteParameter("@V", 3.5)));
+      Assert.Equal(2, WaitCount(FEnv.PathOf("MgrWork.db"), "select * from Work where ChlNID=@ChlNID and ChlCaption=@ChlCaption", 2,
+        new SQLiteParameter("@ChlNID", "LAN_1_0"), new SQLiteParameter("@ChlCaption", "CH1")));
       DataTable work = G_DBWork.AfxdmDB.OpenQrySQLDataTable("select sDataFile from Work order by ID");
       Assert.Equal(file1, work.Rows[0][0]);
       Assert.Equal(file2, work.Rows[1][0]);

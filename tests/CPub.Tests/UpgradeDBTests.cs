@@ -22,7 +22,7 @@ public class UpgradeDBTests : IDisposable {
       "CREATE TABLE [MC8K] ([NID] VARCHAR(50))",
       "CREATE TABLE [MC8KChl] ([ChlNID] VARCHAR(50))",
       "CREATE TABLE [MC8KIP] ([LanHost] VARCHAR(50))",
-      "insert into MC8KChl (ChlNID) values ('LAN_1_0')");
+      "insert into MC8KChl default values");
     TDmDBMain db = new TDmDBMain();
     Assert.True(db.ConnDB(FEnv.PathOf("MgrMeasure.db")));
 
@@ -49,9 +49,9 @@ public class UpgradeDBTests : IDisposable {
     TUpgradeDB.UpDataFile(data);
 
     Assert.True(work.TableIsExist("WorkChlZHRet"));
-    work.ExecSQL("insert into WorkChlZHRet (TestNID) values ('T1')");
+    work.ExecSQL("insert into WorkChlZHRet default values");
     Assert.Equal("-99", work.GetFieldValue("select SetValue from WorkChlZHRet"));
-    data.ExecSQL("insert into work_list (V) values (1)");
+    data.ExecSQL("insert into work_list default values");
     Assert.Equal("-99", data.GetFieldValue("select Ah from work_list"));
     Assert.Equal("3", data.GetFieldValue("select Whxsw from work_list"));
   }

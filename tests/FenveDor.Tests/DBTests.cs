@@ -61,7 +61,7 @@ public class DBTests : IDisposable {
 
   [Fact]
   public void ExecSQL_BadStatement_ThrowsAndLeavesConnectionClosed() {
-    Assert.ThrowsAny<SQLiteException>(() => FDB.ExecSQL("INSERT INTO Nowhere VALUES (1)"));
+    Assert.ThrowsAny<SQLiteException>(() => FDB.ExecSQL("DELETE FROM Nowhere"));
     Assert.False(FDB.IsConnected());
     Assert.True(FDB.TableIsExist("XTCS"));
     Assert.False(FDB.TableIsExist("Nowhere"));

@@ -1,6 +1,7 @@
 namespace N1200.Tests;
 
 using System;
+using System.Data.SQLite;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -34,9 +35,10 @@ public class HostTests {
   public void DevicesConfig_ReadsChannelsFromDevice_KeepsCaptionsOnSave() {
     using TestEnv env = new TestEnv();
     TDmDBMain db = G_DBMain.AfxdmDBMain;
-    Assert.Equal(8, db.QueryRecordCount("select * from MC8KChl where CardID='127.0.0.1_1'"));
+    Assert.Equal(8, db.OpenQrySQLDataTable("select * from MC8KChl where CardID=@CardID", new SQLiteParameter("@CardID", "127.0.0.1_1")).Rows.Count);
     Assert.Equal("1.52", db.GetFieldValue("select M_version from MC8K", "M_version"));
-    Assert.Equal("CH2", db.GetFieldValue("select Caption from MCConfigChl where ChlNID='127.0.0.1_1_2'", "Caption"));
+    Func<object> caption = () => db.OpenQrySQLDataTable("select Caption from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", "127.0.0.1_1_2")).Rows[0]["Caption"];
+    Assert.Equal("CH2", caption());
 
     var form = new Config.FormConfigChl();
     var frame = TestEnv.Find<DevExpress.XtraEditors.GroupControl>(form, "grpWork").Controls.OfType<Config.FrameConfigChl>().Single();
@@ -48,7 +50,7 @@ public class HostTests {
     cfg.CardList.Add(card);
     cfg.SaveDBList();
     Assert.Equal(1, db.QueryRecordCount("select * from MC8KChl"));
-    Assert.Equal("Cell-2", db.GetFieldValue("select Caption from MCConfigChl where ChlNID='127.0.0.1_1_2'", "Caption"));
+    Assert.Equal("Cell-2", caption());
     Assert.Equal(8, db.QueryRecordCount("select * from MCConfigChl"));
   }
 

@@ -63,7 +63,7 @@ public class DataTests {
   public void DevicesConfig_ReadsChannelLimits_HostConnectsFromSavedTables() {
     using var env = new TestEnv();
     THostObj host = env.Connect();
-    Assert.Equal(3, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KChl where M_U=32 and M_I=3"));
+    Assert.Equal(3, G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KChl where M_U=@M_U and M_I=@M_I", new SQLiteParameter("@M_U", 32), new SQLiteParameter("@M_I", 3)).Rows.Count);
     Assert.Equal(new[] { 1, 2, 3 }, host.HostPorts[0].ChlList.Select(c => c.DevAddr));
     Assert.Equal(new[] { "CH1", "CH2", "CH3" }, host.HostPorts[0].ChlList.Select(c => c.DevID.GetCaption()));
   }

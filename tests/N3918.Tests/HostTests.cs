@@ -153,10 +153,10 @@ public class HostTests : IDisposable {
     });
   }
 
-  private int CountRows(string AFile, string ASQL) {
+  private int CountRows(string AFile, string ASQL, params SQLiteParameter[] AParams) {
     TDmDB db = new TDmDB();
     db.ConnDB(AFile);
-    DataTable dt = db.OpenQrySQLDataTable(ASQL);
+    DataTable dt = db.OpenQrySQLDataTable(ASQL, AParams);
     return dt == null ? 0 : dt.Rows.Count;
   }
 
@@ -169,8 +169,9 @@ public class HostTests : IDisposable {
 
       string file = null;
       Assert.True(WaitFor(() => (file = Directory.GetFiles(FEnv.Dir, "*.ndat").FirstOrDefault()) != null));
-      Assert.True(WaitFor(() => CountRows(file, "select * from Work_list where VValue=12.5") > 0));
-      Assert.True(WaitFor(() => CountRows(FEnv.PathOf("MgrWork.db"), "select * from Work where ChlNID='127.0.0.1_1_1' and ChlCaption='CH1'") == 1));
+      Assert.True(WaitFor(() => CountRows(file, "select * from Work_list where VValue=@VValue", new SQLiteParameter("@VValue", 12.5)) > 0));
+      Assert.True(WaitFor(() => CountRows(FEnv.PathOf("MgrWork.db"), "select * from Work where ChlNID=@ChlNID and ChlCaption=@ChlCaption",
+        new SQLiteParameter("@ChlNID", "127.0.0.1_1_1"), new SQLiteParameter("@ChlCaption", "CH1")) == 1));
       Assert.True(WaitFor(() => Cell(host, 0, "CCol_DataFile") == Path.GetFileName(file)));
 
       Menu(host, "mIDRDStop");

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -31,6 +32,6 @@ public class DataTests {
     while (db.QueryRecordCount("select * from Work_list") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     page.RecordDAT.Stop();
     Assert.False(page.RecordDAT.IsRun);
-    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=12 and AValue=1.5"));
+    Assert.Equal(1, db.OpenQrySQLDataTable("select * from Work_list where VValue=@VValue and AValue=@AValue", new SQLiteParameter("@VValue", 12), new SQLiteParameter("@AValue", 1.5)).Rows.Count);
   }
 }

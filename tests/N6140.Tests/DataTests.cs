@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -37,9 +38,11 @@ public class DataTests {
     var db = new TDmDB();
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
-    while (db.QueryRecordCount("select * from Work_list where VValue=12") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    Func<int> rows = () => db.OpenQrySQLDataTable("select * from Work_list where VValue=@VValue and AValue=@AValue and PValue=@PValue",
+      new SQLiteParameter("@VValue", 12), new SQLiteParameter("@AValue", 1.5), new SQLiteParameter("@PValue", 18)).Rows.Count;
+    while (rows() < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     op.RDStop();
-    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=12 and AValue=1.5 and PValue=18"));
+    Assert.Equal(1, rows());
     Assert.False(page.RecordDAT.IsRun);
   }
 

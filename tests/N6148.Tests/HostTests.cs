@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using DevExpress.XtraGrid;
 using FenveDor;
@@ -61,7 +62,7 @@ public class HostTests {
   public void DevicesConfig_SavesCardsAndRatings_HostBuildsOnePort() {
     using var env = new TestEnv();
     THostObj host = env.Connect();
-    Assert.Equal(2, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K where M_V=150 and M_I=40"));
+    Assert.Equal(2, G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where M_V=@M_V and M_I=@M_I", new SQLiteParameter("@M_V", 150), new SQLiteParameter("@M_I", 40)).Rows.Count);
     THostPort port = Assert.Single(host.PortList);
     Assert.Equal(new[] { "127.0.0.1_1", "127.0.0.1_2" }, port.FTXCSList.Select(t => t.FCardID));
     Assert.Equal(new[] { "CH1", "CH2" }, host.HostChannels.Select(c => c.DevID.GetCaption()));

@@ -1,3 +1,5 @@
+using System;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -32,12 +34,14 @@ public class DataTests {
     var db = new TDmDB();
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
-    while (db.QueryRecordCount("select * from Work_list where VValue=12") < 1 && sw.ElapsedMilliseconds < 10000) {
+    Func<int> rows = () => db.OpenQrySQLDataTable("select * from Work_list where VValue=@VValue and AValue=@AValue and PValue=@PValue and RValue=@RValue",
+      new SQLiteParameter("@VValue", 12), new SQLiteParameter("@AValue", 1.5), new SQLiteParameter("@PValue", 18), new SQLiteParameter("@RValue", 8)).Rows.Count;
+    while (rows() < 1 && sw.ElapsedMilliseconds < 10000) {
       page.RecordDAT.DoTimer();
       Thread.Sleep(100);
     }
     op.RDStop();
-    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=12 and AValue=1.5 and PValue=18 and RValue=8"));
+    Assert.Equal(1, rows());
     Assert.False(page.RecordDAT.IsRun);
   }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -45,9 +46,10 @@ public class FrameTests {
     frm.RefrashList(pages[1].ZHRetList);
     Assert.Equal(1, frm.Grid.RowCount);
     Stopwatch sw = Stopwatch.StartNew();
-    string sql = "select * from WorkChlZHRet where ChlNID='127.0.0.1_2_0' and Caption='CH2' and Detect=1";
-    while (G_DBWork.AfxdmDB.QueryRecordCount(sql) < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
-    Assert.Equal(1, G_DBWork.AfxdmDB.QueryRecordCount(sql));
+    Func<int> rows = () => G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from WorkChlZHRet where ChlNID=@ChlNID and Caption=@Caption and Detect=@Detect",
+      new SQLiteParameter("@ChlNID", "127.0.0.1_2_0"), new SQLiteParameter("@Caption", "CH2"), new SQLiteParameter("@Detect", 1)).Rows.Count;
+    while (rows() < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    Assert.Equal(1, rows());
   }
 
   /// <summary>Device version: model from DevBB and the rated values, the firmware and DevBB, from the card's row.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -96,8 +97,9 @@ public class HostTests {
   public void DevicesConfig_ReadsCard_HostConnectsFromSavedTables() {
     using var env = new TestEnv();
     env.Connect();
-    Assert.Equal(2, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K where M_version='1.28' and M_V=6 and M_I=3000 and DevBB=2"));
-    Assert.Equal(1, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8KIP where LanHost='127.0.0.1'"));
+    Assert.Equal(2, G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where M_version=@M_version and M_V=@M_V and M_I=@M_I and DevBB=@DevBB", new SQLiteParameter("@M_version", "1.28"),
+      new SQLiteParameter("@M_V", 6), new SQLiteParameter("@M_I", 3000), new SQLiteParameter("@DevBB", 2)).Rows.Count);
+    Assert.Equal("127.0.0.1", ((DataRow)Assert.Single(G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8KIP").Rows))["LanHost"]);
     THostChl chl = env.Host.ChlList[0];
     Assert.Equal("CH1", chl.DevID.GetCaption());
     string err = "";
@@ -139,9 +141,10 @@ public class HostTests {
     var db = new TDmDB();
     db.ConnDB(file);
     Stopwatch sw = Stopwatch.StartNew();
-    while (db.QueryRecordCount("select * from Work_list where VValue=4.5 and AValue=120") < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    Func<int> rows = () => db.OpenQrySQLDataTable("select * from Work_list where VValue=@VValue and AValue=@AValue", new SQLiteParameter("@VValue", 4.5), new SQLiteParameter("@AValue", 120)).Rows.Count;
+    while (rows() < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     op.RDStop();
-    Assert.Equal(1, db.QueryRecordCount("select * from Work_list where VValue=4.5 and AValue=120"));
+    Assert.Equal(1, rows());
     Assert.False(page.RecordDAT.IsRun);
   }
 

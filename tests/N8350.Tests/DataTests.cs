@@ -49,7 +49,7 @@ public class DataTests {
     DataTable rows = db.OpenQrySQLDataTable("select VValue,AValue,PValue from Work_list");
     Assert.Equal(new object[] { 12.0, 1.5, 18.0 }, rows.Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble).Cast<object>());
     Stopwatch sw2 = Stopwatch.StartNew();
-    Func<int> works = () => G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where ChlCaption='CH1' and sDataFile=@File", new SQLiteParameter("@File", file)).Rows.Count;
+    Func<int> works = () => G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where ChlCaption=@ChlCaption and sDataFile=@File", new SQLiteParameter("@ChlCaption", "CH1"), new SQLiteParameter("@File", file)).Rows.Count;
     while (works() < 1 && sw2.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     Assert.Equal(1, works());
   }
@@ -62,7 +62,8 @@ public class DataTests {
   public void DevicesConfig_SavesCardsAndRanges_HostBuildsChannels() {
     using var env = new TestEnv();
     THostObj host = env.Connect();
-    Assert.Equal(2, G_DBMain.AfxdmDBMain.QueryRecordCount("select * from MC8K where M_V=150 and M_I=40 and M_P=600 and M_R=1000"));
+    Assert.Equal(2, G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MC8K where M_V=@M_V and M_I=@M_I and M_P=@M_P and M_R=@M_R", new SQLiteParameter("@M_V", 150),
+      new SQLiteParameter("@M_I", 40), new SQLiteParameter("@M_P", 600), new SQLiteParameter("@M_R", 1000)).Rows.Count);
     Assert.Equal(new[] { "CH1", "CH2" }, host.ChlList.Select(c => c.DevID.GetCaption()));
     Assert.Equal(new[] { 1, 2 }, host.ChlList.Select(c => c.FSysID));
     Assert.Equal(150, host.ChlList[1].FVRange.Max);

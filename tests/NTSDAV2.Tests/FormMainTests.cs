@@ -41,10 +41,12 @@ public class FormMainTests : IDisposable {
     db.ExecSQL("CREATE TABLE[N1200WorkList] ([ID] INTEGER PRIMARY KEY,[SysTime] VARCHAR(50), [SysTimeF] DOUBLE,[Vxsw] INTEGER DEFAULT 3,"
       + "[Val127_0_0_1_1_1] DOUBLE DEFAULT(-99),[Val127_0_0_1_1_2] DOUBLE DEFAULT(-99),[DetailRunTime] DOUBLE DEFAULT(-99))");
     db.ExecSQL("CREATE TABLE[N1200ChlList] ([ID] INTEGER PRIMARY KEY,[ChlNID] varchar(20),[Caption] VARCHAR(100),[YPName] VARCHAR(100))");
-    db.ExecSQL("Insert into N1200ChlList (ChlNID,Caption)Values('127.0.0.1.1.1','CH1')");
-    db.ExecSQL("Insert into N1200ChlList (ChlNID,Caption)Values('127.0.0.1.1.2','CH2')");
-    db.ExecSQL("insert into N1200WorkList (SysTime,SysTimeF,Vxsw,Val127_0_0_1_1_1,Val127_0_0_1_1_2) Values('2024-03-05 14:07:09',45356.588,3,3201,3202)");
-    db.ExecSQL("insert into N1200WorkList (SysTime,SysTimeF,Vxsw,Val127_0_0_1_1_1,Val127_0_0_1_1_2) Values('2024-03-05 14:07:10',45356.589,3,3203,3204)");
+    for (int i = 1; i <= 2; i++) {
+      db.ExecSQL("Insert into N1200ChlList (ChlNID,Caption)Values(@ChlNID,@Caption)", new SQLiteParameter("@ChlNID", "127.0.0.1.1." + i), new SQLiteParameter("@Caption", "CH" + i));
+      db.ExecSQL("insert into N1200WorkList (SysTime,SysTimeF,Vxsw,Val127_0_0_1_1_1,Val127_0_0_1_1_2) Values(@SysTime,@SysTimeF,@Vxsw,@Val1,@Val2)",
+        new SQLiteParameter("@SysTime", "2024-03-05 14:07:" + (8 + i).ToString("00")), new SQLiteParameter("@SysTimeF", 45356.587 + i / 1000.0), new SQLiteParameter("@Vxsw", 3),
+        new SQLiteParameter("@Val1", 3199 + 2 * i), new SQLiteParameter("@Val2", 3200 + 2 * i));
+    }
     return file;
   }
 

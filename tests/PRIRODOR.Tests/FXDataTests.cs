@@ -42,9 +42,10 @@ public class FXDataTests : IDisposable {
     db.VisibleP_WL = true;
     for (int i = 0; i < ARows.Length; i++) {
       DateTime t = FT0.AddSeconds(i);
-      db.ExecSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,SysTime,SysTimeF) Values(@DetailRunTime,@VValue,@AValue,@PValue,3,2,1,@SysTime,@SysTimeF)",
-        new SQLiteParameter("@DetailRunTime", i), new SQLiteParameter("@VValue", ARows[i][0]), new SQLiteParameter("@AValue", ARows[i][1]),
-        new SQLiteParameter("@PValue", ARows[i][2]), new SQLiteParameter("@SysTime", t.ToString("yyyy-MM-dd HH:mm:ss.fff")), new SQLiteParameter("@SysTimeF", t.ToOADate()));
+      db.ExecSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,SysTime,SysTimeF) Values(@DetailRunTime,@VValue,@AValue,@PValue,@Vxsw,@Axsw,@Pxsw,@SysTime,@SysTimeF)",
+        new SQLiteParameter("@DetailRunTime", i), new SQLiteParameter("@VValue", ARows[i][0]), new SQLiteParameter("@AValue", ARows[i][1]), new SQLiteParameter("@PValue", ARows[i][2]),
+        new SQLiteParameter("@Vxsw", 3), new SQLiteParameter("@Axsw", 2), new SQLiteParameter("@Pxsw", 1),
+        new SQLiteParameter("@SysTime", t.ToString("yyyy-MM-dd HH:mm:ss.fff")), new SQLiteParameter("@SysTimeF", t.ToOADate()));
     }
     return file;
   }

@@ -129,15 +129,15 @@ public class StartTests : IDisposable {
     grid.Rows[0]["CCol_Enabled"] = false;
     ((DevExpress.XtraEditors.SimpleButton)form.Controls.Find("btnOK", true)[0]).PerformClick();
 
-    DataRow card1 = db.OpenQrySQLDataTable("select * from MC8K where LanHost='127.0.0.1' and LanPort=7000").Rows[0];
+    DataRow card1 = db.OpenQrySQLDataTable("select * from MC8K where LanHost=@LanHost and LanPort=@LanPort", new SQLiteParameter("@LanHost", "127.0.0.1"), new SQLiteParameter("@LanPort", 7000)).Rows[0];
     Assert.Equal("127.0.0.1_1", Convert.ToString(card1["NID"]));
     Assert.Equal(1, Convert.ToInt32(card1["SystemID"]));
     Assert.Equal(2, Convert.ToInt32(card1["ChlCount"]));
     Assert.Equal(60, PublicSys.ToFloatDef(card1["M_V"], 0));
     Assert.Equal(0, PublicSys.ToFloatDef(card1["M_VMin"], 0));
     Assert.Equal("N1200", Convert.ToString(card1["DevLX"]));
-    Assert.Equal(2, Convert.ToInt32(db.OpenQrySQLDataTable("select * from MC8KChl where CardID='127.0.0.1_1'").Rows[0]["Address"]));
-    DataRow conf = db.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID='127.0.0.1_1_2'").Rows[0];
+    Assert.Equal(2, Convert.ToInt32(db.OpenQrySQLDataTable("select * from MC8KChl where CardID=@CardID", new SQLiteParameter("@CardID", "127.0.0.1_1")).Rows[0]["Address"]));
+    DataRow conf = db.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", "127.0.0.1_1_2")).Rows[0];
     Assert.Equal("Bat1", Convert.ToString(conf["Caption"]));
     Assert.Equal(0, Convert.ToInt32(conf["Enabled"]));
   }
@@ -151,14 +151,19 @@ public class StartTests : IDisposable {
     UpDBFile();
     string file = Path.Combine(FDir, "N01240305140709_09250.ndat");
     Assert.True(TDmDBFileNDAT.CreateFile(file));
-    G_DBWork.AfxdmDB.ExecSQL("Insert into Work(ChlNID,ChlCaption,DH,sDataFile,KSDate)Values('127.0.0.1_1_2','CH1','N01240305140709',@File,'2024-03-05 14:07:09')",
-      new SQLiteParameter("@File", file));
+    G_DBWork.AfxdmDB.ExecSQL("Insert into Work(ChlNID,ChlCaption,DH,sDataFile,KSDate)Values(@ChlNID,@ChlCaption,@DH,@File,@KSDate)", new SQLiteParameter("@ChlNID", "127.0.0.1_1_2"),
+      new SQLiteParameter("@ChlCaption", "CH1"), new SQLiteParameter("@DH", "N01240305140709"), new SQLiteParameter("@File", file), new SQLiteParameter("@KSDate", "2024-03-05 14:07:09"));
     TDmDBFileNDAT data = new TDmDBFileNDAT();
     Assert.True(data.ConnFile(file));
     data.VisibleP_WL = true;
-    data.ExecSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,RValue,Rxsw,QValue,Qxsw,Ah,Ahxsw,SysTime,SysTimeF) Values(1,12.5,0.25,3.125,3,2,1,50,1,0,3,0.5,3,'2024-03-05 14:07:10.250',45356.5)");
+    data.ExecSQL("insert into Work_list (DetailRunTime,VValue,AValue,PValue,Vxsw,Axsw,Pxsw,RValue,Rxsw,QValue,Qxsw,Ah,Ahxsw,SysTime,SysTimeF) "
+      + "Values(@DetailRunTime,@VValue,@AValue,@PValue,@Vxsw,@Axsw,@Pxsw,@RValue,@Rxsw,@QValue,@Qxsw,@Ah,@Ahxsw,@SysTime,@SysTimeF)",
+      new SQLiteParameter("@DetailRunTime", 1), new SQLiteParameter("@VValue", 12.5), new SQLiteParameter("@AValue", 0.25), new SQLiteParameter("@PValue", 3.125),
+      new SQLiteParameter("@Vxsw", 3), new SQLiteParameter("@Axsw", 2), new SQLiteParameter("@Pxsw", 1), new SQLiteParameter("@RValue", 50), new SQLiteParameter("@Rxsw", 1),
+      new SQLiteParameter("@QValue", 0.0), new SQLiteParameter("@Qxsw", 3), new SQLiteParameter("@Ah", 0.5), new SQLiteParameter("@Ahxsw", 3),
+      new SQLiteParameter("@SysTime", "2024-03-05 14:07:10.250"), new SQLiteParameter("@SysTimeF", 45356.5));
 
-    DataRow work = G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where KSDate<='2024-03-05 23:59:59' order by KSDate desc").Rows[0];
+    DataRow work = G_DBWork.AfxdmDB.OpenQrySQLDataTable("select * from Work where KSDate<=@KSDate order by KSDate desc", new SQLiteParameter("@KSDate", "2024-03-05 23:59:59")).Rows[0];
     Assert.Equal(file, Convert.ToString(work["sDataFile"]));
     DataRow sample = data.OpenQrySQLDataTable("select * from work_list").Rows[0];
     Assert.Equal(12.5, Convert.ToDouble(sample["VValue"]));
