@@ -23,13 +23,14 @@ internal sealed class TestEnv : IDisposable {
   public readonly int Port;
   public THostObj Host;
   private readonly string FSEQDir = PublicSys.afxGetAppPath() + "SEQFile";
-  private readonly bool FSEQDirExisted;
+  private readonly string FSEQSaved = PublicSys.afxGetAppPath() + "SEQFile.saved";
   private readonly string[] FAppFiles = { PublicSys.GetSettingIniFileName(), PublicSys.afxGetAppPath() + "Data.fmdb" };
   private readonly byte[][] FSaved = new byte[2][];
 
   public TestEnv() {
     Directory.CreateDirectory(Dir);
-    FSEQDirExisted = Directory.Exists(FSEQDir);
+    // The SEQ files already beside the program are put aside and back, so each test starts without any.
+    if (Directory.Exists(FSEQDir)) Directory.Move(FSEQDir, FSEQSaved);
     for (int i = 0; i < FAppFiles.Length; i++) {
       if (File.Exists(FAppFiles[i])) {
         FSaved[i] = File.ReadAllBytes(FAppFiles[i]);
@@ -59,7 +60,8 @@ internal sealed class TestEnv : IDisposable {
       File.Delete(FAppFiles[i]);
       if (FSaved[i] != null) File.WriteAllBytes(FAppFiles[i], FSaved[i]);
     }
-    if (!FSEQDirExisted && Directory.Exists(FSEQDir)) Directory.Delete(FSEQDir, true);
+    if (Directory.Exists(FSEQDir)) Directory.Delete(FSEQDir, true);
+    if (Directory.Exists(FSEQSaved)) Directory.Move(FSEQSaved, FSEQDir);
     try { Directory.Delete(Dir, true); } catch (IOException) { }
   }
 

@@ -4,6 +4,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using CPub.DataFile;
 using FenveDor;
 using Xunit;
@@ -27,15 +28,26 @@ public class ViewerTests {
     try {
       int[] before = Process.GetProcesses().Select(p => p.Id).ToArray();
       Assert.True(TNDATFile.LoadCapDataFile(file));
-      started = Process.GetProcesses().FirstOrDefault(p => !before.Contains(p.Id)
-        && File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Contains(viewer));
+      // The started process shows its own command line once it has left the fork.
+      for (int i = 0; i < 100 && started == null; i++) {
+        Thread.Sleep(50);
+        started = Process.GetProcesses().FirstOrDefault(p => !before.Contains(p.Id) && CommandLine(p).Contains(viewer));
+      }
       Assert.NotNull(started);
-      Assert.Contains(file, File.ReadAllText("/proc/" + started.Id + "/cmdline").Split('\0'));
+      Assert.Contains(file, CommandLine(started));
     } finally {
       Environment.SetEnvironmentVariable("MONO_PATH", null);
       started?.Kill();
       File.Delete(viewer);
       File.Delete(file);
+    }
+  }
+
+  private static string[] CommandLine(Process AProcess) {
+    try {
+      return File.ReadAllText("/proc/" + AProcess.Id + "/cmdline").Split('\0');
+    } catch (IOException) {
+      return new string[0];
     }
   }
 }
