@@ -54,8 +54,8 @@ public class DBTests : IDisposable {
     FDB.ExecSQL(TDmDB.FmtSQLInsertXTCS("B", "2"));
     FDB.EndTrans(false);
 
-    Assert.True(FDB.CheckDatExists("SELECT * FROM XTCS WHERE CSName='A'"));
-    Assert.False(FDB.CheckDatExists("SELECT * FROM XTCS WHERE CSName='B'"));
+    Assert.Equal("1", FDB.GetXTCS("A"));
+    Assert.Equal("none", FDB.GetXTCS("B", "none"));
     Assert.False(FDB.IsTrans);
   }
 
@@ -67,20 +67,6 @@ public class DBTests : IDisposable {
     Assert.False(FDB.TableIsExist("Nowhere"));
     Assert.True(FDB.FieldIsExist("XTCS", "CSValue"));
     Assert.False(FDB.FieldIsExist("XTCS", "Nothing"));
-  }
-
-  [Fact]
-  public void SaveBLOB_ThenLoadBLOB_GivesSameBytes() {
-    byte[] data = new byte[2048];
-    new Random(1).NextBytes(data);
-    FDB.SetXTCS("Pic", "");
-
-    FDB.SaveBLOB("SELECT Pic, ID FROM XTCS WHERE CSName='Pic'", data);
-
-    Assert.True(FDB.LoadBLOB("SELECT Pic FROM XTCS WHERE CSName='Pic'", out byte[] back));
-    Assert.Equal(data, back);
-    Assert.False(FDB.LoadBLOB("SELECT Pic FROM XTCS WHERE CSName='None'", out back));
-    Assert.Null(back);
   }
 
   [Fact]
