@@ -202,8 +202,7 @@ namespace ALSAVIA.Config
                     DataRow lvRow = lvDataTable.Rows[0];
                     lvRow["Caption"] = AChl.BName;
                     lvRow["Enabled"] = PublicSys.MyBoolToInt(AChl.Enabled);
-                    // The adapter takes only the table's columns from its select, here one without values.
-                    G_DBMain.AfxdmDBMain.UpdateDataTable(lvDataTable, "select * from MCConfigChl");
+                    G_DBMain.AfxdmDBMain.UpdateDataTable(lvDataTable, lvSql, new SQLiteParameter("@ChlNID", AChl.GetNID()));
                 }
             }
         }

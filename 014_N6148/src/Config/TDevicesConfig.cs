@@ -98,8 +98,7 @@ namespace N6148.Config
                 DataRow row = resultdt.NewRow();
                 card.WriteDataRow(row);
                 resultdt.Rows.Add(row);
-                // The adapter takes only the table's columns from its select, here one without values.
-                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, "select * from MC8K");
+                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text, new SQLiteParameter("@NID", card.NID));
                 for (int k = 0; k < card.Nodes.Count; k++)
                 {
                     TN8KChl chl = card.Nodes[k];
@@ -113,7 +112,7 @@ namespace N6148.Config
                         DataRow row2 = resultdt.NewRow();
                         chl.WriteDataRow(row2, $"CH{num}");
                         resultdt.Rows.Add(row2);
-                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, "select * from MCConfigChl");
+                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text, new SQLiteParameter("@ChlNID", chl.GetNID()));
                     }
                     num++;
                 }
