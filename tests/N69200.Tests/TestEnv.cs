@@ -81,20 +81,27 @@ internal sealed class TestEnv : IDisposable {
   }
 
   /// <summary>
-  /// The device tables, written by the module's device configuration: one card (SysID 1) on the
-  /// device's LAN port with one channel, named CH1.
+  /// The device tables, written by the module's device configuration: ACards cards (SysID 1, 2, ...,
+  /// each with SysID 1's registers) on the device's LAN port with one channel each, named CH1, CH2, ...
   /// </summary>
-  public void Configure() {
+  public void Configure(int ACards = 1) {
     var LCfg = new N69200.Config.TDevicesConfig();
-    var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = 1 };
-    LCfg.ReadInfoV2(LCard);
-    LCfg.CardList.Add(LCard);
+    for (int LSysID = 1; LSysID <= ACards; LSysID++) {
+      if (LSysID > 1) {
+        string LFile = PathOf("SysID" + LSysID + ".txt");
+        File.WriteAllLines(LFile, Array.ConvertAll(File.ReadAllLines(RepoFile("stubs", "device", "N69200.txt")), L => L.StartsWith("1 ") ? LSysID + L.Substring(1) : L));
+        Device.Registers.LoadFromFile(LFile);
+      }
+      var LCard = new CPub.TN8KCard() { TXMode = 0, LanIP = "127.0.0.1", LanPort = Port, SysID = LSysID };
+      LCfg.ReadInfoV2(LCard);
+      LCfg.CardList.Add(LCard);
+    }
     LCfg.SaveDBList();
   }
 
   /// <summary>The module's host object connected to the configured device.</summary>
-  public THostObj Connect() {
-    Configure();
+  public THostObj Connect(int ACards = 1) {
+    Configure(ACards);
     THostObj LHost = G_AppGlobal.AfxHostObj;
     string LHint;
     LHost.Connect(out LHint);

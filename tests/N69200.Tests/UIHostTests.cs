@@ -175,4 +175,29 @@ public class UIHostTests {
     DataRow row = Assert.Single(db.OpenQrySQLDataTable("select VValue, AValue, PValue from Work_list").Rows.Cast<DataRow>());
     Assert.Equal(new[] { 12.0, 0.0, 0.0 }, row.ItemArray.Select(Convert.ToDouble));
   }
+
+  /// <summary>
+  /// The overview's record button (FrameHostPageMain) lists each channel once in its chooser; the
+  /// rows map to the channels by index, so an unticked CH1 is not recorded and CH2 is.
+  /// </summary>
+  [Fact]
+  public void RecordButton_ChooserListsEachChannelOnce_UntickedIsNotRecorded() {
+    using var env = new TestEnv();
+    TChlPageList pages = TestEnv.Pages(env.Connect(2));
+    AfxAppConfig.CustomDirData = env.Dir;
+    var main = new FrameHostPageMain();
+    main.AddChl(pages[0]);
+    main.AddChl(pages[1]);
+    string[] items = null;
+    TestEnv.OnDialog<FormChooseChl>(frm => {
+      var list = TestEnv.Field<CheckedListBox>(frm, "lstList");
+      items = list.Items.Cast<string>().ToArray();
+      list.SetItemChecked(0, false);
+      ClickOK(frm);
+    });
+    TestEnv.Field<SimpleButton>(main, "btnRDStart").PerformClick();
+    Assert.Equal(new[] { "CH1", "CH2" }, items);
+    Assert.Equal(new[] { false, true }, pages.Select(p => p.RecordDAT.IsRun));
+    pages[1].RecordDAT.Stop();
+  }
 }

@@ -366,7 +366,6 @@ namespace N69200.UIHost
 
             FormChooseChl vDlg = FOPMgr.CreateDlgChoose();
             vDlg.LoadChl_All(FChlList, true);
-            vDlg.LoadChl(FChlList, 0, true);
             vDlg.ShowDialog();
             // If the dialog is closed without confirming, FOPMgr keeps its previous channels and
             // recording is not started. When confirmed, only the chosen channels are passed.
