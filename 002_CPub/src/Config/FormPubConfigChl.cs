@@ -369,9 +369,14 @@ namespace CPub.Config
 					AChl.Enabled = fd.DBAsInteger("Enabled") != 0;
 				}
 			}
-			else if (DT.Rows.Count > 0)
+			else
 			{
-				DataRow r = DT.Rows[0];
+				DataRow r = DT.Rows.Count > 0 ? DT.Rows[0] : DT.NewRow();
+				if (DT.Rows.Count == 0)
+				{
+					r["ChlNID"] = AChl.GetNID();
+					DT.Rows.Add(r);
+				}
 				r["Caption"] = AChl.BName;
 				r["Enabled"] = PublicSys.MyBoolToInt(AChl.Enabled);
 				((TDmDB)G_DBMain.AfxdmDBMain).UpdateDataTable(DT, SQLText);
