@@ -73,6 +73,8 @@ namespace CPub.DataFile
             // The busy flag is set before the lock is taken, so a caller polling IsBusy also waits
             // while this call is queued for the lock.
             FIsBusy = true;
+            try
+            {
             lock (FLockSave) 
             {
                 FDatFile.ConnDB(FFileName);
@@ -100,7 +102,11 @@ namespace CPub.DataFile
                     FDatFile.EndTrans(LIsTrans);
                 }
             }
-            FIsBusy = false;
+            }
+            finally
+            {
+                FIsBusy = false;
+            }
         }
 
         /// <summary>
