@@ -272,7 +272,7 @@ namespace CPubBattery.Config
 
 		/// <summary>
 		/// Deletes only top-level files in the app's Temp folder; subfolders stay, and a locked
-		/// file makes File.Delete throw, stopping the loop.
+		/// file is skipped while the loop goes on.
 		/// </summary>
 		private void btnClearBuffer_Click(object sender, EventArgs e)
 		{
@@ -282,7 +282,16 @@ namespace CPubBattery.Config
 				string[] files = Directory.GetFiles(text);
 				foreach (string path in files)
 				{
-					File.Delete(path);
+					try
+					{
+						File.Delete(path);
+					}
+					catch (IOException)
+					{
+					}
+					catch (UnauthorizedAccessException)
+					{
+					}
 				}
 			}
 			PublicSys.InfMsg(LangMRs.TfrmConfigSoftware_btnClearBufferClick);
