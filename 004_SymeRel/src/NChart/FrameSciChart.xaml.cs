@@ -425,14 +425,14 @@ namespace SymeRel.NChart
 		}
 
 		/// <summary>
-		/// Shifts the window forward while keeping its width: ending 5 s past the old end gives a
-		/// window starting 5 s before the new end. Earlier end times are ignored.
+		/// Shifts the window forward while keeping its width: ending 5 s past the old end moves
+		/// both ends forward by 5 s. Earlier end times are ignored.
 		/// </summary>
 		public void ScrollTime(DateTime AEndTime)
 		{
 			if (AEndTime > FMaxData)
 			{
-				TimeSpan tmpSpan = AEndTime - FMaxData;
+				TimeSpan tmpSpan = FMaxData - FMinData;
 				FMaxData = AEndTime;
 				FMinData = AEndTime.AddSeconds(-1 * tmpSpan.TotalSeconds);
 
