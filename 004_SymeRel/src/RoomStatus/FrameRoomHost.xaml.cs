@@ -33,6 +33,7 @@ namespace SymeRel.RoomStatus
             foreach (IRoom FItem in FFraItemList)
                 pnlRoomList.Children.Remove(FItem.ToUI());
             FFraItemList.Clear();
+            FSelectedItem = null;
         }
 
         public bool UseLimit
