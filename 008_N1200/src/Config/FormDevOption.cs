@@ -177,9 +177,16 @@ namespace N1200.Config
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The form closes even when the check or a write fails. A write error has already been
+            // The form stays open when the check or a write fails. A write error has already been
             // reported by PutOK.
+            bool vOld = FIsUpdate;
+            FIsUpdate = false;
             PutOK();
+            if (!FIsUpdate)
+            {
+                FIsUpdate = vOld;
+                return;
+            }
             this.Close();
         }
 
