@@ -94,9 +94,9 @@ namespace N1200.Config
 
         private void SaveData()
         {
-            // All device frames are written inside one transaction; EndTrans(true) runs in
-            // finally, so it is reached even if a frame's SaveData throws partway through the
-            // list.
+            // All device frames are written inside one transaction; EndTrans runs in finally and
+            // commits only when every frame in the list has saved.
+            bool bSaved = false;
             AfxdmDBMain.BeginTrans();
             try
             {
@@ -104,10 +104,11 @@ namespace N1200.Config
                 {
                     FFraDevChlList[i].SaveData();
                 }
+                bSaved = true;
             }
             finally
             {
-                AfxdmDBMain.EndTrans(true);
+                AfxdmDBMain.EndTrans(bSaved);
             }
         }
 
