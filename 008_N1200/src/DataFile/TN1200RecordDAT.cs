@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using CPub;
@@ -202,7 +203,7 @@ class TN1200RecordDAT
         string sFields, sValues;
         System.DateTime xTmp = System.DateTime.Now;
         sFields = "SysTime,SysTimeF";
-        sValues = TDmDB.QuotedStr(xTmp.ToString("yyyy-MM-dd HH:mm:ss")) + "," + xTmp.ToOADate().ToString();
+        sValues = TDmDB.QuotedStr(xTmp.ToString("yyyy-MM-dd HH:mm:ss")) + "," + xTmp.ToOADate().ToString(CultureInfo.InvariantCulture);
         int xVxsw = 3;
         // The first channel's decimal count is used for the whole row; with no channels it is 3.
         if (FChlList.Count > 0)
@@ -216,7 +217,7 @@ class TN1200RecordDAT
             var xChlPage = FChlList[i];
             {
                 sFields = sFields + "," + TN1200DmDBFileV2.GetValFieldName(xChlPage.DevID);
-                sValues = sValues + "," + xChlPage.CapData.VValue.ToString();
+                sValues = sValues + "," + xChlPage.CapData.VValue.ToString(CultureInfo.InvariantCulture);
             }
         }
         return string.Format("insert into {0} ({1}) Values({2})"
