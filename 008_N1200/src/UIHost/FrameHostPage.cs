@@ -126,6 +126,7 @@ namespace N1200.UIHost
             // PutMod must have been called first, or FModPage is null here. Old pages are freed
             // before new ones are built, so views never hold stale pages.
             ClearChl();
+            FModPage.ChlList.Clear();
             for (int i = 0; i < FModPage.Host.ChlList.Count; i++)
             {
                 N1200.Host.THostChl tH = FModPage.Host.ChlList[i];
