@@ -185,6 +185,7 @@ namespace N3410.Host
                 if (this.FProcess != null)
                 {
                     FProcess.Abort();
+                    FProcess = null;
                 }
             }
 
