@@ -36,8 +36,8 @@ namespace N3410.UIHost
         }
 
         /// <summary>
-        /// Recurses only into controls deriving from Panel. Every other control gets the cursor,
-        /// click handler and menu, and its own children are not visited.
+        /// Recurses into controls deriving from Panel. Every other control gets the cursor,
+        /// click handler and menu, and its own children are visited as well.
         /// </summary>
         private void _SetCtrl(Control ACtrl)
         {
@@ -48,6 +48,8 @@ namespace N3410.UIHost
                 ACtrl.Cursor = pnlBak.Cursor;
                 ACtrl.Click += pnlBak_Click;
                 ACtrl.ContextMenuStrip = FPM;
+                for (int i = 0; i < ACtrl.Controls.Count; i++)
+                    _SetCtrl(ACtrl.Controls[i]);
             }
         }
 
