@@ -127,9 +127,9 @@ namespace N3918.Host
             {
                 if (FProcess != null)
                 {
-                    // FProcess is not cleared here, so a later activation returns early and starts
-                    // no new thread.
+                    // FProcess is cleared here, so a later activation starts a new thread.
                     FProcess.Abort();
+                    FProcess = null;
                 }
             }
         }
