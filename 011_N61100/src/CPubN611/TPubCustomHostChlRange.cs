@@ -182,15 +182,16 @@ namespace CPubN611
             // is already in the list. Call ClearValue before this to re-read the limits from the
             // device.
             AddRegFloatRange(THostChlRangeLB.V, 752, 751);
+            bool aRead = FindItem(THostChlRangeLB.A) == null;
             AddRegFloatRange(THostChlRangeLB.A, 754, 753);
             AddRegFloatRange(THostChlRangeLB.P, 756, 755);
             AddRegFloatRange(THostChlRangeLB.R, 758, 757);
             AddRegFloatRange(THostChlRangeLB.SlewA, 776, 775);
             // The current limits are converted with ATomA only on NXI3201 hosts, and only on the
-            // first pass. A second call leaves the stored items in place, so it converts them
-            // again unless ClearValue ran first.
+            // first pass. A second call leaves the stored items in place and does not convert
+            // them again.
             THostChlRangeItem range = FindItem(THostChlRangeLB.A);
-            if (IsNXI3201 && range != null)
+            if (IsNXI3201 && range != null && aRead)
             {
                 range.MaxValue = TAppPublic.ATomA(range.MaxValue);
                 range.MinValue = TAppPublic.ATomA(range.MinValue);
