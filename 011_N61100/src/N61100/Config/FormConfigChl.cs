@@ -246,9 +246,10 @@ namespace N61100.Config
                 vTokChl.Enabled = Convert.ToBoolean(GetGridItem(i, CCol_Enabled));
             }
 
-            // Every channel update goes into one transaction. EndTrans(true) runs from the finally
-            // block, so it also runs when an update throws.
+            // Every channel update goes into one transaction. EndTrans runs from the finally
+            // block and commits only when every update succeeded.
             G_DBMain.AfxdmDBMain.BeginTrans();
+            bool vSaved = false;
             try
             {
                 for (int i = 0; i < FChlList.Count; i++)
@@ -256,10 +257,11 @@ namespace N61100.Config
                     TN8KChl vTokChl = FChlList[i];
                     MgrData(false, vTokChl);
                 }
+                vSaved = true;
             }
             finally
             {
-                G_DBMain.AfxdmDBMain.EndTrans(true);
+                G_DBMain.AfxdmDBMain.EndTrans(vSaved);
             }
         }
 
