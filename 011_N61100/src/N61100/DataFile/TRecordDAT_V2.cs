@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using CPub;
 using CPub.Host;
@@ -62,12 +63,12 @@ namespace N61100.DataFile
             if (FChlPage == null) return rSQL;
             TChlPage rPage = FChlPage as TChlPage;
             string fldStr = "DetailRunTime,VValue,AValue,PValue";
-            // Numbers are written with the current culture's ToString. Columns and values must
+            // Numbers are written with the invariant culture. Columns and values must
             // stay in the same order.
-            string valStr = ATime.ToString()
-                + "," + Convert.ToString(rPage.CapData.VValue)
-                + "," + Convert.ToString(rPage.CapData.AValue)
-                + "," + Convert.ToString(rPage.CapData.PValue);
+            string valStr = ATime.ToString(CultureInfo.InvariantCulture)
+                + "," + Convert.ToString(rPage.CapData.VValue, CultureInfo.InvariantCulture)
+                + "," + Convert.ToString(rPage.CapData.AValue, CultureInfo.InvariantCulture)
+                + "," + Convert.ToString(rPage.CapData.PValue, CultureInfo.InvariantCulture);
 
             fldStr += ",Vxsw,Axsw,Pxsw";
             valStr += "," + rPage.CapData.Vxsw.ToString()
@@ -75,7 +76,7 @@ namespace N61100.DataFile
                 + "," + rPage.CapData.Pxsw.ToString();
             // 2015-06-10增加电阻
             fldStr += ",RValue,Rxsw";
-            valStr += "," + Convert.ToString(rPage.CapData.RValue)
+            valStr += "," + Convert.ToString(rPage.CapData.RValue, CultureInfo.InvariantCulture)
                 + "," + rPage.CapData.Rxsw.ToString();
 
             // 20210803 增加 SysTime(字符串格式)和 SysTimeF(OADate)
@@ -83,7 +84,7 @@ namespace N61100.DataFile
             // SysTime is stored as quoted text with milliseconds, and SysTimeF as an OLE
             // Automation date number.
             valStr += "," + TDmDB.QuotedStr(rPage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff"))
-                + "," + rPage.CapData.SysTime.ToOADate().ToString();
+                + "," + rPage.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
             rSQL = String.Format("insert into Work_list ({0}) Values({1})", fldStr, valStr);
             return rSQL;
         }
