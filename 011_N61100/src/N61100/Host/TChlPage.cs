@@ -554,8 +554,12 @@ namespace N61100.Host
 
         private void _DTRetSEQ(int AIndex, ref string AS1, ref string AS2)
         {
-            // ZHRetOCP is not checked for null here, unlike in the other result formatters.
+            // ZHRetOCP is checked for null here, as in the other result formatters.
             CPub.Host.TPubZHRetSlice v_ZHRetOCP = FCapData.ZHRetOCP;
+            if (v_ZHRetOCP == null)
+            {
+                return;
+            }
             int v_State = v_ZHRetOCP.State;
 
             // State packs the result in bits 0-7, the step in bits 8-15 and the file in bits
@@ -598,6 +602,10 @@ namespace N61100.Host
         private void _DTRetListM(int AIndex, ref string AS1, ref string AS2)
         {
             CPub.Host.TPubZHRetSlice v_ZHRetOCP = FCapData.ZHRetOCP;
+            if (v_ZHRetOCP == null)
+            {
+                return;
+            }
             int v_State = v_ZHRetOCP.State;
 
             int v_StateR = (v_State & 0xff);
