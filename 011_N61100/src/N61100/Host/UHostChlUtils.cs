@@ -13,7 +13,7 @@ namespace N61100.Host
     internal class THostChlFastOnOff
     {
         /// <summary>
-        /// Set when a switching value is queued; ThreadFastOnOff clears it after sending, so each
+        /// Set when a switching value is queued; ThreadFastOnOff clears it before sending, so each
         /// queued value goes out at most once.
         /// </summary>
         public bool IsPut { get; set; }
@@ -175,7 +175,7 @@ namespace N61100.Host
                 try
                 {
                     iRes = NTXPort.CapDataVpp(out btData, out errStr);
-                    ParseCapDataVpp(btData, btData.Length, ref rSlice);
+                    if (iRes > 0) ParseCapDataVpp(btData, btData.Length, ref rSlice);
                 }
                 finally
                 {
@@ -794,6 +794,7 @@ namespace N61100.Host
             // fails, so a failed switch is not retried.
             if (HasFastOnOff() && this.FFastOnOff.IsPut)
             {
+                this.FFastOnOff.IsPut = false;
                 this.LockPort();
                 try
                 {
@@ -803,7 +804,6 @@ namespace N61100.Host
                 {
                     this.UnlockPort();
                 }
-                this.FFastOnOff.IsPut = false;
             }
         }
         // **********************快速开关. End
