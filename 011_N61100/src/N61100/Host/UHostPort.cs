@@ -124,6 +124,7 @@ namespace N61100.Host
             else
             {
                 if (FProcess != null) FProcess.Abort();
+                FProcess = null;
             }
         }
 
