@@ -732,6 +732,11 @@ namespace N61100.UIHost
 				if (this.cbbT1DW.Visible)
 				{
 					result = AChl.HostChl.WriteInt(this.FRegT1DW, this.cbbT1DW.SelectedIndex, out errText);
+					if (!result)
+					{
+						AErrStr = base.GetLabelHint(this.lblT1) + PubTypes.NewLines + errText;
+						return result;
+					}
 				}
 				if (this.edtT2.Visible)
 				{
@@ -745,6 +750,11 @@ namespace N61100.UIHost
 				if (this.cbbT2DW.Visible)
 				{
 					result = AChl.HostChl.WriteInt(this.FRegT2DW, this.cbbT2DW.SelectedIndex, out errText);
+					if (!result)
+					{
+						AErrStr = base.GetLabelHint(this.lblT2) + PubTypes.NewLines + errText;
+						return result;
+					}
 				}
 				if (this.edtRate1Val.Visible)
 				{
