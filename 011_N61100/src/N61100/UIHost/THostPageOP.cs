@@ -66,11 +66,13 @@ namespace N61100.UIHost
             {
                 return Result;
             }
-            // A warning blocks the result only when a hint is requested. With AbHint false a
-            // warning channel still counts as OK.
-            if(AbHint && this.FChlList[0].IsWarning)
+            // A warning always blocks the result. AbHint only decides whether a message is shown.
+            if(this.FChlList[0].IsWarning)
             {
-                PublicSys.InfMsg(LangMRs.THostPage_ChkChlIsOK);
+                if(AbHint)
+                {
+                    PublicSys.InfMsg(LangMRs.THostPage_ChkChlIsOK);
+                }
                 return Result;
             }
             return true;
