@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using CPub.DataFile;
 
 namespace ALSAVIA.DataFile
@@ -37,10 +38,10 @@ namespace ALSAVIA.DataFile
             // The key names and values are appended in step, so each key's position must match its
             // value's position.
             string sKey = "DetailRunTime,VValue,AValue,PValue";
-            string sValue = ATime.ToString() + ","
-                + Convert.ToString(ch.CapData.VValue) + ","
-                + Convert.ToString(ch.CapData.AValue) + ","
-                + Convert.ToString(ch.CapData.PValue);
+            string sValue = ATime.ToString(CultureInfo.InvariantCulture) + ","
+                + Convert.ToString(ch.CapData.VValue, CultureInfo.InvariantCulture) + ","
+                + Convert.ToString(ch.CapData.AValue, CultureInfo.InvariantCulture) + ","
+                + Convert.ToString(ch.CapData.PValue, CultureInfo.InvariantCulture);
 
             sKey += ",Vxsw,Axsw,Pxsw";
             sValue += "," + ch.CapData.Vxsw.ToString()
@@ -48,13 +49,13 @@ namespace ALSAVIA.DataFile
                 + "," + ch.CapData.Pxsw.ToString();
 
             sKey += ",RValue,Rxsw";
-            sValue += "," + Convert.ToString(ch.CapData.RValue)
+            sValue += "," + Convert.ToString(ch.CapData.RValue, CultureInfo.InvariantCulture)
                 + "," + ch.CapData.Rxsw.ToString();
 
             sKey += ",SysTime,SysTimeF";
             // The system time is stored twice: as quoted text with milliseconds, and as an OLE
             // Automation date number for sorting or arithmetic.
-            sValue += "," + FenveDor.TDmDB.QuotedStr(ch.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + ch.CapData.SysTime.ToOADate().ToString();
+            sValue += "," + FenveDor.TDmDB.QuotedStr(ch.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + ch.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
 
             ret = string.Format("insert into Work_list ({0}) Values({1})", sKey, sValue);
 
