@@ -182,6 +182,7 @@ namespace ALSAVIA.Host
                 FCmdList.Lock();
                 try
                 {
+                    if (FCmdList.List.Count == 0) break;
                     vCmd = FCmdList.List.Dequeue();
                 }
                 finally
