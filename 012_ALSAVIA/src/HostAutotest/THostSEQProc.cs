@@ -80,6 +80,7 @@ namespace ALSAVIA.HostAutotest
 
             this.FXMListRunCountSet = AXM.Config.RunCount;
             this.FXMListRunCountReal = 0;
+            this.ClearTXError();
         }
 
         /// <summary>
@@ -128,6 +129,7 @@ namespace ALSAVIA.HostAutotest
         {
             this._DoStop();
             this.RunZT = THostXMRunZT.Stop;
+            this.ClearTXError();
         }
 
         public string DTLoopNum()
