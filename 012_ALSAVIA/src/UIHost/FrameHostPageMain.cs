@@ -25,6 +25,7 @@ namespace ALSAVIA.UIHost
         private THostPageOP FOPMgr;
         private List<Control> FBtnList;
         private List<ToolStripItem> FVisibleMenuItems;
+        private Dictionary<ToolStripItem, bool> FMenuAvailable = new Dictionary<ToolStripItem, bool>();
         private bool FActiveBYDSEQ;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel pnlNavBar2;
@@ -260,7 +261,19 @@ namespace ALSAVIA.UIHost
                 this.FBtnList[Index].Enabled = !AValue;
             // This loop must run before the next one, or the recording items would stay hidden.
             for (int Index = 0; Index < this.pmChl.Items.Count; ++Index)
-                this.pmChl.Items[Index].Visible = !AValue;
+            {
+                ToolStripItem item = this.pmChl.Items[Index];
+                if (AValue)
+                {
+                    if (!this.FMenuAvailable.ContainsKey(item))
+                        this.FMenuAvailable[item] = item.Available;
+                    item.Available = false;
+                }
+                else if (this.FMenuAvailable.ContainsKey(item))
+                    item.Available = this.FMenuAvailable[item];
+            }
+            if (!AValue)
+                this.FMenuAvailable.Clear();
             for (int Index = 0; Index < this.FVisibleMenuItems.Count; ++Index)
                 this.FVisibleMenuItems[Index].Visible = true;
         }
