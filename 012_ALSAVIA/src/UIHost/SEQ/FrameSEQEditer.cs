@@ -184,7 +184,7 @@ namespace ALSAVIA.UIHost.SEQ
                 try
                 {
                     ADT.Clear();
-                    for (int i = 0; i < FScripts.Items.Count; i++)
+                    for (int i = 0; FScripts != null && i < FScripts.Items.Count; i++)
                     {
                         TSEQItem TStepItem = FScripts.Items[i];
                         DataRow AR = ADT.NewRow();
