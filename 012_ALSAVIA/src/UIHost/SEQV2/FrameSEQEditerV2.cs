@@ -282,7 +282,7 @@ namespace ALSAVIA.UIHost.SEQV2
 
         bool ChkOKItemCount(bool AShowHint = true)
         {
-            bool vOK = GetDataSource().Rows.Count <= C_MaxSEQStep;
+            bool vOK = GetDataSource().Rows.Count < C_MaxSEQStep;
             if (!vOK && AShowHint)
                 PublicSys.InfMsg(string.Format("数据超过最大值({0})", C_MaxSEQStep));
             return vOK;
