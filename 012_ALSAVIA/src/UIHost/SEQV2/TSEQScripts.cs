@@ -214,10 +214,10 @@ namespace ALSAVIA.UIHost.SEQV2
             System.Data.DataColumnCollection cs = ret.Columns;
 
             cs.Add(C_CSVCol_ISet, typeof(double));
-            // The on and off times are int columns, so fractional seconds are lost in CSV. For
-            // example, 2.5 s is stored as an int.
-            cs.Add(C_CSVCol_OnTime, typeof(int));
-            cs.Add(C_CSVCol_OffTime, typeof(int));
+            // The on and off times are double columns, so fractional seconds are kept in CSV. For
+            // example, 2.5 s is stored as 2.5.
+            cs.Add(C_CSVCol_OnTime, typeof(double));
+            cs.Add(C_CSVCol_OffTime, typeof(double));
             cs.Add(C_CSVCol_LoopNum, typeof(int));
 
             return ret;
