@@ -129,10 +129,13 @@ namespace N6140.Host
             }
             else
             {
-                // FProcess is not cleared here, so a later SetProcess(true) will not start a new
+                // FProcess is cleared here, so a later SetProcess(true) starts a new
                 // thread.
                 if (FProcess != null)
+                {
                     FProcess.Abort();
+                    FProcess = null;
+                }
 
             }
         }
