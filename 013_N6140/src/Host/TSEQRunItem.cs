@@ -44,7 +44,7 @@ namespace N6140.Host
                 }
                 else if (ZHRet > 0)
                 {
-                    Value = string.Format("工步{0}失败", Step);
+                    Value = string.Format("工步{0}失败", ZHRet);
                 }
             }
             else
