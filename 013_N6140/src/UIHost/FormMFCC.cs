@@ -445,7 +445,7 @@ namespace N6140.UIHost
         private bool CheckTJ_MaxP(TChlPage AChl)
         {
             if (!AfxAppConfig.EnabledMaxP) return true;
-            bool rResult = false;
+            bool rResult = true;
             double lValue = TAppDevExpress.GetEdtValue(this.edtSetValue, -99);
             if (this.FMF == TDevModeFunc.CC)
             {
