@@ -67,6 +67,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Index of the focused row in the data source (rows are shown unsorted).</summary>
         public int GetFocusedDataSourceRowIndex() { return FocusedRowHandle >= 0 ? FocusedRowHandle : -1; }
 
+        public bool IsValidRowHandle(int ARowHandle) { return ARowHandle >= 0 && ARowHandle < RowCount; }
+
         public void BeginDataUpdate() { }
 
         /// <summary>Shows the data source's current rows, keeping the columns and the focused row.</summary>
