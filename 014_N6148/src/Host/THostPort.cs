@@ -106,8 +106,8 @@ namespace N6148.Host
         }
 
         /// <summary>
-        /// Starting is ignored if a thread already exists. Stopping aborts the thread but keeps the
-        /// reference, so a later start does nothing.
+        /// Starting is ignored if a thread already exists. Stopping aborts the thread and drops the
+        /// reference, so a later start creates a new thread.
         /// </summary>
         public void SetProcess(bool Active)
         {
@@ -123,7 +123,10 @@ namespace N6148.Host
             else
             {
                 if(this.FProcess != null)
+                {
                     this.FProcess.Abort();
+                    this.FProcess = null;
+                }
             }
         }
     }
