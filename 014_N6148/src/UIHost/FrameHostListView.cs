@@ -268,6 +268,7 @@ namespace N6148.UIHost
             TChlPage APage = null;
             GridView gv = sender as GridView;
             if (gv == null) return;
+            if (!gv.IsValidRowHandle(e.FocusedRowHandle)) return;
             // The row's stored index is used rather than the row handle, so the selected channel
             // is found through CCol_Index.
             int rowNo = Convert.ToInt32(gv.GetRowCellValue(
