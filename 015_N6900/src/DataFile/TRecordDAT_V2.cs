@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using N6900.APIInstrument;
 using FenveDor;
 using CPub;
@@ -50,8 +51,8 @@ namespace N6900.DataFile
         }
 
         /// <summary>
-        /// Values are written into the SQL text directly, so their format follows the current
-        /// culture's number format. SysTime is stored twice, as text with milliseconds and as an
+        /// Values are written into the SQL text directly, so numbers are formatted with the
+        /// invariant culture. SysTime is stored twice, as text with milliseconds and as an
         /// OLE Automation date number. Returns an empty string when there is no channel page.
         /// </summary>
         protected override string FormatSQL(double ATime, object ASlice)
@@ -62,13 +63,13 @@ namespace N6900.DataFile
             TChlPage TmpChlPage = FChlPage as TChlPage;
 
             string tmpFields = "DetailRunTime,VValue,AValue,PValue";
-            string tmpValues = ATime.ToString() + "," + Convert.ToString(TmpChlPage.CapData.VValue) + "," + Convert.ToString(TmpChlPage.CapData.AValue) + "," + Convert.ToString(TmpChlPage.CapData.PValue);
+            string tmpValues = ATime.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(TmpChlPage.CapData.VValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(TmpChlPage.CapData.AValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(TmpChlPage.CapData.PValue, CultureInfo.InvariantCulture);
             tmpFields = tmpFields + "," + "Vxsw,Axsw,Pxsw";
-            tmpValues = tmpValues + "," + Convert.ToString(TmpChlPage.CapData.Vxsw) + "," + Convert.ToString(TmpChlPage.CapData.Axsw) + "," + Convert.ToString(TmpChlPage.CapData.Pxsw);
+            tmpValues = tmpValues + "," + Convert.ToString(TmpChlPage.CapData.Vxsw, CultureInfo.InvariantCulture) + "," + Convert.ToString(TmpChlPage.CapData.Axsw, CultureInfo.InvariantCulture) + "," + Convert.ToString(TmpChlPage.CapData.Pxsw, CultureInfo.InvariantCulture);
             tmpFields = tmpFields + "," + "RValue,Rxsw";
-            tmpValues = tmpValues + "," + Convert.ToString(TmpChlPage.CapData.RValue) + "," + Convert.ToString(TmpChlPage.CapData.Rxsw);
+            tmpValues = tmpValues + "," + Convert.ToString(TmpChlPage.CapData.RValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(TmpChlPage.CapData.Rxsw, CultureInfo.InvariantCulture);
             tmpFields = tmpFields + "," + "SysTime,SysTimeF";
-            tmpValues = tmpValues + "," + FenveDor.TDmDB.QuotedStr(TmpChlPage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + TmpChlPage.CapData.SysTime.ToOADate().ToString();
+            tmpValues = tmpValues + "," + FenveDor.TDmDB.QuotedStr(TmpChlPage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + TmpChlPage.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
 
             Result = string.Format("insert into Work_list ({0}) Values({1})", tmpFields, tmpValues);
 
