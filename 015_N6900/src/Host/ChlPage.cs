@@ -536,9 +536,8 @@ namespace N6900.Host {
 		public void DTRetSEQColor(out string APass, out System.Drawing.Color AFontColor) {
 			string vstrPass = "";
 			System.Drawing.Color vFontColor = System.Drawing.Color.Black;
-			// Unlike the other result helpers, ZHRetOCP is not checked for null here, so this
-			// throws if no result slice is present.
-			if (FCapData.ZHRetOCP.State != 0) {
+			// As in the other result helpers, a missing result slice leaves the defaults.
+			if (FCapData.ZHRetOCP != null && FCapData.ZHRetOCP.State != 0) {
 				int vStep;
 				GetSEQResult(FCapData.ZHRetOCP.State, out vStep, ref vstrPass, ref vFontColor);
 			}
