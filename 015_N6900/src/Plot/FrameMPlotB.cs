@@ -233,6 +233,7 @@ namespace N6900.Plot
             this.rbPlt4.Name = "rbPlt4";
             this.rbPlt4.TabStop = true;
             this.rbPlt4.Tag = "3";
+            this.rbPlt4.CheckedChanged += new System.EventHandler(this.rbPlt1_CheckedChanged);
             this.rbPlt4.UseVisualStyleBackColor = true;
             // 
             // rbPlt3
@@ -242,6 +243,7 @@ namespace N6900.Plot
             this.rbPlt3.Name = "rbPlt3";
             this.rbPlt3.TabStop = true;
             this.rbPlt3.Tag = "2";
+            this.rbPlt3.CheckedChanged += new System.EventHandler(this.rbPlt1_CheckedChanged);
             this.rbPlt3.UseVisualStyleBackColor = true;
             // 
             // rbPlt2
@@ -251,6 +253,7 @@ namespace N6900.Plot
             this.rbPlt2.Name = "rbPlt2";
             this.rbPlt2.TabStop = true;
             this.rbPlt2.Tag = "1";
+            this.rbPlt2.CheckedChanged += new System.EventHandler(this.rbPlt1_CheckedChanged);
             this.rbPlt2.UseVisualStyleBackColor = true;
             // 
             // rbPlt1
@@ -260,6 +263,7 @@ namespace N6900.Plot
             this.rbPlt1.Name = "rbPlt1";
             this.rbPlt1.TabStop = true;
             this.rbPlt1.Tag = "0";
+            this.rbPlt1.CheckedChanged += new System.EventHandler(this.rbPlt1_CheckedChanged);
             this.rbPlt1.UseVisualStyleBackColor = true;
             // 
             // FrameMPlotB
