@@ -261,18 +261,30 @@ namespace N6900.UIHost
 		/// </summary>
 		private void ReadRangePZ1(TChlPage AChl)
 		{
-			AChl.HostChl.ReadInt(FRegCSFS, out int AValue);
-			cbbDYCSFS.SelectedIndex = AValue;
-			AChl.HostChl.ReadInt(FRegExtProgram, out AValue);
-			cbbExtProgram.SelectedIndex = AValue;
-			AChl.HostChl.ReadInt(FRegExtControl, out AValue);
-			cbbExtControl.SelectedIndex = AValue;
-			AChl.HostChl.ReadInt(FRegOnLoad, out AValue);
-			cbbOnLoad.SelectedIndex = AValue;
-			AChl.HostChl.ReadInt(FRegWorkMode, out AValue);
-			cbbWorkMode.SelectedIndex = AValue;
-			AChl.HostChl.ReadInt(FRegLostSave, out AValue);
-			cbbLostSave.SelectedIndex = AValue;
+			if (AChl.HostChl.ReadInt(FRegCSFS, out int AValue))
+			{
+				cbbDYCSFS.SelectedIndex = AValue;
+			}
+			if (AChl.HostChl.ReadInt(FRegExtProgram, out AValue))
+			{
+				cbbExtProgram.SelectedIndex = AValue;
+			}
+			if (AChl.HostChl.ReadInt(FRegExtControl, out AValue))
+			{
+				cbbExtControl.SelectedIndex = AValue;
+			}
+			if (AChl.HostChl.ReadInt(FRegOnLoad, out AValue))
+			{
+				cbbOnLoad.SelectedIndex = AValue;
+			}
+			if (AChl.HostChl.ReadInt(FRegWorkMode, out AValue))
+			{
+				cbbWorkMode.SelectedIndex = AValue;
+			}
+			if (AChl.HostChl.ReadInt(FRegLostSave, out AValue))
+			{
+				cbbLostSave.SelectedIndex = AValue;
+			}
 		}
 
 		/// <summary>
