@@ -242,6 +242,7 @@ namespace N6900.UIHost
                 int index = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
                 this.FChlList[index].DTOnColor(out Color backColor, out string onText);
                 e.Appearance.BackColor = backColor;
+                e.CellText = onText;
             }
             else if (e.Column.AbsoluteIndex == 9)
             {

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WinForms (not served by any registry): a tree list cell about to be shown; its Appearance colours the node.
+// Stand-in for DevExpress WinForms (not served by any registry): a tree list cell about to be shown; its Appearance colours the node, its CellText is shown.
 using System;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Columns;
@@ -17,5 +17,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string CellText { get; set; }
     }
 }

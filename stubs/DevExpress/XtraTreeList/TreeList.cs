@@ -246,8 +246,9 @@ namespace DevExpress.XtraTreeList
                 string t = c.Format.GetDisplayText(v);
                 if (CustomDrawNodeCell != null)
                 {
-                    CustomDrawNodeCellEventArgs e = new CustomDrawNodeCellEventArgs(ANode, c);
+                    CustomDrawNodeCellEventArgs e = new CustomDrawNodeCellEventArgs(ANode, c) { CellText = t };
                     CustomDrawNodeCell(this, e);
+                    t = e.CellText;
                     if (!e.Appearance.BackColor.IsEmpty) back = e.Appearance.BackColor;
                     if (!e.Appearance.ForeColor.IsEmpty) fore = e.Appearance.ForeColor;
                 }
