@@ -251,11 +251,12 @@ namespace N6900.UIHost
                 ADevRange = N6900.APIInstrument.NAPIConst.IntToDevCCRange(ADevRange_I);
             }
 
-            // Only H and L fill the four values; any other range leaves setpoints and rates at 0
-            // before they are shown.
+            // Any range other than L, including M, reads the high-range registers, matching
+            // PutCmd.
             switch (ADevRange)
             {
                 case N6900.APIInstrument.TDevCCRange.H:
+                default:
                     ReadFloat(FRegHSetValue1, out AV1);
                     ReadFloat(FRegHSetValue2, out AV2);
                     ReadFloat(FRegHRate1, out AV3);
