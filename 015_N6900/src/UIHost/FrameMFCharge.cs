@@ -131,11 +131,15 @@ namespace N6900.UIHost
             bool Result = false;
 
             // Register 29 takes 1 for charge and 0 for discharge; other modes leave it unwritten.
-            if (this.MF == TDevModeFunc.Charge)
-                this.WriteInt(29, 1);
-            else if (this.MF == TDevModeFunc.Discharge)
-                this.WriteInt(29, 0);
             string StrRet;
+            if (this.MF == TDevModeFunc.Charge || this.MF == TDevModeFunc.Discharge)
+            {
+                if (!this.WriteInt(29, this.MF == TDevModeFunc.Charge ? 1 : 0, out StrRet))
+                {
+                    _ChkRet(StrRet);
+                    return Result;
+                }
+            }
             if (!this.WriteFloat(this.FRegSetI, this.GetEdtValue(this.edtSetI), out StrRet))
             {
                 _ChkRet(this.GetLabelHint(this.lblSetI) + PubTypes.NewLines + StrRet);
