@@ -237,6 +237,7 @@ namespace N6900.UIHost.SEQ
         {//复制
             TSEQStepItem objItem = this.SelectedListItem;
             if (objItem == null) return;
+            if (!this.CheckList()) return;
 
             TSEQStepItem objItemNew = new TSEQStepItem();
             objItemNew.Assign(objItem);
