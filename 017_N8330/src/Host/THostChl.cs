@@ -351,8 +351,8 @@ namespace N8330.Host
                 // sample.
                 this.ChkZHRet.DoExecute(slice);
             }
-            // FCapData keeps a copy of the last good sample; PutSetVI reads its IsON, so a set
-            // before the first good poll throws.
+            // FCapData keeps a copy of the last good sample; PutSetVI reads its IsON and skips the
+            // range write before the first good poll.
             if (FCapData == null) FCapData = new TRXTimeSlice();
             this.FCapData.Assign(slice);
             //
@@ -643,7 +643,7 @@ namespace N8330.Host
             try
             {
                 string err;
-                if ((!FCapData.IsON) &&(ADLRange>=0)&& (!this.WriteInt(C_RCA_DLRange, ADLRange, out err))) return ret;
+                if ((FCapData != null) && (!FCapData.IsON) &&(ADLRange>=0)&& (!this.WriteInt(C_RCA_DLRange, ADLRange, out err))) return ret;
                 if (!this.WriteFloat(C_RCA_VSet, ASetU, out err)) return ret;
                 if (!this.WriteFloat(C_RCA_ISet, ASetI, out err)) return ret;
                 this.SetV = ASetU;
