@@ -95,9 +95,9 @@ namespace N8330.Host
             }
             else
             {
-                // FProcess stays assigned after abort, so a later SetProcess(true) will not start
+                // FProcess is cleared after abort, so a later SetProcess(true) starts
                 // a new thread.
-                if (FProcess != null) FProcess.Abort();
+                if (FProcess != null) { FProcess.Abort(); FProcess = null; }
             }
         }
         protected void ClearCmdList()
