@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using CPub.DataFile;
 using N8350.Host;
 using FenveDor;
@@ -39,18 +40,17 @@ namespace N8350.DataFile
             TChlPage lPage = FChlPage as TChlPage;
 
             string lFldList = "DetailRunTime,VValue,AValue,PValue";
-            // Values are joined with the current culture's ToString; in a culture that uses a
-            // comma as the decimal separator, the number of values would no longer match the
-            // column list.
-            string lFldValue = (ATime.ToString() + "," + Convert.ToString(lPage.CapData.VValue) + "," + Convert.ToString(lPage.CapData.AValue) + "," + Convert.ToString(lPage.CapData.PValue));
+            // Values are joined with invariant-culture formatting, so the decimal separator is
+            // always a point and the number of values matches the column list.
+            string lFldValue = (ATime.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(lPage.CapData.VValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(lPage.CapData.AValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(lPage.CapData.PValue, CultureInfo.InvariantCulture));
             lFldList = lFldList + ",Vxsw,Axsw,Pxsw";
             lFldValue = lFldValue + "," + lPage.CapData.Vxsw.ToString() + "," + lPage.CapData.Axsw.ToString() + "," + lPage.CapData.Pxsw.ToString();
             lFldList = lFldList + ",RValue,Rxsw";
-            lFldValue = lFldValue + "," + Convert.ToString(lPage.CapData.RValue) + "," + lPage.CapData.Rxsw.ToString();
+            lFldValue = lFldValue + "," + Convert.ToString(lPage.CapData.RValue, CultureInfo.InvariantCulture) + "," + lPage.CapData.Rxsw.ToString();
             lFldList = lFldList + ",SysTime,SysTimeF";
             // SysTime is stored twice, as quoted text with milliseconds and as an OLE Automation
             // date number, for example noon on a day gives a whole number plus .5.
-            lFldValue = lFldValue + "," + TDmDB.QuotedStr(lPage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + lPage.CapData.SysTime.ToOADate().ToString();
+            lFldValue = lFldValue + "," + TDmDB.QuotedStr(lPage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + lPage.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
             ret = string.Format("insert into Work_list ({0}) Values({1})", lFldList, lFldValue);
             return ret;
         }
