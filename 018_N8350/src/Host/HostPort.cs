@@ -160,9 +160,10 @@ namespace N8350.Host
             {
                 if (FProcess != null)
                 {
-                    // After aborting, FProcess is not reset, so SetProcess(true) will not start a
+                    // After aborting, FProcess is reset, so SetProcess(true) can start a
                     // new thread.
                     FProcess.Abort();
+                    FProcess = null;
                 }
             }
         }
