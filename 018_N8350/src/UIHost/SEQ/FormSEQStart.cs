@@ -131,7 +131,11 @@ namespace N8350.UIHost.SEQ
                     // Register 257 is the same key that ReadChlFileBH and WriteChlFileBH use in
                     // the channel's INI store, so the instrument and the saved setting get the
                     // same number.
-                    Chl.HostChl.WriteInteger(257, fileBH, out es);
+                    if (!Chl.HostChl.WriteInteger(257, fileBH, out es))
+                    {
+                        FenveDor.PublicSys.InfMsg(GetGridChlCaption(i) + FenveDor.PubTypes.NewLines + es);
+                        return;
+                    }
                 }
                 finally
                 {
