@@ -62,7 +62,8 @@ namespace N8350.UIHost.SEQ
         // 保存到CPU模块去
         private void Save()
         {
-            FChl.HostChl.NTXPort.WriteInteger(258, 1);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(258, 1);
+            _PutErrorRegAddr(258);
         }
 
 
@@ -120,6 +121,8 @@ namespace N8350.UIHost.SEQ
 
             // Save writes 1 to register 258; it commits the header here and again after all steps.
             Save();
+            if (FLastbRet == false)
+                return ret;
 
 
             // 发送步数据 ============================
@@ -145,6 +148,8 @@ namespace N8350.UIHost.SEQ
             }
 
             Save();
+            if (FLastbRet == false)
+                return ret;
             ret = true;
             return ret;
         }
