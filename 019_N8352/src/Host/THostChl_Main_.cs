@@ -333,19 +333,20 @@ namespace N8352.Host
         {
             if (HasFastOnOff() && FFastOnOff.IsPut)
             {
+                // The pending flag is cleared outside the lock, before the writes, so a request
+                // made during them stays pending. It is cleared even if a write failed.
+                FFastOnOff.IsPut = false;
+                int ASetValue = FFastOnOff.SetValue;
                 LockPort();
                 try
                 {
                     // Switching on (any nonzero value) first clears the error register, so the
                     // instrument accepts the on command. Switching off skips the clear.
-                    if (FFastOnOff.SetValue != 0)
+                    if (ASetValue != 0)
                         WriteInt(N834X_Reg_Addr.RegAddr_2080_Clear_Error, 0);
-                    WriteInt(N834X_Reg_Addr.RegAddr_2001_ON_OFF, FFastOnOff.SetValue);
+                    WriteInt(N834X_Reg_Addr.RegAddr_2001_ON_OFF, ASetValue);
                 }
                 finally { UnlockPort(); }
-                // The pending flag is cleared outside the lock, after the writes. It is cleared
-                // even if a write failed.
-                FFastOnOff.IsPut = false;
             }
 
         }
