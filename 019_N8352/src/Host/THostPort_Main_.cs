@@ -119,9 +119,10 @@ namespace N8352.Host
             }
             else if (FProcess != null)
             {
-                // FProcess is not reset to null after Abort, so a later SetProcess(true) returns
-                // early and does not restart the thread.
+                // FProcess is reset to null after Abort, so a later SetProcess(true) starts a new
+                // thread.
                 FProcess.Abort();
+                FProcess = null;
             }
         }
 
