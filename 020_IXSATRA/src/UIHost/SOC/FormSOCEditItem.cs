@@ -81,10 +81,20 @@ namespace IXSATRA.UIHost.SOC
             bool bRet = false;
 
             // The getters return -99 for text that does not parse, so the negative checks here
-            // also reject unreadable input. Only capacity and the current limit are checked.
+            // also reject unreadable input.
             if (SetCap < 0)
             {
                 PublicSys.InfMsg(this.GetLabelHint(this.lblSetCap) + "," + CPub.TAppPublic.C_Error);
+                return bRet;
+            }
+            if (SetV < 0)
+            {
+                PublicSys.InfMsg(this.GetLabelHint(this.lblSetV) + "," + CPub.TAppPublic.C_Error);
+                return bRet;
+            }
+            if (SetR < 0)
+            {
+                PublicSys.InfMsg(this.GetLabelHint(this.lblSetR) + "," + CPub.TAppPublic.C_Error);
                 return bRet;
             }
             // The limit is checked only when its editor is visible.
