@@ -79,19 +79,21 @@ namespace N9000.Config
                 return;
 
             // Both pages save inside one transaction so their settings are written together.
-            // EndTrans(true) runs in finally, so it is reached even if a SaveData throws, and the
-            // exception still propagates before FIsUpdate is set.
+            // EndTrans runs in finally and commits only if every SaveData succeeded; otherwise the
+            // transaction is rolled back and the exception still propagates before FIsUpdate is set.
             G_DBMain.AfxdmDBMain.BeginTrans();
+            Boolean saved = false;
             try
             {
                 foreach (var item in FPagesList)
                 {
                     item.SaveData();
                 }
+                saved = true;
             }
             finally
             {
-                G_DBMain.AfxdmDBMain.EndTrans(true);
+                G_DBMain.AfxdmDBMain.EndTrans(saved);
             }
 
             FIsUpdate = true;
