@@ -564,6 +564,7 @@ namespace N9000.Host
                 if (FProcess != null)
                 {
                     FProcess.Abort();
+                    FProcess = null;
                 }
             }
         }
