@@ -356,28 +356,29 @@ namespace N9000.Host
         /// <summary>
         /// Applies an input switch queued by PutInput. This runs on the polling side, so UI calls
         /// never block on the port. Only the latest queued value is written, and IsPut is cleared
-        /// only after the write block completes.
+        /// before that value is taken, so a switch queued during the write is sent on the next poll.
         /// </summary>
         public void ThreadFastOnOff()
         {
             if (this.HasFastOnOff() && this.FFastOnOff.IsPut)
             {
+                this.FFastOnOff.IsPut = false;
+                int value = this.FFastOnOff.SetValue;
                 this.LockPort();
                 try
                 {
                     // Before turning the input on, register 0x820 is zeroed first; it is not
                     // touched when turning off. PutInput's direct path keeps the same order.
-                    if (this.FFastOnOff.SetValue != 0)
+                    if (value != 0)
                     {
                         this.WriteInt(0x820, 0);
                     }
-                    this.WriteInt(0x7d1, this.FFastOnOff.SetValue);
+                    this.WriteInt(0x7d1, value);
                 }
                 finally
                 {
                     this.UnlockPort();
                 }
-                this.FFastOnOff.IsPut = false;
             }
         }
 
