@@ -136,7 +136,7 @@ namespace N9000.UIHost.NB101
 
         private void _RefrashList(int AIndex, TChlPageNB101 AChl)
         {
-            FCore.PutItemTitle(AIndex, AChl.DevID.GetCaption());
+            FCore.PutItemTitle(AIndex, GetChlCaption(AChl));
             FCore.PutItemValue(AIndex, 0, AChl.DTVValue(false));
             FCore.PutItemValue(AIndex, 1, AChl.DTAValue(false));
             string sValue;
