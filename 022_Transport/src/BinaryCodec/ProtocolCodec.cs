@@ -290,8 +290,8 @@ namespace BinaryCodec
 
         /// <summary>
         /// response[2] is the byte count, and each value takes 4 bytes starting at offset 3. Values
-        /// with no matching entry in kinds are read as UInt32. Int32 is also read unsigned, so
-        /// negative numbers come out as large positive values.
+        /// with no matching entry in kinds are read as UInt32. Int32 is read signed, so
+        /// negative numbers keep their sign.
         /// </summary>
         public static bool TryParseValues(ref byte[] response, ValueKind[] kinds, out double[] values)
         {
@@ -319,6 +319,10 @@ namespace BinaryCodec
                 switch (kind)
                 {
                     case ValueKind.Int32:
+                        var intValue = ReadInt32(ref response, offset, 0);
+                        offset = offset + 4;
+                        values[i] = intValue;
+                        break;
                     case ValueKind.UInt32:
                         var uintValue = ReadUInt32(ref response, offset, 0);
                         offset = offset + 4;
