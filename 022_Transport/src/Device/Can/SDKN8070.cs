@@ -423,6 +423,7 @@ namespace Device.Can
                 if (TCPDone.WaitOne(AWaitTime, false))
                 {
                     if (TCPConnected) result = true;
+                    tmptc.Close();
                 }
                 else
                     tmptc.Close();
