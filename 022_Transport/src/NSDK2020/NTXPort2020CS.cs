@@ -1191,13 +1191,14 @@ public class NTXPort2020CS
         byte[] WData1;
         int WDataLen;
         WDataLen = AsciiText.EncodeAscii(AValue, FSCPIEndChar, out WData1);
-        // Unlike the other send loops this never breaks, so a successful write is sent FSendNum
-        // times, e.g. three copies with the default of 3.
+        // Like the other send loops the first successful write ends the retries, so at most
+        // FSendNum tries are made, e.g. three with the default of 3.
         for (int EI = 0; EI < FSendNum; EI++)
         {
             if (FPort.Write(WData1, WDataLen))
             {
                 result = 1;
+                break;
             }
         }
 
@@ -1565,9 +1566,11 @@ public class NTXPort2020CS
             switch (ADataIndex[i1])
             {
                 case ValueKind.IDX_INT:
+                    // Int values are sent as their 32-bit two's-complement pattern, so negative
+                    // numbers are written as well.
+                    j1 = ProtocolCodec.WriteUInt32(unchecked((uint)System.Convert.ToInt32(di1)), ref LData1, j1);
+                    break;
                 case ValueKind.IDX_UINT:
-                    // Int values pass through ToUInt32, which throws OverflowException for
-                    // negative numbers.
                     j1 = ProtocolCodec.WriteUInt32(System.Convert.ToUInt32(di1), ref LData1, j1);
                     break;
                 case ValueKind.IDX_Float:
