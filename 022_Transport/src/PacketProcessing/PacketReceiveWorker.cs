@@ -16,6 +16,7 @@ namespace PacketProcessing
         public TcpConnection Connection;
         private byte[] receiveBuffer;
         private int receivedLength;
+        private byte[] pendingBytes = new byte[0];
 
         /// <summary>
         /// The frame length is the 16-bit value at bytes 1-2 of the frame. On success, offset moves
@@ -43,8 +44,8 @@ namespace PacketProcessing
                     FrameCodec.
                     ReadUInt16(ref buffer, offset + 1, 0);
 
-                // A frame cut off at the end of a read is discarded. The remaining bytes are not
-                // kept for the next read.
+                // A frame cut off at the end of a read is not extracted here. DoWork keeps the
+                // remaining bytes for the next read.
                 if (size <= 0 || size > length - offset)
                 {
                     return frameLength;
@@ -142,6 +143,20 @@ namespace PacketProcessing
             {
                 receivedLength =
                     Connection.Receive(out receiveBuffer);
+
+                if (receivedLength <= 0)
+                {
+                    pendingBytes = new byte[0];
+                }
+                else if (pendingBytes.Length > 0)
+                {
+                    var combined = new byte[pendingBytes.Length + receivedLength];
+                    Array.Copy(pendingBytes, 0, combined, 0, pendingBytes.Length);
+                    Array.Copy(receiveBuffer, 0, combined, pendingBytes.Length, receivedLength);
+                    receiveBuffer = combined;
+                    receivedLength = combined.Length;
+                    pendingBytes = new byte[0];
+                }
                 
                 var offset = 0;
                 
@@ -159,6 +174,13 @@ namespace PacketProcessing
                     }
                     else
                     {
+                        var remaining = receivedLength - offset;
+                        if (remaining < 3 ||
+                            FrameCodec.ReadUInt16(ref receiveBuffer, offset + 1, 0) > remaining)
+                        {
+                            pendingBytes = new byte[remaining];
+                            Array.Copy(receiveBuffer, offset, pendingBytes, 0, remaining);
+                        }
                         break;
                     }
                 }
