@@ -17,8 +17,8 @@ namespace Transport.Serial
         public SerialTransport()
         {
             this.serialPort = new SerialPort();
-            // Data and stop bits start from the SerialPort defaults, but Connect never applies
-            // them to the port.
+            // Data and stop bits start from the SerialPort defaults, and Connect applies them to
+            // the port.
             this.SetDataBits(this.serialPort.DataBits);
             this.SetStopBits(this.serialPort.StopBits);
         }
@@ -159,6 +159,8 @@ namespace Transport.Serial
                 this.serialPort.PortName = this.PortName();
                 this.serialPort.BaudRate = this.BaudRate();
                 this.serialPort.Parity = this.Parity();
+                this.serialPort.DataBits = this.DataBits();
+                this.serialPort.StopBits = this.StopBits();
                 // Writes time out after a fixed 100 ms. Reads use ReadTimeout as set at the moment
                 // of connecting.
                 this.serialPort.WriteTimeout = 100;
