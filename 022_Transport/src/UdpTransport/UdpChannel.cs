@@ -88,8 +88,8 @@ namespace UdpTransport
             
             try
             {
-                // Sends the whole buffer, and count is ignored.
-                sent = udpClient.Send(buffer, buffer.Length, CreateEndPoint());
+                // Sends only the first count bytes of the buffer.
+                sent = udpClient.Send(buffer, count, CreateEndPoint());
                 
                 if (sent > 0)
                 {
