@@ -12,7 +12,7 @@ namespace FenveDor
         /// <summary>
         /// Holds the object currently locked. Null means this section does not hold a lock.
         /// </summary>
-        private object FLockOP;
+        private volatile object FLockOP;
 
         /// <summary>
         /// 释放资源.
@@ -27,25 +27,31 @@ namespace FenveDor
         /// <param name="AObj"></param>
         public void Enter(object AObj)
         {
-            // A second Enter while a lock is held is silently ignored, even for a different
-            // object, and it does not block.
-            if (FLockOP == null)
+            // A second Enter from the thread that already holds the lock is silently ignored,
+            // even for a different object. Other threads block until the lock is released.
+            object held = FLockOP;
+            if (held != null && System.Threading.Monitor.IsEntered(held))
             {
-                System.Threading.Monitor.Enter(AObj);
-                FLockOP = AObj;
+                return;
             }
+            System.Threading.Monitor.Enter(AObj);
+            FLockOP = AObj;
         }
         /// <summary>
         /// 脱离
         /// </summary>
         public void Leave()
         {
-            if (FLockOP != null)
+            object held = FLockOP;
+            if (held != null)
             {
+                if (System.Threading.Monitor.IsEntered(held))
+                {
+                    FLockOP = null;
+                }
                 // Monitor.Exit throws if called from a thread other than the one that entered.
-                System.Threading.Monitor.Exit(FLockOP);
+                System.Threading.Monitor.Exit(held);
             }
-            FLockOP = null;            
         }
         
     }
