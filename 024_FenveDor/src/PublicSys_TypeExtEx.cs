@@ -378,9 +378,14 @@ namespace FenveDor
                 }
                 //取出文件中的所有数据，写进result中，Encoding解码
                 string[] xArr = Encoding.Default.GetString(ms.ToArray()).Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                foreach (string xS in xArr)
+                int xCount = xArr.Length;
+                if (xCount > 0 && xArr[xCount - 1] == "")
                 {
-                    result.Add(xS);                        
+                    xCount--;
+                }
+                for (int xI = 0; xI < xCount; xI++)
+                {
+                    result.Add(xArr[xI]);                        
                 }
 
             }
