@@ -23,9 +23,8 @@ namespace FenveDor
             Boolean Result = false;
             string strSrc = GetTemplateFile();//模板文件
             string strDest = AFileName;
-            // An existing destination is deleted before the template check. If the template is
-            // missing, the method returns false and the old file is already gone.
-            if (System.IO.File.Exists(strDest))
+            // An existing destination is deleted only when the template is present.
+            if (System.IO.File.Exists(strDest) && System.IO.File.Exists(strSrc))
             {
                 System.IO.File.Delete(strDest);
             }
