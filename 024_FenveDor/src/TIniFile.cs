@@ -115,6 +115,10 @@ namespace FenveDor
                 ZJWinAPI.GetPrivateProfileString(session, key, defValue, s, 1024, this.FFile);
 
                 Result = s.ToString();
+                if (EncodingID == 1)
+                {
+                    Result = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.Default.GetBytes(Result));
+                }
 
             }
             return Result;
@@ -291,7 +295,7 @@ namespace FenveDor
             {
                 // A null key removes the whole section. In DeleteKey a null value removes only
                 // that key.
-                ZJWinAPI.WritePrivateProfileString(Section, null, null, this.FFile);
+                ZJWinAPI.WritePrivateProfileString(EncodeingProfileStr(Section), null, null, this.FFile);
             }
             catch
             { 
@@ -316,7 +320,7 @@ namespace FenveDor
         {
             try
             {
-                ZJWinAPI.WritePrivateProfileString(Section, Ident, null, this.FFile);
+                ZJWinAPI.WritePrivateProfileString(EncodeingProfileStr(Section), EncodeingProfileStr(Ident), null, this.FFile);
             
             }
             catch
