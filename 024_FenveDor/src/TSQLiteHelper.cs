@@ -347,7 +347,7 @@ public static class TCSVFile {
       reVal = System.Text.Encoding.UTF8;
     } else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00) {
       reVal = System.Text.Encoding.BigEndianUnicode;
-    } else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41) {
+    } else if (ss[0] == 0xFF && ss[1] == 0xFE) {
       reVal = System.Text.Encoding.Unicode;
     }
     r.Close();
@@ -382,10 +382,9 @@ public static class TCSVFile {
         charByteCounter--;
       }
     }
-    // When the data ends in the middle of a multi-byte sequence, this throws instead of returning
-    // false.
+    // When the data ends in the middle of a multi-byte sequence, this returns false.
     if (charByteCounter > 1) {
-      throw new Exception("An unexpected byte format(diy)");
+      return false;
     }
     return true;
   }
