@@ -183,7 +183,7 @@ namespace PRIRODOR.DataFX
                 }
                 FFraPlot.ClearData(); 
                 
-                for (int I = 0; I < AMgr.SampItems.Count-1; I++)
+                for (int I = 0; I < AMgr.SampItems.Count; I++)
                 {
                     TFXDItemSamp LSamp = AMgr.SampItems[I];
                     FFraPlot.AddLineV(LSamp.SysTime, LSamp.VValue);
