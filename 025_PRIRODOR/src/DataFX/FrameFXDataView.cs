@@ -321,11 +321,15 @@ namespace PRIRODOR.DataFX
         /// <param name="AMgr"></param>
         public void PutVdw(TFXDataMgr AMgr)
         {
-            // When the file does not enable its own unit, the caption set in InitDataSource with
-            // the app-wide unit stays in place.
+            // When the file does not enable its own unit, the caption shows the app-wide unit
+            // as set in InitDataSource.
             if (AMgr.DmFile.EnabledVdw)
             {
                 lstData.Columns[CCOL_V1_n].Caption = CPub.LangV2.CommonRs.C_Voltage + AfxPRIRODOR.GetVDW(true, AMgr.DmFile.Vdw);
+            }
+            else
+            {
+                lstData.Columns[CCOL_V1_n].Caption = CPub.LangV2.CommonRs.C_Voltage + CPub.TAppPublic.GetVDW(true);
             }
         }
 
@@ -338,7 +342,11 @@ namespace PRIRODOR.DataFX
             if (AMgr.DmFile.EnabledAdw)
             {
                 lstData.Columns[CCOL_A1_n].Caption = CPub.LangV2.CommonRs.C_Current + AfxPRIRODOR.GetADW(true, AMgr.DmFile.Adw);
-            } 
+            }
+            else
+            {
+                lstData.Columns[CCOL_A1_n].Caption = CPub.LangV2.CommonRs.C_Current + CPub.TAppPublic.GetADW(true);
+            }
         }
         #endregion 
 
