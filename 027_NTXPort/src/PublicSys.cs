@@ -15,9 +15,9 @@ namespace NTXPort
         //系统路径
         public static string afxGetAppPath()
         {
-            // Depends on the process's current directory, so the options file moves if the
-            // directory changes after startup.
-            string WorkPath = System.Environment.CurrentDirectory;
+            // Uses the application's base directory, so the options file stays beside the program
+            // regardless of the current directory.
+            string WorkPath = System.AppDomain.CurrentDomain.BaseDirectory;
             // Adds a trailing backslash so file names can be appended directly, e.g. "C:\Tool"
             // becomes "C:\Tool\".
             if (WorkPath[WorkPath.Length - 1] != '\\')
