@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using FenveDor;
 
@@ -68,12 +69,12 @@ namespace NXI3200.DataFile
             NXI3200.Host.TChlPage APage = (NXI3200.Host.TChlPage)FChlPage;
 
             string C = "DetailRunTime,VValue,AValue,PValue";
-            // Numbers are formatted with the current culture, so a comma decimal separator would
-            // break the value list.
-            string V = ATime.ToString() + ","
-                                         + Convert.ToString(APage.CapData.VValue) + ","
-                                         + Convert.ToString(APage.CapData.AValue) + ","
-                                         + Convert.ToString(APage.CapData.PValue);
+            // Numbers are formatted with the invariant culture, so the decimal separator is always
+            // a point and cannot break the value list.
+            string V = ATime.ToString(CultureInfo.InvariantCulture) + ","
+                                         + Convert.ToString(APage.CapData.VValue, CultureInfo.InvariantCulture) + ","
+                                         + Convert.ToString(APage.CapData.AValue, CultureInfo.InvariantCulture) + ","
+                                         + Convert.ToString(APage.CapData.PValue, CultureInfo.InvariantCulture);
 
             C += ",Vxsw,Axsw,Pxsw";
             V += "," + APage.CapData.Vxsw.ToString() + ","
@@ -81,12 +82,12 @@ namespace NXI3200.DataFile
                                          + APage.CapData.Pxsw.ToString();
 
             C += ",RValue,Rxsw";
-            V += "," + Convert.ToString(APage.CapData.RValue) + "," + APage.CapData.Rxsw.ToString();
+            V += "," + Convert.ToString(APage.CapData.RValue, CultureInfo.InvariantCulture) + "," + APage.CapData.Rxsw.ToString();
 
             C += ",SysTime,SysTimeF";
             // The time is stored both as text with milliseconds and as an OLE Automation date, for
             // example noon on 30 Dec 1899 becomes 0.5.
-            V += "," + TDmDB.QuotedStr(APage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + APage.CapData.SysTime.ToOADate().ToString();
+            V += "," + TDmDB.QuotedStr(APage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + APage.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
 
             result = string.Format("insert into Work_list ({0}) Values({1})", C, V);
             return result;
