@@ -213,8 +213,8 @@ namespace NXI3200.Host
         }
 
         /// <summary>
-        /// Starting is ignored while a thread exists; stopping aborts it but keeps the reference,
-        /// so a later start is also ignored.
+        /// Starting is ignored while a thread exists; stopping aborts it and drops the reference,
+        /// so a later start creates a new thread.
         /// </summary>
         public void SetProcess(bool Active)
         {
@@ -234,6 +234,7 @@ namespace NXI3200.Host
                 if (FProcess != null)
                 {
                     FProcess.Abort();
+                    FProcess = null;
                 }
             }
 
