@@ -141,12 +141,12 @@ namespace N61100.UIHost
             try
             {
                 double d;
-                AChl.HostChl.ReadFloat(this.FRegSet_f_OCP, out d);
-                TAppDevExpress.PutEditValue(d, this.edtOCP, 2);
-                AChl.HostChl.ReadFloat(this.FRegSet_f_OVP, out d);
-                TAppDevExpress.PutEditValue(d, this.edtOVP, 2);
-                AChl.HostChl.ReadFloat(this.FRegSet_f_OPP, out d);
-                TAppDevExpress.PutEditValue(d, this.edtOPP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OCP, out d))
+                    TAppDevExpress.PutEditValue(d, this.edtOCP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OVP, out d))
+                    TAppDevExpress.PutEditValue(d, this.edtOVP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OPP, out d))
+                    TAppDevExpress.PutEditValue(d, this.edtOPP, 2);
             }
             finally
             {
