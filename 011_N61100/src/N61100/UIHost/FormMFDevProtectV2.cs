@@ -161,22 +161,24 @@ namespace N61100.UIHost
             try
             {
                 double finalErr;
-                AChl.HostChl.ReadFloat(this.FRegSet_f_OCP, out finalErr);
-                // OCP is shown converted by ATomA and written back through mAToA, so the edit and
-                // the stored text use the display unit rather than the device unit.
-                finalErr = G_AppGlobal.ATomA(finalErr);
-                TAppDevExpress.PutEditValue(finalErr, this.edtOCP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OCP, out finalErr))
+                {
+                    // OCP is shown converted by ATomA and written back through mAToA, so the edit and
+                    // the stored text use the display unit rather than the device unit.
+                    finalErr = G_AppGlobal.ATomA(finalErr);
+                    TAppDevExpress.PutEditValue(finalErr, this.edtOCP, 2);
+                }
                 
-                AChl.HostChl.ReadFloat(this.FRegSet_f_OVP, out finalErr);
-                TAppDevExpress.PutEditValue(finalErr, this.edtOVP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OVP, out finalErr))
+                    TAppDevExpress.PutEditValue(finalErr, this.edtOVP, 2);
 
-                AChl.HostChl.ReadFloat(this.FRegSet_f_OPP, out finalErr);
-                TAppDevExpress.PutEditValue(finalErr, this.edtOPP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OPP, out finalErr))
+                    TAppDevExpress.PutEditValue(finalErr, this.edtOPP, 2);
 
-                AChl.HostChl.ReadInt(this.FRegLOnTime_n, out int n);
                 // A decimals value of -1 is passed for the integer register instead of the 2 used
                 // for the floats.
-                TAppDevExpress.PutEditValue((double)n, this.edtLOnTime, -1);
+                if (AChl.HostChl.ReadInt(this.FRegLOnTime_n, out int n))
+                    TAppDevExpress.PutEditValue((double)n, this.edtLOnTime, -1);
             }
             finally
             {
@@ -341,11 +343,11 @@ namespace N61100.UIHost
                         if (this.cbbSetMode.SelectedIndex < 0) this.cbbSetMode.SelectedIndex = 0;
                     }
 
-                    AChl.HostChl.ReadFloat(this.FRegVOn, out double finalErr);
-                    TAppDevExpress.PutEditValue(finalErr, this.edtSetVOn, 2);
+                    if (AChl.HostChl.ReadFloat(this.FRegVOn, out double finalErr))
+                        TAppDevExpress.PutEditValue(finalErr, this.edtSetVOn, 2);
 
-                    AChl.HostChl.ReadFloat(this.FRegVOff, out finalErr);
-                    TAppDevExpress.PutEditValue(finalErr, this.edtSetVOff, 2);
+                    if (AChl.HostChl.ReadFloat(this.FRegVOff, out finalErr))
+                        TAppDevExpress.PutEditValue(finalErr, this.edtSetVOff, 2);
                 }
                 finally
                 {
