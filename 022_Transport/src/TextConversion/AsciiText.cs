@@ -5,12 +5,13 @@ namespace TextConversion
     internal class AsciiText
     {
         /// <summary>
-        /// Always returns 1. A null terminator is treated as an empty string by the concatenation.
+        /// Returns the number of bytes, which callers send as the command's length. A null
+        /// terminator is treated as an empty string by the concatenation.
         /// </summary>
         public static int EncodeAscii(string text, string terminator, out byte[] bytes)
         {
             bytes = System.Text.Encoding.ASCII.GetBytes(text + terminator);
-            return 1;
+            return bytes.Length;
         }
 
         public static int DecodeAscii(byte[] bytes, string terminator, out string text)
