@@ -33,9 +33,8 @@ namespace CPub.DB
             string SF = TDmDBFileNDAT.GetTemplateFile();
             string DF=AFileName;
 
-            // The delete happens before the template is checked, so a missing template still
-            // removes the old file.
-            if (System.IO.File.Exists(DF))
+            // The old file is deleted only when the template is there to replace it.
+            if (System.IO.File.Exists(DF) && System.IO.File.Exists(SF))
             {
                 System.IO.File.Delete(DF);
             }
