@@ -91,6 +91,9 @@ namespace Transport.Tests
         Assert.Equal(1, LPort.RTUWriteDouble(21, 0.5));
         Assert.Equal(1, LPort.RTUReadUINT(20, out uint LUint));
         Assert.Equal(123456u, LUint);
+        Assert.Equal(1, LPort.RTUWriteInt(22, -5));
+        Assert.Equal(1, LPort.RTUReadInt(22, out int LInt));
+        Assert.Equal(-5, LInt);
         Assert.Equal(2, LPort.RTUReadBuffer(20, 2, new[] { 1, 10 }, out double[] LValues));
         Assert.Equal(new[] { 123456.0, 0.5 }, LValues);
       }
@@ -116,6 +119,11 @@ namespace Transport.Tests
         Assert.Equal(1, LPort.SCPIWriteAndRead("MEAS:VOLT?", out string LAnswer, 0));
         Assert.Equal("MEAS:VOLT?\n", LReceived);
         Assert.Equal("1.25", LAnswer);
+        // A command that succeeds is sent once, not once per retry.
+        Assert.Equal(1, LPort.SCPIWrite("OUTP ON"));
+        System.Threading.Thread.Sleep(200);
+        Assert.Equal("OUTP ON\n", LReceived);
+        Assert.Equal(2, LResponder.Requests);
         LPort.FreeObj();
       }
     }
