@@ -139,6 +139,9 @@ public class FormTests : IDisposable {
     DataRow conf = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", "127.0.0.1_1_0")).Rows[0];
     Assert.Equal("CH1", conf["Caption"]);
     Assert.Equal("0", Convert.ToString(conf["Enabled"]));
+    // The second channel had no stored row: saving adds one.
+    conf = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable("select * from MCConfigChl where ChlNID=@ChlNID", new SQLiteParameter("@ChlNID", "127.0.0.1_1_1")).Rows[0];
+    Assert.Equal("CH2", conf["Caption"]);
   }
 
   /// <summary>The module's device dialog supplies the device manager.</summary>
