@@ -51,4 +51,24 @@ public class ThreadTests {
     Assert.InRange(thread.Count, count, count + 1);
     Assert.False(terminated);
   }
+
+  [Fact]
+  public void CriticalSection_SecondThreadWaitsForLeave() {
+    TCriticalSection section = new TCriticalSection();
+    object lockObj = new object();
+    bool entered = false;
+    section.Enter(lockObj);
+    Thread other = new Thread(() => {
+      section.Enter(lockObj);
+      entered = true;
+      try { section.Leave(); } catch (SynchronizationLockException) { }
+    });
+    other.Start();
+    Thread.Sleep(100);
+
+    Assert.False(entered);
+    section.Leave();
+    Assert.True(other.Join(5000));
+    Assert.True(entered);
+  }
 }
