@@ -5,6 +5,7 @@ using N3410.Host;
 using FenveDor;
 using FenveDor.DB;
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -420,7 +421,7 @@ namespace N3410.DataFile
 			LzFields.Append("SysTime,SysTimeF");
 			// SysTimeF stores the same moment as an OLE Automation double, which the analysis
 			// module reads back with FromOADate.
-			LzValues.Append(TDmDB.QuotedStr(LzTimeNow.ToString("yyyy-MM-dd HH:mm:ss")) + "," + LzTimeNow.ToOADate().ToString());
+			LzValues.Append(TDmDB.QuotedStr(LzTimeNow.ToString("yyyy-MM-dd HH:mm:ss")) + "," + LzTimeNow.ToOADate().ToString(CultureInfo.InvariantCulture));
 			// The decimal places of the first channel are used for the whole row.
 			LzFirstChl = FChlList[0];
 			LzFields.Append(",Vxsw,Axsw,Pxsw");
@@ -428,9 +429,9 @@ namespace N3410.DataFile
 			for (int i = 0; i < FChlList.Count; i++)
 			{
 				LzFields.Append("," + TN3410DmDBFileV2.GetFieldName_V(FChlList[i].DevID));
-				LzValues.Append("," + FChlList[i].CapData.VValue.ToString());
+				LzValues.Append("," + FChlList[i].CapData.VValue.ToString(CultureInfo.InvariantCulture));
 				LzFields.Append("," + TN3410DmDBFileV2.GetFieldName_A(FChlList[i].DevID));
-				LzValues.Append("," + FChlList[i].CapData.AValue.ToString());
+				LzValues.Append("," + FChlList[i].CapData.AValue.ToString(CultureInfo.InvariantCulture));
 			}
 			LzResult = string.Format("insert into {0} ({1}) Values({2})", TN3410DmDBFileV2.GetTableNameWorkList(), LzFields.ToString(), LzValues.ToString());
 			return LzResult;
