@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using N3918.Host;
@@ -162,10 +163,10 @@ namespace N3918.DataFile
         private string _FmtDBSQLDetail(double ATime)
         {
             string Result = "DetailRunTime,VValue,AValue,PValue";
-            string Result2 = ATime.ToString() + ","
-                + Convert.ToString(FOnwer.CapData.VValue) + ","
-                + Convert.ToString(FOnwer.GetCapAValue()) + ","
-                + Convert.ToString(FOnwer.GetCapPValue());
+            string Result2 = ATime.ToString(CultureInfo.InvariantCulture) + ","
+                + Convert.ToString(FOnwer.CapData.VValue, CultureInfo.InvariantCulture) + ","
+                + Convert.ToString(FOnwer.GetCapAValue(), CultureInfo.InvariantCulture) + ","
+                + Convert.ToString(FOnwer.GetCapPValue(), CultureInfo.InvariantCulture);
             Result += ",Vxsw,Axsw,Pxsw";
             Result2 += "," + FOnwer.CapData.Vxsw.ToString() + ","
                 + FOnwer.CapData.Axsw.ToString() + "," + FOnwer.CapData.Pxsw.ToString();
@@ -173,7 +174,7 @@ namespace N3918.DataFile
             double dTime = FOnwer.CapData.SysTime.ToOADate();
             
             Result += ",SysTime,SysTimeF";
-            Result2 += "," + TDmDB.QuotedStr(FOnwer.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + dTime.ToString();
+            Result2 += "," + TDmDB.QuotedStr(FOnwer.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + dTime.ToString(CultureInfo.InvariantCulture);
             return string.Format("insert into Work_list ({0}) Values({1})", Result, Result2);
         }
 
