@@ -3,6 +3,7 @@ using CSTX;
 using N3410.APIInstrument;
 using FenveDor;
 using System;
+using System.Globalization;
 using System.Data;
 
 namespace N3410.Config
@@ -136,7 +137,7 @@ namespace N3410.Config
 				{
 					TN8KChl LzN8KChl = LzN8KCard.Nodes[j] as TN8KChl;
 					//创建上下限
-					LzSQL = "insert into MC8KChl(CardID,NID,Address,M_U,M_I)Values(" + TDmDB.QuotedStr(LzN8KCard.NID) + "," + TDmDB.QuotedStr(LzN8KChl.GetNID()) + "," + Convert.ToString(LzN8KChl.DevAddr) + "," + Convert.ToString(LzN8KChl.MaxU) + "," + Convert.ToString(LzN8KChl.MaxI) + ")";
+					LzSQL = "insert into MC8KChl(CardID,NID,Address,M_U,M_I)Values(" + TDmDB.QuotedStr(LzN8KCard.NID) + "," + TDmDB.QuotedStr(LzN8KChl.GetNID()) + "," + Convert.ToString(LzN8KChl.DevAddr) + "," + Convert.ToString(LzN8KChl.MaxU, CultureInfo.InvariantCulture) + "," + Convert.ToString(LzN8KChl.MaxI, CultureInfo.InvariantCulture) + ")";
 					G_DBMain.AfxdmDBMain.ExecSQL(LzSQL);
 					LzSQL = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(LzN8KChl.GetNID());
 					DataTable LzData1 = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(LzSQL);
