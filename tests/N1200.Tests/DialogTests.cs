@@ -52,6 +52,25 @@ public class DialogTests {
   }
 
   [Fact]
+  public void DevOption_RefusedValue_KeepsTheDialogOpen() {
+    using TestEnv env = new TestEnv();
+    THostObj host = new THostObj();
+    try {
+      FormDevOption form = new FormDevOption();
+      form.LoadData(ConnectMod(host));
+      form.Show();
+      TestEnv.Find<SpinEdit>(form, "edtReg201").Value = 0;
+      TestEnv.Click(form, "btnOK_Click");
+
+      Assert.False(form.IsDisposed);
+      Assert.False(form.IsUpdate);
+      form.Close();
+    } finally {
+      host.Disconnect();
+    }
+  }
+
+  [Fact]
   public void DevLimit_WritesLimitRegisters_AndReloadsFromItsFile() {
     using TestEnv env = new TestEnv();
     THostObj host = new THostObj();

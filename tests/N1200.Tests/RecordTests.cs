@@ -3,6 +3,8 @@ namespace N1200.Tests;
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using FenveDor;
@@ -68,6 +70,39 @@ public class RecordTests {
       Assert.Equal(1, rows.Rows.Count);
       Assert.Equal(3408.0, rows.Rows[0]["Val127_0_0_1_1_8"]);
     } finally {
+      host.Disconnect();
+    }
+  }
+
+  /// <summary>Under a culture with a decimal comma the row's numbers still fit its columns.</summary>
+  [Fact]
+  public void RecordStart_UnderDecimalCommaCulture_WritesRow() {
+    using TestEnv env = new TestEnv();
+    AfxAppConfig.PutCustomDirData(env.Dir);
+    CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+    THostObj host = new THostObj();
+    host.Connect(out string hint);
+    try {
+      Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+      TModPage mod = new TModPage();
+      mod.PutHost(host.HostPorts[0]);
+      FrameHostPage page = new FrameHostPage();
+      page.PutMod(mod);
+      page.UpdateChl();
+      Application.DoEvents();
+      TestEnv.Click(page, "btnRDStart_Click");
+      page.DoListener();
+
+      TDmDB ndat = new TDmDB();
+      ndat.ConnDB(page.RecordDAT.DBDetail.GetFile());
+      Stopwatch sw = Stopwatch.StartNew();
+      while (ndat.QueryRecordCount("select * from N1200WorkList") == 0 && sw.ElapsedMilliseconds < 10000) {
+        Application.DoEvents();
+      }
+      page.RecordDAT.Stop();
+      Assert.Equal(1, ndat.QueryRecordCount("select * from N1200WorkList"));
+    } finally {
+      Thread.CurrentThread.CurrentCulture = culture;
       host.Disconnect();
     }
   }
