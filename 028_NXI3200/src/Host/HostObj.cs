@@ -717,8 +717,11 @@ namespace NXI3200.Host
         {
             CPub.Host.TPubZHRetSlice oZHRet = FCapData.ZHRetOCP;
 
-            // Unlike the other result helpers there is no null check here, so ZHRetOCP must be set
-            // whenever ModeFunc is SEQ, or this line throws.
+            // As in the other result helpers, nothing is shown while ZHRetOCP is null.
+            if (oZHRet == null)
+            {
+                return;
+            }
             Int32 iState = oZHRet.State;
             // State packs three byte fields: bits 0-7 are the result, 8-15 the step, 16-23 the
             // file. For example 0x020301 gives file 2, step 3, result 1.
@@ -764,7 +767,10 @@ namespace NXI3200.Host
             CPub.Host.TPubZHRetSlice oZHRet = FCapData.ZHRetOCP;
 
             // Same byte layout as SEQ: for example 0x010502 gives file 1, step 5, result 2.
-            // ZHRetOCP must not be null in ListM mode, because nothing checks it here.
+            if (oZHRet == null)
+            {
+                return;
+            }
             int iState = oZHRet.State;
             int iResult = iState & 0xFF;
             int iStep = (iState >> 8) & 0xFF;
