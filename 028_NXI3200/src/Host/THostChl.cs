@@ -772,6 +772,7 @@ namespace NXI3200.Host
             {
                 if (FFastOnOff.IsPut)
                 {
+                    FFastOnOff.IsPut = false;
                     LockPort();
                     try
                     {
@@ -781,8 +782,6 @@ namespace NXI3200.Host
                     {
                         UnlockPort();
                     }
-
-                    FFastOnOff.IsPut = false;
                 }
             }
         }
