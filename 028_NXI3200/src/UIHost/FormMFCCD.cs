@@ -666,11 +666,14 @@ namespace NXI3200.UIHost
 						return result;
 					}
 				}
-				// The unit writes have no failure check of their own. A failed unit write is
-				// overwritten by the next write's result.
 				if (this.cbbT1DW.Visible)
 				{
 					result = AChl.HostChl.WriteInt(this.FRegT1DW, this.cbbT1DW.SelectedIndex, out ALogStr);
+					if (!result)
+					{
+						AErrStr = base.GetLabelHint(this.lblT1) + PubTypes.NewLines + ALogStr;
+						return result;
+					}
 				}
 				if (this.edtT2.Visible)
 				{
@@ -684,6 +687,11 @@ namespace NXI3200.UIHost
 				if (this.cbbT2DW.Visible)
 				{
 					result = AChl.HostChl.WriteInt(this.FRegT2DW, this.cbbT2DW.SelectedIndex, out ALogStr);
+					if (!result)
+					{
+						AErrStr = base.GetLabelHint(this.lblT2) + PubTypes.NewLines + ALogStr;
+						return result;
+					}
 				}
 				if (this.edtRate1Val.Visible)
 				{
