@@ -44,8 +44,8 @@ namespace NXI3200.UIHost
 
 		/// <summary>
 		/// Checks only the first channel. It returns false when the list is empty or that channel
-		/// is disabled, and also when AbHint is set and the channel is warning, after showing a
-		/// message.
+		/// is disabled, and also when the channel is warning, after showing a message when AbHint
+		/// is set.
 		/// </summary>
 		public bool ChkChlIsOK(bool AbHint = false)
 		{
@@ -54,9 +54,12 @@ namespace NXI3200.UIHost
 			{
 				if (this.FChlList[0].Enabled)
 				{
-					if (AbHint && this.FChlList[0].IsWarning)
+					if (this.FChlList[0].IsWarning)
 					{
-						PublicSys.InfMsg(LangMRs.THostPage_ChkChlIsOK);
+						if (AbHint)
+						{
+							PublicSys.InfMsg(LangMRs.THostPage_ChkChlIsOK);
+						}
 					}
 					else
 					{
