@@ -63,6 +63,18 @@ public class HostTests {
     Assert.Equal(0.5, slice.Vpp1, 3);
   }
 
+  /// <summary>A channel in SEQ or List mode shows empty result fields until its first result comes.</summary>
+  [Fact]
+  public void ResultDisplay_SEQAndListBeforeFirstResult_ShowsNothing() {
+    using var env = new TestEnv();
+    TChlPage page = TestEnv.Pages(env.Connect())[0];
+    foreach (TDevModeFunc mf in new[] { TDevModeFunc.SEQ, TDevModeFunc.List }) {
+      page.DoTestData(new TRXTimeSlice() { ModeFunc = mf });
+      page.DTRet(1, out string s1, out string s2);
+      Assert.Equal("", s2);
+    }
+  }
+
   /// <summary>
   /// The channel commands: clear error (304 = 0), trigger (462), short (455 toggles), off (2 = 0),
   /// and the one-key ON/OFF to every device (SysID 255, register 2).
