@@ -284,6 +284,8 @@ namespace N61100.UIHost
             // These stay 0 when the mode has no rate register, so the rate editors then show 0.
             double L_RateA = 0;
             double L_RateV = 0;
+            // A failed read keeps the saved value in its edit.
+            bool L_ValueOk = true, L_RateAOk = true, L_RateVOk = true, L_ByPOk = true;
             // lock --------------------
 
             AChl.HostChl.LockPort();
@@ -292,25 +294,25 @@ namespace N61100.UIHost
                 switch (ARange)
                 {
                     case TDevCCRange.H:
-                        AChl.HostChl.ReadFloat(FRegHSetValue_f, out L_Value);
+                        L_ValueOk = AChl.HostChl.ReadFloat(FRegHSetValue_f, out L_Value);
                         if (FRegHRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegHRate1_f, out L_RateA);
+                            L_RateAOk = AChl.HostChl.ReadFloat(FRegHRate1_f, out L_RateA);
                         }
                         if (FRegHRate2_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegHRate2_f, out L_RateV);
+                            L_RateVOk = AChl.HostChl.ReadFloat(FRegHRate2_f, out L_RateV);
                         }
                         break;
                     case TDevCCRange.L:
-                        AChl.HostChl.ReadFloat(FRegLSetValue_f, out L_Value);
+                        L_ValueOk = AChl.HostChl.ReadFloat(FRegLSetValue_f, out L_Value);
                         if (FRegLRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegLRate1_f, out L_RateA);
+                            L_RateAOk = AChl.HostChl.ReadFloat(FRegLRate1_f, out L_RateA);
                         }
                         if (FRegLRate2_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegLRate2_f, out L_RateV);
+                            L_RateVOk = AChl.HostChl.ReadFloat(FRegLRate2_f, out L_RateV);
                         }
                         break;
                 }
@@ -335,23 +337,23 @@ namespace N61100.UIHost
                 int L_DotSlew = G_AppGlobal.GetSetSlewXsw(0);
                 // CC set values are shown in the display unit (mA on NXI3200), see G_AppGlobal.ATomA.
                 if (MF == TDevModeFunc.CC) L_Value = G_AppGlobal.ATomA(L_Value);
-                PutEditValue(L_Value, edtSetVal, L_Dot);
-                PutEditValue(L_RateA, edtRate1Val, L_DotSlew);
-                PutEditValue(L_RateV, edtRate2Val, L_DotSlew);
+                if (L_ValueOk) PutEditValue(L_Value, edtSetVal, L_Dot);
+                if (L_RateAOk) PutEditValue(L_RateA, edtRate1Val, L_DotSlew);
+                if (L_RateVOk) PutEditValue(L_RateV, edtRate2Val, L_DotSlew);
                 if (FRegH_CVSleep > 0)
                 {
                     L_ByP = 0;
                     switch (ARange)
                     {
                         case TDevCCRange.H:
-                            AChl.HostChl.ReadInt(FRegH_CVSleep, out L_ByP);
+                            L_ByPOk = AChl.HostChl.ReadInt(FRegH_CVSleep, out L_ByP);
                             break;
                         case TDevCCRange.L:
-                            AChl.HostChl.ReadInt(FRegL_CVSleep, out L_ByP);
+                            L_ByPOk = AChl.HostChl.ReadInt(FRegL_CVSleep, out L_ByP);
                             break;
                     } // end switch
                     // The CV delay is an integer and is shown with -1 as the decimal setting.
-                    PutEditValue(L_ByP, edtCVSleep, -1);
+                    if (L_ByPOk) PutEditValue(L_ByP, edtCVSleep, -1);
                 } // end if
             }
             finally
