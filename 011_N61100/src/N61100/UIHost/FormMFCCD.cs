@@ -390,22 +390,24 @@ namespace N61100.UIHost
 			double aVal2 = 0.0;
 			double aVal3 = 0.0;
 			double aVal4 = 0.0;
+			// A failed read keeps the saved value in its edit.
+			bool aValOk = true, aVal2Ok = true, aVal3Ok = true, aVal4Ok = true, aVal7Ok = true;
 			AChl.HostChl.LockPort();
 			try
 			{
 				switch (ARange)
 				{
 				case APIInstrument.TDevCCRange.H:
-					AChl.HostChl.ReadFloat(this.FRegHSetValue1_f, out aVal);
-					AChl.HostChl.ReadFloat(this.FRegHSetValue2_f, out aVal2);
-					AChl.HostChl.ReadFloat(this.FRegHRate1_f, out aVal3);
-					AChl.HostChl.ReadFloat(this.FRegHRate2_f, out aVal4);
+					aValOk = AChl.HostChl.ReadFloat(this.FRegHSetValue1_f, out aVal);
+					aVal2Ok = AChl.HostChl.ReadFloat(this.FRegHSetValue2_f, out aVal2);
+					aVal3Ok = AChl.HostChl.ReadFloat(this.FRegHRate1_f, out aVal3);
+					aVal4Ok = AChl.HostChl.ReadFloat(this.FRegHRate2_f, out aVal4);
 					break;
 				case APIInstrument.TDevCCRange.L:
-					AChl.HostChl.ReadFloat(this.FRegLSetValue1_f, out aVal);
-					AChl.HostChl.ReadFloat(this.FRegLSetValue2_f, out aVal2);
-					AChl.HostChl.ReadFloat(this.FRegLRate1_f, out aVal3);
-					AChl.HostChl.ReadFloat(this.FRegLRate2_f, out aVal4);
+					aValOk = AChl.HostChl.ReadFloat(this.FRegLSetValue1_f, out aVal);
+					aVal2Ok = AChl.HostChl.ReadFloat(this.FRegLSetValue2_f, out aVal2);
+					aVal3Ok = AChl.HostChl.ReadFloat(this.FRegLRate1_f, out aVal3);
+					aVal4Ok = AChl.HostChl.ReadFloat(this.FRegLRate2_f, out aVal4);
 					break;
 				}
 				// CC set values are shown in the display unit (mA on NXI3200), see G_AppGlobal.ATomA.
@@ -414,10 +416,10 @@ namespace N61100.UIHost
 					aVal = G_AppGlobal.ATomA(aVal);
 					aVal2 = G_AppGlobal.ATomA(aVal2);
 				}
-				this.PutEditValue(aVal, this.edtSetVal1, 2);
-				this.PutEditValue(aVal2, this.edtSetVal2, 2);
-				this.PutEditValue(aVal3, this.edtRate1Val, 2);
-				this.PutEditValue(aVal4, this.edtRate2Val, 2);
+				if (aValOk) this.PutEditValue(aVal, this.edtSetVal1, 2);
+				if (aVal2Ok) this.PutEditValue(aVal2, this.edtSetVal2, 2);
+				if (aVal3Ok) this.PutEditValue(aVal3, this.edtRate1Val, 2);
+				if (aVal4Ok) this.PutEditValue(aVal4, this.edtRate2Val, 2);
 				// Run mode and run count are read only when their register exists. Otherwise the
 				// editors keep their current contents.
 				if (this.FRegRunMode_n > 0)
@@ -427,8 +429,8 @@ namespace N61100.UIHost
 				}
 				if (this.FRegRunCount_n > 0)
 				{
-					AChl.HostChl.ReadInt(this.FRegRunCount_n, out int aVal5);
-					this.PutEditValue(aVal5, this.edtRunCount, -1);
+					if (AChl.HostChl.ReadInt(this.FRegRunCount_n, out int aVal5))
+						this.PutEditValue(aVal5, this.edtRunCount, -1);
 				}
 				// When a mode has no unit register, the unit index defaults to 0, the first entry
 				// ("ms").
@@ -437,8 +439,8 @@ namespace N61100.UIHost
 				{
 					AChl.HostChl.ReadInt(this.FRegT1DW, out selectedIndex2);
 				}
-				AChl.HostChl.ReadFloat(this.FRegT1_f, out double aVal6);
-				this.PutEditValue(aVal6, this.edtT1, 3);
+				if (AChl.HostChl.ReadFloat(this.FRegT1_f, out double aVal6))
+					this.PutEditValue(aVal6, this.edtT1, 3);
 				// The unit index is set after its time value, so both are on screen together once
 				// the read finishes.
 				this.cbbT1DW.SelectedIndex = selectedIndex2;
@@ -447,8 +449,8 @@ namespace N61100.UIHost
 				{
 					AChl.HostChl.ReadInt(this.FRegT2DW, out selectedIndex2);
 				}
-				AChl.HostChl.ReadFloat(this.FRegT2_f, out aVal6);
-				this.PutEditValue(aVal6, this.edtT2, 3);
+				if (AChl.HostChl.ReadFloat(this.FRegT2_f, out aVal6))
+					this.PutEditValue(aVal6, this.edtT2, 3);
 				this.cbbT2DW.SelectedIndex = selectedIndex2;
 				// Settle delay has separate H and L registers, like the set values. Any range
 				// other than H or L leaves it at 0.
@@ -458,13 +460,13 @@ namespace N61100.UIHost
 					switch (ARange)
 					{
 					case APIInstrument.TDevCCRange.H:
-						AChl.HostChl.ReadInt(this.FRegH_CVSleep, out aVal7);
+						aVal7Ok = AChl.HostChl.ReadInt(this.FRegH_CVSleep, out aVal7);
 						break;
 					case APIInstrument.TDevCCRange.L:
-						AChl.HostChl.ReadInt(this.FRegL_CVSleep, out aVal7);
+						aVal7Ok = AChl.HostChl.ReadInt(this.FRegL_CVSleep, out aVal7);
 						break;
 					}
-					this.PutEditValue(aVal7, this.edtCVSleep, -1);
+					if (aVal7Ok) this.PutEditValue(aVal7, this.edtCVSleep, -1);
 				}
 			}
 			finally
