@@ -281,6 +281,8 @@ namespace N61100.UIHost
         {
             double set_val = 0;
             double set_rate1 = 0, set_rate2 = 0;
+            // A failed read keeps the saved value in its edit.
+            bool set_valOk = true, set_rate1Ok = true, set_rate2Ok = true;
 
             // The port stays locked across every read, so the values shown all come from one
             // uninterrupted exchange with the device.
@@ -292,20 +294,20 @@ namespace N61100.UIHost
                 switch (ARange)
                 {
                     case APIInstrument.TDevCCRange.H:
-                        AChl.HostChl.ReadFloat(FRegHSetValue_f, out set_val);
+                        set_valOk = AChl.HostChl.ReadFloat(FRegHSetValue_f, out set_val);
                         if (FRegHRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegHRate1_f, out set_rate1);
-                            AChl.HostChl.ReadFloat(FRegHRate2_f, out set_rate2);
+                            set_rate1Ok = AChl.HostChl.ReadFloat(FRegHRate1_f, out set_rate1);
+                            set_rate2Ok = AChl.HostChl.ReadFloat(FRegHRate2_f, out set_rate2);
                         }
                         break;
 
                     case APIInstrument.TDevCCRange.L:
-                        AChl.HostChl.ReadFloat(FRegLSetValue_f, out set_val);
+                        set_valOk = AChl.HostChl.ReadFloat(FRegLSetValue_f, out set_val);
                         if (FRegLRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegLRate1_f, out set_rate1);
-                            AChl.HostChl.ReadFloat(FRegLRate2_f, out set_rate2);
+                            set_rate1Ok = AChl.HostChl.ReadFloat(FRegLRate1_f, out set_rate1);
+                            set_rate2Ok = AChl.HostChl.ReadFloat(FRegLRate2_f, out set_rate2);
                         }
                         break;
                 }
@@ -330,27 +332,28 @@ namespace N61100.UIHost
                 // The slew decimal count does not depend on the range.
                 int slew_xsw = G_AppGlobal.GetSetSlewXsw(0);
 
-                PutEditValue(set_val, edtSetVal, v_xsw);
-                PutEditValue(set_rate1, edtRate1Val, slew_xsw);
-                PutEditValue(set_rate2, edtRate2Val, slew_xsw);
+                if (set_valOk) PutEditValue(set_val, edtSetVal, v_xsw);
+                if (set_rate1Ok) PutEditValue(set_rate1, edtRate1Val, slew_xsw);
+                if (set_rate2Ok) PutEditValue(set_rate2, edtRate2Val, slew_xsw);
 
                 if (FRegH_CVSleep > 0)
                 {
                     int set_cvSleep = 0;
+                    bool set_cvSleepOk = true;
                     switch (ARange)
                     {
                         case APIInstrument.TDevCCRange.H:
-                            AChl.HostChl.ReadInt(FRegH_CVSleep, out set_cvSleep);
+                            set_cvSleepOk = AChl.HostChl.ReadInt(FRegH_CVSleep, out set_cvSleep);
                             break;
 
                         case APIInstrument.TDevCCRange.L:
-                            AChl.HostChl.ReadInt(FRegL_CVSleep, out set_cvSleep);
+                            set_cvSleepOk = AChl.HostChl.ReadInt(FRegL_CVSleep, out set_cvSleep);
                             break;
                     }
 
                     // The sleep time is an integer register and goes to the edit with -1 as the
                     // digits argument.
-                    PutEditValue(set_cvSleep, edtCVSleep, -1);
+                    if (set_cvSleepOk) PutEditValue(set_cvSleep, edtCVSleep, -1);
                 }
 
 
