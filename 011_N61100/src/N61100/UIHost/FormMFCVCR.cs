@@ -149,6 +149,8 @@ namespace N61100.UIHost
         protected override void ReadValueRange(TChlPage AChl)
         {
             double lSet = 0, lS1 = 0, lS2 = 0;
+            // A failed read keeps the saved value in its edit.
+            bool lSetOk = true, lS1Ok = true, lS2Ok = true, lValOk = true;
             // The port stays locked across every read so that the range and its values come from
             // one session. The finally block always unlocks it.
             AChl.HostChl.LockPort();
@@ -166,28 +168,28 @@ namespace N61100.UIHost
                 switch (lRangeVal)
                 {
                     case APIInstrument.TDevCCRange.H:
-                        AChl.HostChl.ReadFloat(FRegHSetValue_f, out lSet);
+                        lSetOk = AChl.HostChl.ReadFloat(FRegHSetValue_f, out lSet);
                         if (FRegHRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegHRate1_f, out lS1);
-                            AChl.HostChl.ReadFloat(FRegHRate2_f, out lS2);
+                            lS1Ok = AChl.HostChl.ReadFloat(FRegHRate1_f, out lS1);
+                            lS2Ok = AChl.HostChl.ReadFloat(FRegHRate2_f, out lS2);
                         }
                         break;
                     case APIInstrument.TDevCCRange.L:
-                        AChl.HostChl.ReadFloat(FRegLSetValue_f, out lSet);
+                        lSetOk = AChl.HostChl.ReadFloat(FRegLSetValue_f, out lSet);
                         if (FRegLRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(FRegLRate1_f, out lS1);
-                            AChl.HostChl.ReadFloat(FRegLRate2_f, out lS2);
+                            lS1Ok = AChl.HostChl.ReadFloat(FRegLRate1_f, out lS1);
+                            lS2Ok = AChl.HostChl.ReadFloat(FRegLRate2_f, out lS2);
                         }
                         break;
                 }
                 cbbRange.Text = GetTextFromRange(lRangeVal);
-                PutEditValue(lSet, edtSetVal, 2);
-                PutEditValue(lS1, edtRate1Val, 2);
-                PutEditValue(lS2, edtRate2Val, 2);
-                AChl.HostChl.ReadFloat(FRegCRSet, out lSet);
-                PutEditValue(lSet, edtCRSet, 2);
+                if (lSetOk) PutEditValue(lSet, edtSetVal, 2);
+                if (lS1Ok) PutEditValue(lS1, edtRate1Val, 2);
+                if (lS2Ok) PutEditValue(lS2, edtRate2Val, 2);
+                if (AChl.HostChl.ReadFloat(FRegCRSet, out lSet))
+                    PutEditValue(lSet, edtCRSet, 2);
                 if (FRegH_CVSleep > 0)
                 {
                     // Reset so that a range value other than H or L shows 0 rather than a stale
@@ -196,15 +198,15 @@ namespace N61100.UIHost
                     switch (lRangeVal)
                     {
                         case APIInstrument.TDevCCRange.H:
-                            AChl.HostChl.ReadInt(FRegH_CVSleep, out lVal);
+                            lValOk = AChl.HostChl.ReadInt(FRegH_CVSleep, out lVal);
                             break;
                         case APIInstrument.TDevCCRange.L:
-                            AChl.HostChl.ReadInt(FRegL_CVSleep, out lVal);
+                            lValOk = AChl.HostChl.ReadInt(FRegL_CVSleep, out lVal);
                             break;
                     }
                     // A precision of -1 is passed for the integer sleep value, while the float
                     // values use 2.
-                    PutEditValue(lVal, edtCVSleep, -1);
+                    if (lValOk) PutEditValue(lVal, edtCVSleep, -1);
                 }
             }
             finally
