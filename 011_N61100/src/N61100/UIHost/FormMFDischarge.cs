@@ -99,19 +99,21 @@ namespace N61100.UIHost
             try
             {
                 double d;
-                AChl.HostChl.ReadFloat(this.FRegSetA_f, out d);
-                // The device value is converted with ATomA before display, and PutCmd converts
-                // back with mAToA before writing. Both conversions must change together, or the
-                // current is scaled wrongly in one direction.
-                d = G_AppGlobal.ATomA(d);
-                // Current and voltage are shown with 3 decimals, time and capacity with 2.
-                PutEditValue(d, this.edtSetA, 3);
-                AChl.HostChl.ReadFloat(this.FRegSetEndV_f, out d);
-                this.PutEditValue(d, this.edtSetEndV, 3);
-                AChl.HostChl.ReadFloat(this.FRegSetEndTime_f, out d);
-                this.PutEditValue(d, this.edtSetEndTime, 2);
-                AChl.HostChl.ReadFloat(this.FRegSetEndCap_f, out d);
-                this.PutEditValue(d, this.edtSetEndCap, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSetA_f, out d))
+                {
+                    // The device value is converted with ATomA before display, and PutCmd converts
+                    // back with mAToA before writing. Both conversions must change together, or the
+                    // current is scaled wrongly in one direction.
+                    d = G_AppGlobal.ATomA(d);
+                    // Current and voltage are shown with 3 decimals, time and capacity with 2.
+                    PutEditValue(d, this.edtSetA, 3);
+                }
+                if (AChl.HostChl.ReadFloat(this.FRegSetEndV_f, out d))
+                    this.PutEditValue(d, this.edtSetEndV, 3);
+                if (AChl.HostChl.ReadFloat(this.FRegSetEndTime_f, out d))
+                    this.PutEditValue(d, this.edtSetEndTime, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSetEndCap_f, out d))
+                    this.PutEditValue(d, this.edtSetEndCap, 2);
             }
             finally
             {
