@@ -139,26 +139,26 @@ namespace N61100.UIHost
                     lDevRang = NAPIConst.IntToDevCCRange(l);
                 }
                 cbbRange.Text = GetTextFromRange(lDevRang);
-                AChl.HostChl.ReadFloat(FRegSetAMin_f, out lRet);
                 // Current limits are shown with 3 decimals; frequency, dwell, duty and slew values
                 // use 2.
-                PutEditValue(lRet, edtSetAMin, 3);
-                AChl.HostChl.ReadFloat(FRegSetAMax_f, out lRet);
-                PutEditValue(lRet, edtSetAMax, 3);
-                AChl.HostChl.ReadFloat(FRegSetFStart_f, out lRet);
-                PutEditValue(lRet, edtSetFStart, 2);
-                AChl.HostChl.ReadFloat(FRegSetFEnd_f, out lRet);
-                PutEditValue(lRet, edtSetFEnd, 2);
-                AChl.HostChl.ReadFloat(FRegSetFStep_f, out lRet);
-                PutEditValue(lRet, edtSetFStep, 2);
-                AChl.HostChl.ReadFloat(FRegSetDwell_f, out lRet);
-                PutEditValue(lRet, edtDwell, 2);
-                AChl.HostChl.ReadFloat(FRegSetDuty_f, out lRet);
-                PutEditValue(lRet, edtDuty, 2);
-                AChl.HostChl.ReadFloat(FRegSetUPSlew_f, out lRet);
-                PutEditValue(lRet, edtUPSlew, 2);
-                AChl.HostChl.ReadFloat(FRegSetDNSlew_f, out lRet);
-                PutEditValue(lRet, edtDNSlew, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetAMin_f, out lRet))
+                    PutEditValue(lRet, edtSetAMin, 3);
+                if (AChl.HostChl.ReadFloat(FRegSetAMax_f, out lRet))
+                    PutEditValue(lRet, edtSetAMax, 3);
+                if (AChl.HostChl.ReadFloat(FRegSetFStart_f, out lRet))
+                    PutEditValue(lRet, edtSetFStart, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetFEnd_f, out lRet))
+                    PutEditValue(lRet, edtSetFEnd, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetFStep_f, out lRet))
+                    PutEditValue(lRet, edtSetFStep, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetDwell_f, out lRet))
+                    PutEditValue(lRet, edtDwell, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetDuty_f, out lRet))
+                    PutEditValue(lRet, edtDuty, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetUPSlew_f, out lRet))
+                    PutEditValue(lRet, edtUPSlew, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetDNSlew_f, out lRet))
+                    PutEditValue(lRet, edtDNSlew, 2);
             }
             finally
             {
