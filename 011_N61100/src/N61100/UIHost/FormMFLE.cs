@@ -111,16 +111,16 @@ namespace N61100.UIHost
                 // When the range register is disabled, the combo still gets the text of the
                 // default range rather than keeping its previous value.
                 this.cbbRange.Text = FormCustomMF.GetTextFromRange(VgDevCCRange);
-                AChl.HostChl.ReadFloat(this.FRegSetMin_f, out VWZi);
                 // The three current limits are shown with 3 decimals, the delay with 2.
-                this.PutEditValue(VWZi, this.edtSetMin, 3);
-                AChl.HostChl.ReadFloat(this.FRegSetMax_f, out VWZi);
-                this.PutEditValue(VWZi, this.edtSetMax, 3);
-                AChl.HostChl.ReadFloat(this.FRegSetNormal_f, out VWZi);
-                this.PutEditValue(VWZi, this.edtSetNormal, 3);
+                if (AChl.HostChl.ReadFloat(this.FRegSetMin_f, out VWZi))
+                    this.PutEditValue(VWZi, this.edtSetMin, 3);
+                if (AChl.HostChl.ReadFloat(this.FRegSetMax_f, out VWZi))
+                    this.PutEditValue(VWZi, this.edtSetMax, 3);
+                if (AChl.HostChl.ReadFloat(this.FRegSetNormal_f, out VWZi))
+                    this.PutEditValue(VWZi, this.edtSetNormal, 3);
 
-                AChl.HostChl.ReadFloat(this.FRegSetDelay_f, out VWZi);
-                this.PutEditValue(VWZi, this.edtSetDelay, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSetDelay_f, out VWZi))
+                    this.PutEditValue(VWZi, this.edtSetDelay, 2);
             }
             finally
             {
