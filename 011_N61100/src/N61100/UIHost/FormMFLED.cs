@@ -73,14 +73,14 @@ namespace N61100.UIHost
             AChl.HostChl.LockPort();
             try
             {
-                AChl.HostChl.ReadFloat(FRegSetV_f, out valueF);
                 // Each value is shown with 2 decimals, e.g. 3.14159 becomes 3.14.
-                this.PutEditValue(valueF, this.edtSetV, 2);
-                AChl.HostChl.ReadFloat(FRegSetA_f, out valueF);
+                if (AChl.HostChl.ReadFloat(FRegSetV_f, out valueF))
+                    this.PutEditValue(valueF, this.edtSetV, 2);
                 // Current is shown in the display unit (mA on NXI3200), see G_AppGlobal.ATomA.
-                this.PutEditValue(G_AppGlobal.ATomA(valueF), this.edtSetA, 2);
-                AChl.HostChl.ReadFloat(FRegSetR_f, out valueF);
-                this.PutEditValue(valueF, this.edtSetR, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetA_f, out valueF))
+                    this.PutEditValue(G_AppGlobal.ATomA(valueF), this.edtSetA, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetR_f, out valueF))
+                    this.PutEditValue(valueF, this.edtSetR, 2);
             }
             finally
             {
