@@ -76,21 +76,27 @@ namespace N61100.UIHost
             try
             {
                 double V1 = 0.0;
-                AChl.HostChl.ReadFloat(FRegSet1_f, out V1); // 设置过流阈值 (A)
-                // The device reports currents in A and the editors show mA, so 0.5 read from the
-                // device shows as 500.000. Step time and voltage are shown without conversion.
-                V1 = G_AppGlobal.ATomA(V1);
-                PutEditValue(V1, edtSet1, 3);
-                AChl.HostChl.ReadFloat(FRegSet2_f, out V1);
-                V1 = G_AppGlobal.ATomA(V1);
-                PutEditValue(V1, edtSet2, 3);
-                AChl.HostChl.ReadFloat(FRegSetStepTime_f, out V1);
-                PutEditValue(V1, edtSetStepTime, 2);
-                AChl.HostChl.ReadFloat(FRegSet4_f, out V1);
-                PutEditValue(V1, edtSet4, 2);
-                AChl.HostChl.ReadFloat(FRegSet5_f, out V1);
-                V1 = G_AppGlobal.ATomA(V1);
-                PutEditValue(V1, edtSet5, 2);
+                if (AChl.HostChl.ReadFloat(FRegSet1_f, out V1)) // 设置过流阈值 (A)
+                {
+                    // The device reports currents in A and the editors show mA, so 0.5 read from the
+                    // device shows as 500.000. Step time and voltage are shown without conversion.
+                    V1 = G_AppGlobal.ATomA(V1);
+                    PutEditValue(V1, edtSet1, 3);
+                }
+                if (AChl.HostChl.ReadFloat(FRegSet2_f, out V1))
+                {
+                    V1 = G_AppGlobal.ATomA(V1);
+                    PutEditValue(V1, edtSet2, 3);
+                }
+                if (AChl.HostChl.ReadFloat(FRegSetStepTime_f, out V1))
+                    PutEditValue(V1, edtSetStepTime, 2);
+                if (AChl.HostChl.ReadFloat(FRegSet4_f, out V1))
+                    PutEditValue(V1, edtSet4, 2);
+                if (AChl.HostChl.ReadFloat(FRegSet5_f, out V1))
+                {
+                    V1 = G_AppGlobal.ATomA(V1);
+                    PutEditValue(V1, edtSet5, 2);
+                }
             }
             finally
             {
