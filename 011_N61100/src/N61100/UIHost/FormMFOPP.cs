@@ -234,8 +234,8 @@ namespace N61100.UIHost
         }
 
         /// <summary>
-        /// Reads each register back into its edit with two decimals. ReadFloat's result is not
-        /// checked, so a failed read may show whatever it leaves in AD_Out.
+        /// Reads each register back into its edit with two decimals; a failed read keeps the
+        /// saved value in its edit.
         /// </summary>
         protected override void ReadValueRange(TChlPage AChl)
         {
@@ -243,16 +243,16 @@ namespace N61100.UIHost
             try
             {
                 double AD_Out = 0.0;
-                AChl.HostChl.ReadFloat(this.FRegSet1_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSet1, 2);
-                AChl.HostChl.ReadFloat(this.FRegSet2_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSet2, 2);
-                AChl.HostChl.ReadFloat(this.FRegSetStepTime_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSetStepTime, 2);
-                AChl.HostChl.ReadFloat(this.FRegSet4_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSet4, 2);
-                AChl.HostChl.ReadFloat(this.FRegSet5_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSet5, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet1_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSet1, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet2_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSet2, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSetStepTime_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSetStepTime, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet4_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSet4, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet5_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSet5, 2);
             }
             finally
             {
