@@ -131,7 +131,7 @@ namespace N61100.UIHost
         }
 
         /// <summary>
-        /// The value read back is shown with two decimals; the read result itself is not checked.
+        /// The value read back is shown with two decimals; a failed read keeps the saved value.
         /// </summary>
         protected override void ReadValueRange(TChlPage AChl)
         {
@@ -139,8 +139,8 @@ namespace N61100.UIHost
             AChl.HostChl.LockPort();
             try
             {
-                AChl.HostChl.ReadFloat(this.FRegSet1_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSet1, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet1_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSet1, 2);
             }
             finally
             {
