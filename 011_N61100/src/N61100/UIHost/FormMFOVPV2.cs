@@ -203,7 +203,7 @@ namespace N61100.UIHost
             try
             {
                 //电压
-                AChl.HostChl.ReadFloat(FRegSetV_f, out v); TAppDevExpress.PutEditValue(v, edtSetV, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetV_f, out v)) TAppDevExpress.PutEditValue(v, edtSetV, 2);
             }
             finally
             {
