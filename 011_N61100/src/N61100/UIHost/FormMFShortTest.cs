@@ -141,8 +141,8 @@ namespace N61100.UIHost
             AChl.HostChl.LockPort();
             try
             {
-                AChl.HostChl.ReadFloat(this.FRegSet1_f, out AD_Out);
-                PutEditValue(AD_Out, this.edtSet1, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet1_f, out AD_Out))
+                    PutEditValue(AD_Out, this.edtSet1, 2);
             }
             finally
             {
