@@ -116,17 +116,19 @@ namespace N61100.UIHost
 				AChl.HostChl.ReadInt(this.FRegMode_n, out num);
 				this.cbbMode.SelectedIndex = num;
 				double num2;
-				AChl.HostChl.ReadFloat(this.FRegVOn_f, out num2);
-				base.PutEditValue(num2, this.edtVOn, 2);
-				AChl.HostChl.ReadFloat(this.FRegVOff_f, out num2);
-				base.PutEditValue(num2, this.edtVOff, 2);
-				AChl.HostChl.ReadFloat(this.FRegDelayTime_f, out num2);
-				base.PutEditValue(num2, this.edtDelayTime, 2);
-				AChl.HostChl.ReadFloat(this.FRegSetA_f, out num2);
-				// The device holds the setpoint in amps while the edit box shows milliamps, so a
-				// read of 0.5 appears here as 500.
-				num2 = G_AppGlobal.ATomA(num2);
-				base.PutEditValue(num2, this.edtSetA, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegVOn_f, out num2))
+					base.PutEditValue(num2, this.edtVOn, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegVOff_f, out num2))
+					base.PutEditValue(num2, this.edtVOff, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegDelayTime_f, out num2))
+					base.PutEditValue(num2, this.edtDelayTime, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegSetA_f, out num2))
+				{
+					// The device holds the setpoint in amps while the edit box shows milliamps, so a
+					// read of 0.5 appears here as 500.
+					num2 = G_AppGlobal.ATomA(num2);
+					base.PutEditValue(num2, this.edtSetA, 2);
+				}
 			}
 			finally
 			{
