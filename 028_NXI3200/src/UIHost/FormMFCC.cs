@@ -252,6 +252,8 @@ namespace NXI3200.UIHost
             double vFVal = 0;
             double vSlewVal1 = 0;
             double vSlewVal2 = 0;
+            // A failed read keeps the saved value in its edit.
+            bool vFValOk = true, vSlewVal1Ok = true, vSlewVal2Ok = true;
 
             // The lock keeps the reads together as one sequence on the port. The finally block
             // always releases it.
@@ -261,20 +263,20 @@ namespace NXI3200.UIHost
                 switch (ARange)
                 {
                     case TDevCCRange.H:
-                        AChl.HostChl.ReadFloat(this.FRegHSetValue_f, out vFVal);
+                        vFValOk = AChl.HostChl.ReadFloat(this.FRegHSetValue_f, out vFVal);
                         if (this.FRegHRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(this.FRegHRate1_f, out vSlewVal1);
-                            AChl.HostChl.ReadFloat(this.FRegHRate2_f, out vSlewVal2);
+                            vSlewVal1Ok = AChl.HostChl.ReadFloat(this.FRegHRate1_f, out vSlewVal1);
+                            vSlewVal2Ok = AChl.HostChl.ReadFloat(this.FRegHRate2_f, out vSlewVal2);
                         }
                         break;
                 
                     case TDevCCRange.L:
-                        AChl.HostChl.ReadFloat(this.FRegLSetValue_f, out vFVal);
+                        vFValOk = AChl.HostChl.ReadFloat(this.FRegLSetValue_f, out vFVal);
                         if (FRegLRate1_f > 0)
                         {
-                            AChl.HostChl.ReadFloat(this.FRegLRate1_f, out vSlewVal1);
-                            AChl.HostChl.ReadFloat(this.FRegLRate2_f, out vSlewVal2);
+                            vSlewVal1Ok = AChl.HostChl.ReadFloat(this.FRegLRate1_f, out vSlewVal1);
+                            vSlewVal2Ok = AChl.HostChl.ReadFloat(this.FRegLRate2_f, out vSlewVal2);
                         }
                         break;
                 }
@@ -284,24 +286,25 @@ namespace NXI3200.UIHost
 
                 // The last argument is the number of decimals: 3 for the setpoint and 1 for the
                 // slews. -1 is passed for the integer delay.
-                PutEditValue(vFVal, edtSetVal, 3);
-                PutEditValue(vSlewVal1, edtRate1Val, 1);
-                PutEditValue(vSlewVal2, edtRate2Val, 1);
+                if (vFValOk) PutEditValue(vFVal, edtSetVal, 3);
+                if (vSlewVal1Ok) PutEditValue(vSlewVal1, edtRate1Val, 1);
+                if (vSlewVal2Ok) PutEditValue(vSlewVal2, edtRate2Val, 1);
 
                 if (this.FRegH_CVSleep > 0)
                 {
                     int vInt = 0;
+                    bool vIntOk = true;
                     switch (ARange)
                     {
                         case TDevCCRange.H:
-                            AChl.HostChl.ReadInt(this.FRegH_CVSleep, out vInt);
+                            vIntOk = AChl.HostChl.ReadInt(this.FRegH_CVSleep, out vInt);
                             break;
 
                         case TDevCCRange.L:
-                            AChl.HostChl.ReadInt(this.FRegL_CVSleep, out vInt);
+                            vIntOk = AChl.HostChl.ReadInt(this.FRegL_CVSleep, out vInt);
                             break;
                     }
-                    PutEditValue(vInt, edtCVSleep, -1);
+                    if (vIntOk) PutEditValue(vInt, edtCVSleep, -1);
                 }
             }
             finally
