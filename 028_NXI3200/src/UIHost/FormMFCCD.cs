@@ -364,22 +364,24 @@ namespace NXI3200.UIHost
 			double aValue2 = 0.0;
 			double aValue3 = 0.0;
 			double aValue4 = 0.0;
+			// A failed read keeps the saved value in its edit.
+			bool aValueOk = true, aValue2Ok = true, aValue3Ok = true, aValue4Ok = true, cvSleepOk = true;
 			AChl.HostChl.LockPort();
 			try
 			{
 				switch (ARange)
 				{
 				case APIInstrument.TDevCCRange.tdHigh:
-					AChl.HostChl.ReadFloat(this.FRegHSetValue1_f, out aValue);
-					AChl.HostChl.ReadFloat(this.FRegHSetValue2_f, out aValue2);
-					AChl.HostChl.ReadFloat(this.FRegHRate1_f, out aValue3);
-					AChl.HostChl.ReadFloat(this.FRegHRate2_f, out aValue4);
+					aValueOk = AChl.HostChl.ReadFloat(this.FRegHSetValue1_f, out aValue);
+					aValue2Ok = AChl.HostChl.ReadFloat(this.FRegHSetValue2_f, out aValue2);
+					aValue3Ok = AChl.HostChl.ReadFloat(this.FRegHRate1_f, out aValue3);
+					aValue4Ok = AChl.HostChl.ReadFloat(this.FRegHRate2_f, out aValue4);
 					break;
 				case APIInstrument.TDevCCRange.tdLow:
-					AChl.HostChl.ReadFloat(this.FRegLSetValue1_f, out aValue);
-					AChl.HostChl.ReadFloat(this.FRegLSetValue2_f, out aValue2);
-					AChl.HostChl.ReadFloat(this.FRegLRate1_f, out aValue3);
-					AChl.HostChl.ReadFloat(this.FRegLRate2_f, out aValue4);
+					aValueOk = AChl.HostChl.ReadFloat(this.FRegLSetValue1_f, out aValue);
+					aValue2Ok = AChl.HostChl.ReadFloat(this.FRegLSetValue2_f, out aValue2);
+					aValue3Ok = AChl.HostChl.ReadFloat(this.FRegLRate1_f, out aValue3);
+					aValue4Ok = AChl.HostChl.ReadFloat(this.FRegLRate2_f, out aValue4);
 					break;
 				}
 				// The device holds CC set values in amperes while the form shows them in
@@ -390,14 +392,14 @@ namespace NXI3200.UIHost
 					aValue = G_AppGlobal.ATomA(aValue);
 					aValue2 = G_AppGlobal.ATomA(aValue2);
 				}
-				PutEditValue(aValue, this.edtSetVal1, 3);
-				PutEditValue(aValue2, this.edtSetVal2, 3);
-				PutEditValue(aValue3, this.edtRate1Val, 1);
-				PutEditValue(aValue4, this.edtRate2Val, 1);
+				if (aValueOk) PutEditValue(aValue, this.edtSetVal1, 3);
+				if (aValue2Ok) PutEditValue(aValue2, this.edtSetVal2, 3);
+				if (aValue3Ok) PutEditValue(aValue3, this.edtRate1Val, 1);
+				if (aValue4Ok) PutEditValue(aValue4, this.edtRate2Val, 1);
 				if (this.FRegRunCount_n > 0)
 				{
-					AChl.HostChl.ReadInt(this.FRegRunCount_n, out var AValue2);
-					PutEditValue(AValue2, this.edtRunCount, -1.0);
+					if (AChl.HostChl.ReadInt(this.FRegRunCount_n, out var AValue2))
+						PutEditValue(AValue2, this.edtRunCount, -1.0);
 				}
 				// The unit index defaults to 0, the first item, "ms", when the mode has no unit
 				// register. The same variable is reset before the T2 read so T1's unit cannot
@@ -408,8 +410,8 @@ namespace NXI3200.UIHost
 					AChl.HostChl.ReadInt(this.FRegT1DW, out AValue3);
 				}
 				double aValue5;
-				AChl.HostChl.ReadFloat(this.FRegT1_f, out aValue5);
-				PutEditValue(aValue5, this.edtT1, 3);
+				if (AChl.HostChl.ReadFloat(this.FRegT1_f, out aValue5))
+					PutEditValue(aValue5, this.edtT1, 3);
 				// The index read from the device is applied directly. It only matches an item
 				// while the device uses 0 for ms and 1 for s, the order added in the constructor.
 				this.cbbT1DW.SelectedIndex = AValue3;
@@ -418,8 +420,8 @@ namespace NXI3200.UIHost
 				{
 					AChl.HostChl.ReadInt(this.FRegT2DW, out AValue3);
 				}
-				AChl.HostChl.ReadFloat(this.FRegT2_f, out aValue5);
-				PutEditValue(aValue5, this.edtT2, 3);
+				if (AChl.HostChl.ReadFloat(this.FRegT2_f, out aValue5))
+					PutEditValue(aValue5, this.edtT2, 3);
 				this.cbbT2DW.SelectedIndex = AValue3;
 				// The sleep time has separate low and high registers, chosen by the range as the
 				// set values are.
@@ -429,13 +431,13 @@ namespace NXI3200.UIHost
 					switch (ARange)
 					{
 					case APIInstrument.TDevCCRange.tdLow:
-						AChl.HostChl.ReadInt(this.FRegL_CVSleep, out AValue4);
+						cvSleepOk = AChl.HostChl.ReadInt(this.FRegL_CVSleep, out AValue4);
 						break;
 					case APIInstrument.TDevCCRange.tdHigh:
-						AChl.HostChl.ReadInt(this.FRegH_CVSleep, out AValue4);
+						cvSleepOk = AChl.HostChl.ReadInt(this.FRegH_CVSleep, out AValue4);
 						break;
 					}
-					PutEditValue(AValue4, this.edtCVSleep, -1.0);
+					if (cvSleepOk) PutEditValue(AValue4, this.edtCVSleep, -1.0);
 				}
 			}
 			finally
