@@ -244,6 +244,8 @@ namespace NXI3200.UIHost
             setVal = 0;
             rate1Val = 0;
             rate2Val = 0;
+            // A failed read keeps the saved value in its edit.
+            bool setValOk = true, rate1ValOk = true, rate2ValOk = true, iTempOk = true;
           
             AChl.HostChl.LockPort();
             try
@@ -264,14 +266,14 @@ namespace NXI3200.UIHost
                 switch (DevRange)
                 {
                     case TDevCCRange.RangeH:
-                        AChl.HostChl.ReadFloat(this.FRegHSetValue_f, out setVal);
-                        AChl.HostChl.ReadFloat(this.FRegHRate1_f, out rate1Val);
-                        AChl.HostChl.ReadFloat(this.FRegHRate2_f, out rate2Val);
+                        setValOk = AChl.HostChl.ReadFloat(this.FRegHSetValue_f, out setVal);
+                        rate1ValOk = AChl.HostChl.ReadFloat(this.FRegHRate1_f, out rate1Val);
+                        rate2ValOk = AChl.HostChl.ReadFloat(this.FRegHRate2_f, out rate2Val);
                         break;
                     case TDevCCRange.RangeL:
-                        AChl.HostChl.ReadFloat(this.FRegLSetValue_f, out setVal);
-                        AChl.HostChl.ReadFloat(this.FRegLRate1_f, out rate1Val);
-                        AChl.HostChl.ReadFloat(this.FRegLRate2_f, out rate2Val);
+                        setValOk = AChl.HostChl.ReadFloat(this.FRegLSetValue_f, out setVal);
+                        rate1ValOk = AChl.HostChl.ReadFloat(this.FRegLRate1_f, out rate1Val);
+                        rate2ValOk = AChl.HostChl.ReadFloat(this.FRegLRate2_f, out rate2Val);
                         break;
                 }
 
@@ -279,14 +281,14 @@ namespace NXI3200.UIHost
 
                 // The set value and current setpoint are shown with 3 decimals, the slew rates
                 // with 1, and the sleep time as an integer (-1).
-                PutEditValue(setVal, this.edtSetVal, 3);
-                PutEditValue(rate1Val, this.edtRate1Val, 1);
-                PutEditValue(rate2Val, this.edtRate2Val, 1);
+                if (setValOk) PutEditValue(setVal, this.edtSetVal, 3);
+                if (rate1ValOk) PutEditValue(rate1Val, this.edtRate1Val, 1);
+                if (rate2ValOk) PutEditValue(rate2Val, this.edtRate2Val, 1);
 
 
                 // The current setpoint has one register, shared by both ranges.
-                AChl.HostChl.ReadFloat(FRegSetA, out setVal);
-                PutEditValue (setVal, this.edtCCSet, 3);
+                if (AChl.HostChl.ReadFloat(FRegSetA, out setVal))
+                    PutEditValue (setVal, this.edtCCSet, 3);
 
 
                 if (this.FRegH_CVSleep > 0)
@@ -295,15 +297,15 @@ namespace NXI3200.UIHost
                     switch (DevRange)
                     {
                         case TDevCCRange.RangeH:
-                            AChl.HostChl.ReadInt(this.FRegH_CVSleep, out iTemp);
+                            iTempOk = AChl.HostChl.ReadInt(this.FRegH_CVSleep, out iTemp);
 
                             break;
                         case TDevCCRange.RangeL:
-                            AChl.HostChl.ReadInt(this.FRegL_CVSleep, out iTemp);
+                            iTempOk = AChl.HostChl.ReadInt(this.FRegL_CVSleep, out iTemp);
                             break;
                     }
 
-                    PutEditValue(iTemp, this.edtCVSleep, -1);
+                    if (iTempOk) PutEditValue(iTemp, this.edtCVSleep, -1);
 
                 }
                 
