@@ -154,6 +154,8 @@ namespace NXI3200.UIHost
 			double AVal = 0.0;
 			double AVal2 = 0.0;
 			double AVal3 = 0.0;
+			// A failed read keeps the saved value in its edit.
+			bool AValOk = true, AVal2Ok = true, AVal3Ok = true, AIntOk = true;
 			// The port stays locked for the whole read sequence and is unlocked in finally even if
 			// a read throws.
 			AChl.HostChl.LockPort();
@@ -171,37 +173,37 @@ namespace NXI3200.UIHost
 				switch (tDevCCRange)
 				{
 				case TDevCCRange.CC_5V:
-					AChl.HostChl.ReadFloat(FRegHSetValue_f, out AVal);
-					AChl.HostChl.ReadFloat(FRegHRate1_f, out AVal2);
-					AChl.HostChl.ReadFloat(FRegHRate2_f, out AVal3);
+					AValOk = AChl.HostChl.ReadFloat(FRegHSetValue_f, out AVal);
+					AVal2Ok = AChl.HostChl.ReadFloat(FRegHRate1_f, out AVal2);
+					AVal3Ok = AChl.HostChl.ReadFloat(FRegHRate2_f, out AVal3);
 					break;
 				case TDevCCRange.CC_05V:
-					AChl.HostChl.ReadFloat(FRegLSetValue_f, out AVal);
-					AChl.HostChl.ReadFloat(FRegLRate1_f, out AVal2);
-					AChl.HostChl.ReadFloat(FRegLRate2_f, out AVal3);
+					AValOk = AChl.HostChl.ReadFloat(FRegLSetValue_f, out AVal);
+					AVal2Ok = AChl.HostChl.ReadFloat(FRegLRate1_f, out AVal2);
+					AVal3Ok = AChl.HostChl.ReadFloat(FRegLRate2_f, out AVal3);
 					break;
 				}
 				cbbRange.Text = FormCustomMF.GetTextFromRange(tDevCCRange);
-				PutEditValue(AVal, edtSetVal, 3);
-				PutEditValue(AVal2, edtRate1Val, 1);
-				PutEditValue(AVal3, edtRate2Val, 1);
-				AChl.HostChl.ReadFloat(FRegCRSet, out AVal);
-				PutEditValue(AVal, edtCRSet, 3);
+				if (AValOk) PutEditValue(AVal, edtSetVal, 3);
+				if (AVal2Ok) PutEditValue(AVal2, edtRate1Val, 1);
+				if (AVal3Ok) PutEditValue(AVal3, edtRate2Val, 1);
+				if (AChl.HostChl.ReadFloat(FRegCRSet, out AVal))
+					PutEditValue(AVal, edtCRSet, 3);
 				if (FRegH_CVSleep > 0)
 				{
 					AInt = 0;
 					switch (tDevCCRange)
 					{
 					case TDevCCRange.CC_5V:
-						AChl.HostChl.ReadInt(FRegH_CVSleep, out AInt);
+						AIntOk = AChl.HostChl.ReadInt(FRegH_CVSleep, out AInt);
 						break;
 					case TDevCCRange.CC_05V:
-						AChl.HostChl.ReadInt(FRegL_CVSleep, out AInt);
+						AIntOk = AChl.HostChl.ReadInt(FRegL_CVSleep, out AInt);
 						break;
 					}
 					// The sleep time is an integer, so -1 is passed as the decimals argument
 					// instead of a digit count.
-					PutEditValue(AInt, edtCVSleep, -1);
+					if (AIntOk) PutEditValue(AInt, edtCVSleep, -1);
 				}
 			}
 			finally
