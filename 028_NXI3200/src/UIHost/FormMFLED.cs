@@ -61,17 +61,19 @@ namespace NXI3200.UIHost
             try
             {
                 // 电压
-                AChl.HostChl.ReadFloat(FRegSetV_f, out dblValue);
-                PutEditValue(dblValue, edtSetV, 3);
+                if (AChl.HostChl.ReadFloat(FRegSetV_f, out dblValue))
+                    PutEditValue(dblValue, edtSetV, 3);
                 // 电流
-                AChl.HostChl.ReadFloat(FRegSetA_f, out dblValue);
-                // The device stores current in A while the edit shows mA, so the value is
-                // converted before display; PutCmd does the reverse before writing.
-                dblValue = G_AppGlobal.ATomA(dblValue);
-                PutEditValue(dblValue, edtSetA, 3);
+                if (AChl.HostChl.ReadFloat(FRegSetA_f, out dblValue))
+                {
+                    // The device stores current in A while the edit shows mA, so the value is
+                    // converted before display; PutCmd does the reverse before writing.
+                    dblValue = G_AppGlobal.ATomA(dblValue);
+                    PutEditValue(dblValue, edtSetA, 3);
+                }
                 // 电阻
-                AChl.HostChl.ReadFloat(FRegSetR_f, out dblValue);
-                PutEditValue(dblValue, edtSetR, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetR_f, out dblValue))
+                    PutEditValue(dblValue, edtSetR, 2);
             }
             finally
             {
