@@ -545,7 +545,7 @@ namespace N6140.UIHost
             {
                 return true;
             }
-            bool r = false;
+            bool r = true;
             double v = CPub.TAppDevExpress.GetEdtValue(edtSet11, -99);
             double i = CPub.TAppDevExpress.GetEdtValue(edtSet12, -99);
             double pMax = 0;
@@ -554,7 +554,7 @@ namespace N6140.UIHost
             {
                 // The larger of |V×Set1| and |V×Set2| must not exceed the channel PMax. For
                 // example, with V=12, Set1=5 and Set2=8 the check uses 96. When the config switch
-                // is off, this returns true; for any mode other than CCD, it returns false.
+                // is off, and for any mode other than CCD, this returns true.
                 pMax = Math.Abs(AChl.CapData.VValue * v);
                 p = Math.Abs(AChl.CapData.VValue * i);
 
