@@ -333,6 +333,11 @@ namespace ALSAVIA.UIHost
 				return;
 			}
 
+			if (!VGridView.IsValidRowHandle(e.FocusedRowHandle))
+			{
+				return;
+			}
+
 			int VIndex = Convert.ToInt32(VGridView.GetRowCellValue(e.FocusedRowHandle, CCol_Index));
 			// The page is looked up only when a handler is attached.
 			if (this.OnMySelectedItem != null)
