@@ -49,6 +49,33 @@ public class UIHostTests {
     Assert.Equal("2.5", page.INIMgr.ReadRegValue(31, ""));
   }
 
+  /// <summary>With the power check on, CP is not compared with the limit: its settings are written and the channel is turned ON.</summary>
+  [Fact]
+  public void ModeCP_WithPowerCheckOn_WritesSettingsAndTurnsOn() {
+    using var env = new TestEnv();
+    env.Connect();
+    env.Device.Registers.Put(1, 2, 0);
+    N6140.Config.AfxAppConfig.EnabledMaxP = true;
+    try {
+      var check = TestEnv.OnDialog<FormMFCC>(f => {
+        TestEnv.Field<TextEdit>(f, "edtSetValue").Text = "50";
+        bool refused = false;
+        var box = new Timer() { Interval = 100 };
+        box.Tick += (s, e) => { foreach (Form b in Application.OpenForms) if (b != f && b.Visible) { box.Stop(); refused = true; b.Close(); break; } };
+        box.Start();
+        TestEnv.Field<SimpleButton>(f, "btnOK").PerformClick();
+        box.Dispose();
+        if (refused) throw new InvalidOperationException("refused");
+      });
+      OP(env.Pages()[0]).PutStart(NAPIConst.DevFuncToInt(TDevModeFunc.CP));
+      check();
+    } finally {
+      N6140.Config.AfxAppConfig.EnabledMaxP = false;
+    }
+    Assert.Equal((uint)NAPIConst.C_MFunc_CP, env.Device.Registers.Get(1, 3));
+    Assert.Equal(1u, env.Device.Registers.Get(1, 2));
+  }
+
   /// <summary>CCD: dynamic levels and times to 113..116, pulse mode 111, count 117, mode 5, ON.</summary>
   [Fact]
   public void ModeCCD_WritesDynamicRegistersAndTurnsOn() {
