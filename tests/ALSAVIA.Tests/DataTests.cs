@@ -48,6 +48,32 @@ public class DataTests {
     Assert.Equal(1, works());
   }
 
+  /// <summary>Under a culture with a decimal comma, a reading is still recorded with its value.</summary>
+  [Fact]
+  public void Recording_UnderDecimalCommaCulture_WritesReading() {
+    using var env = new TestEnv();
+    env.Connect();
+    TChlPage page = env.Pages()[0];
+    AfxAppConfig.CustomDirData = env.Dir;
+    var op = new THostPageOP();
+    op.PutChl(page);
+    op.RDStart();
+    page.RecordDAT.DoTimer();
+    var culture = Thread.CurrentThread.CurrentCulture;
+    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+    try {
+      page.DoTestData(new TRXTimeSlice() { VValue = 12.5, Vxsw = 3, AValue = 1.5, Axsw = 3, SysTime = DateTime.Now });
+    } finally {
+      Thread.CurrentThread.CurrentCulture = culture;
+    }
+    var db = new TDmDB();
+    db.ConnDB(page.RecordDAT.AllPathFile);
+    Stopwatch sw = Stopwatch.StartNew();
+    while (db.QueryRecordCount("select * from Work_list") < 1 && sw.ElapsedMilliseconds < 5000) Thread.Sleep(100);
+    op.RDStop();
+    Assert.Equal(12.5, Convert.ToDouble(db.OpenQrySQLDataTable("select VValue from Work_list").Rows[0][0]));
+  }
+
   /// <summary>
   /// Device configuration: the load's rated voltage and current (759, 760) read from the device
   /// are saved with its card and channel rows, from which the host then connects.
