@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using FenveDor;
 using N69200.APIInstrument;
 using N69200.Host;
@@ -53,7 +54,7 @@ namespace N69200.DataFile
 
         /// <summary>
         /// Builds one INSERT row from the channel's current capture and not from ASlice. Numbers
-        /// use the current culture's ToString, so a locale with comma decimals would break the list
+        /// are formatted with the invariant culture, so a locale with comma decimals keeps the list
         /// of values. SysTime is written twice: as quoted text with milliseconds and as an OLE date
         /// number, for example noon on any day gives a fraction of .5.
         /// </summary>
@@ -65,13 +66,13 @@ namespace N69200.DataFile
             TChlPage hlhost = FChlPage as TChlPage;
 
             String s0 = "DetailRunTime,VValue,AValue,PValue";
-            String s1 = ATime.ToString() + "," + Convert.ToString(hlhost.CapData.VValue) + "," + Convert.ToString(hlhost.CapData.AValue) + "," + Convert.ToString(hlhost.CapData.PValue);
+            String s1 = ATime.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(hlhost.CapData.VValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(hlhost.CapData.AValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(hlhost.CapData.PValue, CultureInfo.InvariantCulture);
             s0 += ",Vxsw,Axsw,Pxsw";
             s1 += "," + hlhost.CapData.Vxsw.ToString() + "," + hlhost.CapData.Axsw.ToString() + "," + hlhost.CapData.Pxsw.ToString();
             s0 += ",RValue,Rxsw";
-            s1 += "," + Convert.ToString(hlhost.CapData.RValue) + "," + hlhost.CapData.Rxsw.ToString();
+            s1 += "," + Convert.ToString(hlhost.CapData.RValue, CultureInfo.InvariantCulture) + "," + hlhost.CapData.Rxsw.ToString();
             s0 += ",SysTime,SysTimeF";
-            s1 += "," + TDmDB.QuotedStr(hlhost.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + hlhost.CapData.SysTime.ToOADate().ToString();
+            s1 += "," + TDmDB.QuotedStr(hlhost.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + hlhost.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
             Result = string.Format(@"insert into Work_list ({0}) Values({1})", s0, s1);
             return Result;
         }
