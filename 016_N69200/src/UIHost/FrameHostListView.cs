@@ -251,6 +251,7 @@ namespace N69200.UIHost
                 int index = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
                 this.FChlList[index].DTOnColor(out Color backColor, out string onText);
                 e.Appearance.BackColor = backColor;
+                e.CellText = onText;
             }
             else if (e.Column.AbsoluteIndex == 9)
             {
