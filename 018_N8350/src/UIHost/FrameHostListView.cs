@@ -289,8 +289,7 @@ namespace N8350.UIHost
                 return;
             }
 
-            // The ON cell background comes from the channel's state colour. The text returned
-            // alongside it is not used here.
+            // The ON cell background and text come from the channel's state.
             if (e.Column.AbsoluteIndex == CCol_ON_n)
             {
                 int AIndex = Convert.ToInt32(vv.GetRowCellValue(e.Node, vv.Columns[FrameHostListView.CCol_Index]));
@@ -299,6 +298,7 @@ namespace N8350.UIHost
 
                 FChlList[AIndex].DTOnColor(out vColor, out vStr);
                 e.Appearance.BackColor = vColor;
+                e.CellText = vStr;
                 return;
             }
 
