@@ -321,6 +321,7 @@ namespace N8350.UIHost.SEQ
         {
             TSEQStepItem AObj = SelectedListItem;
             if (AObj == null) return;
+            if (!CheckList()) return;
 
             TSEQStepItem Item = new TSEQStepItem();
             Item.Assign(AObj);
