@@ -139,15 +139,16 @@ namespace N69200.UIHost.MF
 			bool isOk = false;
 			// Register 29 selects the direction: 1 for charge, 0 for discharge. Any other mode
 			// writes nothing here and keeps whatever the device already holds.
-			if (this.MF == TDevModeFunc.Charge)
-				WriteInt(29, 1);
-			else if (this.MF == TDevModeFunc.Discharge)
-				WriteInt(29, 0);
-
 			string sMsg;
+			if (this.MF == TDevModeFunc.Charge || this.MF == TDevModeFunc.Discharge) {
+				if (!WriteInt(29, this.MF == TDevModeFunc.Charge ? 1 : 0, out sMsg)) {
+					_ChkRet(sMsg);
+					return isOk;
+				}
+			}
+
 			// Writes stop at the first rejected value and report it with the field label.
-			// Registers written before the failure keep their new values, and the mode register is
-			// already set.
+			// Registers written before the failure keep their new values.
 			if (!WriteFloat(this.FRegSetI_f, GetEdtValue(edtSetI), out sMsg)) {
 				_ChkRet(GetLabelHint(lblSetI) + PubTypes.NewLines + sMsg);
 				return isOk;
