@@ -54,9 +54,9 @@ namespace N69200.UIHost
             // Only the first channel is checked, even when several are held.
             if (!FChlList[0].Enabled) { return Result; }
 
-            if (AbHint && FChlList[0].IsWarning)
+            if (FChlList[0].IsWarning)
             {
-                PublicSys.InfMsg(LangMRs.THostPage_ChkChlIsOK);
+                if (AbHint) { PublicSys.InfMsg(LangMRs.THostPage_ChkChlIsOK); }
                 return Result;
             }
 
