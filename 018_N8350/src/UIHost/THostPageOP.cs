@@ -38,8 +38,8 @@ namespace N8350.UIHost
         }
 
         /// <summary>
-        /// Checks only the first channel: false when none is held or it is disabled, and, with
-        /// AbHint, when it is in error (after a message).
+        /// Checks only the first channel: false when none is held, it is disabled or it is in
+        /// error (with AbHint, after a message).
         /// </summary>
         public bool ChkChlIsOK(bool AbHint = false)
         {
@@ -47,9 +47,10 @@ namespace N8350.UIHost
                 return false;
             if (!FChlList[0].Enabled)
                 return false;
-            if (AbHint && FChlList[0].IsWarning)
+            if (FChlList[0].IsWarning)
             {
-                G_AppGlobal.Lang.InfMsg("FrameHostPageMain_ChkChlIsOK", "通道错误，无法使用");
+                if (AbHint)
+                    G_AppGlobal.Lang.InfMsg("FrameHostPageMain_ChkChlIsOK", "通道错误，无法使用");
                 return false;
             }
             return true;
