@@ -870,7 +870,7 @@ namespace N6900.UIHost.SEQ
     {
         private void Save()
         {
-            FChl.HostChl.NTXPort.WriteInteger(114, 1);
+            FLastbRet=FChl.HostChl.NTXPort.WriteInteger(114, 1);
         }
        
         public bool WriteSEQFile(TSEQFile AFile)
@@ -940,6 +940,9 @@ namespace N6900.UIHost.SEQ
             // Register 114 is written last, after every header and step register of this file has
             // been sent.
             Save();
+            if (!_PutErrorRegAddr(114)) {
+                return result; 
+            }
 
             return true;
         }
