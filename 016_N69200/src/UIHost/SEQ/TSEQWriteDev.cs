@@ -10,11 +10,11 @@ namespace N69200.UIHost.SEQ
     {
         /// <summary>
         /// Tells the device to store the file, then waits 200 ms before anything else is sent. The
-        /// result is not checked.
+        /// result is left in FLastbRet.
         /// </summary>
         private void Save()
         {
-            FChl.HostChl.NTXPort.WriteInteger((int)TSEQ_UITxRxCMD.WT_FILE_SAVE, 1);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger((int)TSEQ_UITxRxCMD.WT_FILE_SAVE, 1);
             System.Threading.Thread.Sleep(200);
         }
         /// <summary>
@@ -58,6 +58,7 @@ namespace N69200.UIHost.SEQ
             }
             // Save runs only when every step was written; an early return leaves the file unsaved.
             Save();
+            if (!ChkFileInfo("ErrCode " + ((int)TSEQ_UITxRxCMD.WT_FILE_SAVE).ToString())) return result;
             result = true;
             return result;
         }
