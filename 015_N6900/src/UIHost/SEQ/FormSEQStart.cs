@@ -156,15 +156,19 @@ namespace N6900.UIHost.SEQ {
                 // held.
                 vChl.HostChl.LockPort();
                 try {
-                    vChl.HostChl.WriteInt(FRegRunFileBH, vFileBH);
+                    string vErr;
+                    if (!vChl.HostChl.WriteInt(FRegRunFileBH, vFileBH, out vErr)) {
+                        PublicSys.InfMsg(GetGridChlCaption(n) + PubTypes.NewLines + vErr);
+                        return;
+                    }
                 }
                 finally {
                     vChl.HostChl.UnlockPort();
                 }
             }
 
-            // Settings are saved only after every instrument write succeeded; an exception above
-            // leaves them unchanged and the channels stopped.
+            // Settings are saved only after every instrument write succeeded; a failed write or an
+            // exception above leaves them unchanged and the channels stopped.
             MgrConfig(false);
 
             for (n = 0; n < FChlList.Count; n++) {
