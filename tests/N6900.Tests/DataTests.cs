@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using DevExpress.XtraEditors;
@@ -43,6 +44,36 @@ public class DataTests {
     op.RDStop();
     Assert.Equal(1, rows());
     Assert.False(page.RecordDAT.IsRun);
+  }
+
+  /// <summary>
+  /// Under a culture with a decimal comma the recorded row still holds the polled values (the
+  /// SQL's numbers are written with a decimal point).
+  /// </summary>
+  [Fact]
+  public void Recording_UnderDecimalCommaCulture_WritesPolledRow() {
+    using var env = new TestEnv();
+    env.Connect();
+    TChlPage page = env.Poll()[0];
+    AfxAppConfig.CustomDirData = env.Dir;
+    var op = new THostPageOP();
+    op.PutChl(page);
+    op.RDStart();
+    page.RecordDAT.DoTimer();
+    CultureInfo saved = CultureInfo.CurrentCulture;
+    CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+    try {
+      page.DoTestCapData(page.CapData);
+    } finally {
+      CultureInfo.CurrentCulture = saved;
+    }
+    var db = new TDmDB();
+    db.ConnDB(page.RecordDAT.AllPathFile);
+    Stopwatch sw = Stopwatch.StartNew();
+    Func<int> rows = () => db.OpenQrySQLDataTable("select * from Work_list where AValue=@AValue", new SQLiteParameter("@AValue", 1.5)).Rows.Count;
+    while (rows() < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    op.RDStop();
+    Assert.Equal(1, rows());
   }
 
   /// <summary>Software and advanced settings go to Option.ini ([Config], [Speed]).</summary>
