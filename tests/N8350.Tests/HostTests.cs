@@ -53,6 +53,20 @@ public class HostTests {
   }
 
   /// <summary>
+  /// Stopping the port threads and starting them again resumes polling.
+  /// </summary>
+  [Fact]
+  public void StopThenStartProcess_PollingResumes() {
+    using var env = new TestEnv();
+    THostObj host = env.Connect();
+    host.StartProcess();
+    host.StopProcess();
+    var got = TestEnv.RunForm(1, () => host.StartProcess());
+    host.StopProcess();
+    Assert.IsType<TRXTimeSlice>(Assert.Single(got).Data);
+  }
+
+  /// <summary>
   /// [Common] MultiPort=1: one port per card, numbered 7000 + SystemID, each holding its card's
   /// channel; without it both cards share the configured port.
   /// </summary>
