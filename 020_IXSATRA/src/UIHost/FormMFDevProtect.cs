@@ -75,7 +75,7 @@ namespace IXSATRA.UIHost
                 this.Text += "[" + FChlList[0].DevID.GetCaption() + "]";
             }
             // Values come from the first channel only. The stored INI values are shown first and
-            // are then overwritten by the limits read from the instrument.
+            // are then overwritten by each limit the instrument returns.
             if (FChlList.Count > 0)
             {
                 MgrData(true, FChlList[0]);
@@ -109,14 +109,14 @@ namespace IXSATRA.UIHost
             try
             {
                 double vRV;
-                AChl.HostChl.ReadFloat(FRegOVP, out vRV);
-                TAppDevExpress.PutEditValue(vRV, edtSetV, 2);
+                if (AChl.HostChl.ReadFloat(FRegOVP, out vRV))
+                    TAppDevExpress.PutEditValue(vRV, edtSetV, 2);
 
-                AChl.HostChl.ReadFloat(FRegOCP, out vRV);
-                TAppDevExpress.PutEditValue(vRV, edtSetA, 2);
+                if (AChl.HostChl.ReadFloat(FRegOCP, out vRV))
+                    TAppDevExpress.PutEditValue(vRV, edtSetA, 2);
 
-                AChl.HostChl.ReadFloat(FRegOPP, out vRV);
-                TAppDevExpress.PutEditValue(vRV, edtSetW, 2);
+                if (AChl.HostChl.ReadFloat(FRegOPP, out vRV))
+                    TAppDevExpress.PutEditValue(vRV, edtSetW, 2);
 
             }
             finally
