@@ -59,8 +59,8 @@ namespace N9000.UIHost.NB101 {
                 Text = Text + "[" + FChlList[0].DevID.GetCaption() + "]";
             }
             
-            // Saved values go in first; a live read from the device then overwrites them, except
-            // in debug TX-run mode, where the saved values stay.
+            // Saved values go in first; each live read from the device that succeeds then overwrites
+            // its value, except in debug TX-run mode, where the saved values stay.
             if(FChlList.Count > 0) {
                 MgrData(true, FChlList[0] as TChlPageNB101);
                 if (!G_DebugInfo.DebugTXRun) {
@@ -94,13 +94,13 @@ namespace N9000.UIHost.NB101 {
             AChl.HostChl.LockPort();
             try {
                 double AValue;
-                AChl.HostChl.ReadFloat((int)FRegOVP, out AValue);
-                TAppDevExpress.PutEditValue(AValue, edtOVP, 2);
-                AChl.HostChl.ReadFloat(FRegOCP, out AValue);
-                TAppDevExpress.PutEditValue(AValue, edtOCP, 2);
+                if (AChl.HostChl.ReadFloat((int)FRegOVP, out AValue))
+                    TAppDevExpress.PutEditValue(AValue, edtOVP, 2);
+                if (AChl.HostChl.ReadFloat(FRegOCP, out AValue))
+                    TAppDevExpress.PutEditValue(AValue, edtOCP, 2);
 
-                AChl.HostChl.ReadFloat(FRegOPP, out AValue);
-                TAppDevExpress.PutEditValue(AValue, edtOPP, 2);
+                if (AChl.HostChl.ReadFloat(FRegOPP, out AValue))
+                    TAppDevExpress.PutEditValue(AValue, edtOPP, 2);
             }
             finally {
                 AChl.HostChl.UnlockPort();
