@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CPubBattery.APIInstrument;
 using DevExpress.XtraEditors;
@@ -112,6 +113,24 @@ public class UIHostTests {
     Assert.Equal(300f, env.RegFloat(1, 102));
   }
 
+  /// <summary>
+  /// Opened while the channel's link error is latched, the dialog keeps the saved limits instead
+  /// of the failed reads' 0.
+  /// </summary>
+  [Fact]
+  public void Protect_ReadFailure_KeepsSavedLimits() {
+    using var env = new TestEnv();
+    env.Connect();
+    TChlPage page = env.Pages()[0];
+    page.INIMgr.WriteRegValue(100, "30");
+    CPub.G_DebugInfo.MNTXError = true;
+    TestEnv.RunForm(2, () => page.HostChl.ReadData(DateTime.Now));
+    Assert.True(page.HostChl.IsTXError);
+    var frm = new FormMFDevProtect();
+    ((IFormProp)frm).PutChl(page, null);
+    Assert.Equal("30", Ctl<TextEdit>(frm, "edtSetV").Text);
+  }
+
   /// <summary>Test delay: the chosen option's code goes to register 90, which the poll reads back.</summary>
   [Fact]
   public void TestDelay_WritesChosenCodeToRegister90() {
@@ -159,6 +178,21 @@ public class UIHostTests {
     Assert.Equal(2, back.List[0].Steps.Count);
     Assert.Equal(3.2, back.List[0].Config.InitV);
     File.Delete(file);
+  }
+
+  /// <summary>A SOC step's voltage that does not parse is refused, so -99 never reaches the step.</summary>
+  [Fact]
+  public void SOCEditItem_UnreadableVoltage_Refused() {
+    var frm = new FormSOCEditItem();
+    Ctl<TextEdit>(frm, "edtSetV").Text = "x";
+    var boxes = new Timer() { Interval = 100 };
+    boxes.Tick += (s, e) => {
+      foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToArray()) f.Close();
+    };
+    boxes.Start();
+    TestEnv.Call(frm, "btnOK_Click", frm, EventArgs.Empty);
+    boxes.Stop();
+    Assert.False(frm.IsUpdate);
   }
 
   /// <summary>SOC table import and export: CSV by column position, XML by its file mark.</summary>
