@@ -11,6 +11,7 @@ using N8330.UIHost;
 using FenveDor;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -423,13 +424,13 @@ namespace N8330
             vStr.Append(PublicSys.MyBoolToInt(AObj.Detect).ToString());
 
             vStr.Append(",");
-            vStr.Append(AObj.ValueSet.ToString());
+            vStr.Append(AObj.ValueSet.ToString(CultureInfo.InvariantCulture));
             vStr.Append(",");
-            vStr.Append(PublicSys.MyFormatFloat(AObj.ValueReal, 3));
+            vStr.Append(AObj.ValueReal.ToString("0.000", CultureInfo.InvariantCulture));
             vStr.Append(",");
-            vStr.Append(PublicSys.MyFormatFloat(AObj.ValueMin, 3));
+            vStr.Append(AObj.ValueMin.ToString("0.000", CultureInfo.InvariantCulture));
             vStr.Append(",");
-            vStr.Append(PublicSys.MyFormatFloat(AObj.ValueMax, 3));
+            vStr.Append(AObj.ValueMax.ToString("0.000", CultureInfo.InvariantCulture));
             vStr.Append(",");
             vStr.Append(AObj.FailCount.ToString());
             vStr.Append(")");
