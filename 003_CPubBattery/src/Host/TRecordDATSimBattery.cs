@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using FenveDor;
@@ -35,13 +36,13 @@ namespace CPubBattery.Host
       StringBuilder vSB2 = new StringBuilder();
 
       vSB1.Append( "DetailRunTime,VValue,AValue,PValue" );
-      vSB2.Append( ATime.ToString() );
+      vSB2.Append( ATime.ToString(CultureInfo.InvariantCulture) );
       vSB2.Append( ',' );
-      vSB2.Append( ARXSlice.VValue.ToString() );
+      vSB2.Append( ARXSlice.VValue.ToString(CultureInfo.InvariantCulture) );
       vSB2.Append( ',' );
-      vSB2.Append( ARXSlice.AValue.ToString() );
+      vSB2.Append( ARXSlice.AValue.ToString(CultureInfo.InvariantCulture) );
       vSB2.Append( ',' );
-      vSB2.Append( ARXSlice.PValue.ToString() );
+      vSB2.Append( ARXSlice.PValue.ToString(CultureInfo.InvariantCulture) );
 
       vSB1.Append( ",Vxsw,Axsw,Pxsw" );
       vSB2.Append( ',' );
@@ -53,20 +54,20 @@ namespace CPubBattery.Host
 
       vSB1.Append( ",RValue,Rxsw" );
       vSB2.Append( ',' );
-      vSB2.Append( ARXSlice.RValue.ToString() );
+      vSB2.Append( ARXSlice.RValue.ToString(CultureInfo.InvariantCulture) );
       vSB2.Append( ',' );
       vSB2.Append( ARXSlice.Rxsw.ToString() );
 
       // QValue and Ah both receive AhValue, and Qxsw and Ahxsw both receive Ahxsw.
       vSB1.Append( ",QValue,Qxsw" );
       vSB2.Append( ',' );
-      vSB2.Append( ARXSlice.AhValue.ToString() );
+      vSB2.Append( ARXSlice.AhValue.ToString(CultureInfo.InvariantCulture) );
       vSB2.Append( ',' );
       vSB2.Append( ARXSlice.Ahxsw.ToString() );
 
       vSB1.Append( ",Ah,Ahxsw" );
       vSB2.Append( ',' );
-      vSB2.Append( ARXSlice.AhValue.ToString() );
+      vSB2.Append( ARXSlice.AhValue.ToString(CultureInfo.InvariantCulture) );
       vSB2.Append( ',' );
       vSB2.Append( ARXSlice.Ahxsw.ToString() );
 
@@ -77,7 +78,7 @@ namespace CPubBattery.Host
       vSB2.Append(TDmDB.QuotedStr(ASysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")));
 
       vSB2.Append(',');
-      vSB2.Append(ASysTime.ToOADate().ToString());
+      vSB2.Append(ASysTime.ToOADate().ToString(CultureInfo.InvariantCulture));
 
       return string.Format( "insert into Work_list ({0}) Values({1})", vSB1.ToString(), vSB2.ToString() );
     }
