@@ -351,15 +351,19 @@ namespace N6900.UIHost
 
 		private void ReadRangePZ2(TChlPage AChl)
 		{
-			AChl.HostChl.ReadInt(FRegLOnTime_n, out int AValue);
-			edtLOnTime.Text = AValue.ToString();
+			if (AChl.HostChl.ReadInt(FRegLOnTime_n, out int AValue))
+			{
+				edtLOnTime.Text = AValue.ToString();
+			}
 			// After the CPCR register number is zeroed, MgrDataPZ2 skips it and the CPCR row stays
 			// hidden, so that button cannot send a write. This field is never restored, so the
 			// zero lasts for the life of the dialog.
 			if (FRegCVRange_n > 0)
 			{
-				AChl.HostChl.ReadInt(FRegCVRange_n, out AValue);
-				cbbCVRange.SelectedIndex = AValue;
+				if (AChl.HostChl.ReadInt(FRegCVRange_n, out AValue))
+				{
+					cbbCVRange.SelectedIndex = AValue;
+				}
 			}
 			// MgrDataPZ2 runs before this in PutChl, so the saved CPCR value has already been read
 			// into the combo before the capability check.
@@ -373,8 +377,10 @@ namespace N6900.UIHost
 			}
 			if (FRegCPCR_n > 0)
 			{
-				AChl.HostChl.ReadInt(FRegCPCR_n, out AValue);
-				cbbCPCR.SelectedIndex = AValue;
+				if (AChl.HostChl.ReadInt(FRegCPCR_n, out AValue))
+				{
+					cbbCPCR.SelectedIndex = AValue;
+				}
 			}
 		}
 
@@ -456,10 +462,14 @@ namespace N6900.UIHost
 			AChl.HostChl.LockPort();
 			try
 			{
-				AChl.HostChl.ReadInt(FRegMaster, out int AValue);
-				cbbMasteMode.SelectedIndex = AValue;
-				AChl.HostChl.ReadInt(FRegMasterID, out AValue);
-				TAppDevExpress.PutEditValue(AValue, edtMasterSlaveID, -1);
+				if (AChl.HostChl.ReadInt(FRegMaster, out int AValue))
+				{
+					cbbMasteMode.SelectedIndex = AValue;
+				}
+				if (AChl.HostChl.ReadInt(FRegMasterID, out AValue))
+				{
+					TAppDevExpress.PutEditValue(AValue, edtMasterSlaveID, -1);
+				}
 			}
 			finally
 			{
