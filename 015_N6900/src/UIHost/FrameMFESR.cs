@@ -112,32 +112,34 @@ namespace N6900.UIHost
         {
             double F1 = 0;
             int I1;
+            // A failed read keeps the saved value in its edit or combo.
+            bool RangeOk, SetOk = true;
             // The range is read first because it decides which set-value register holds the
             // current value.
-            this.FChl.HostChl.ReadInt(this.FRegRange, out I1);
+            RangeOk = this.FChl.HostChl.ReadInt(this.FRegRange, out I1);
             TDevCCRange R1 = NAPIConst.IntToDevCCRange(I1);
             // For any range other than H or L, F1 stays 0 and the edit shows 0.
             switch (R1)
             {
                 case TDevCCRange.H:
-                    base.ReadFloat(this.FRegSetA_H, out F1);
+                    SetOk = base.ReadFloat(this.FRegSetA_H, out F1);
                     break;
                 case TDevCCRange.L:
-                    base.ReadFloat(this.FRegSetA_L, out F1);
+                    SetOk = base.ReadFloat(this.FRegSetA_L, out F1);
                     break;
             }
             //
-            this.cbbRange.Text = FrameCustomMF.GetTextFromRange(R1);
-            PutEditValue(F1, this.edtSetVal, 2);
+            if (RangeOk) this.cbbRange.Text = FrameCustomMF.GetTextFromRange(R1);
+            if (SetOk) PutEditValue(F1, this.edtSetVal, 2);
             //
-            base.ReadInt(this.FRegCLRange, out I1);
             // The instrument value is used directly as a combo index, so it must stay within the
             // item list.
-            this.cbbCLRange.SelectedIndex = I1;
-            base.ReadInt(this.FRegFunc, out I1);
-            this.cbbCLFS.SelectedIndex = I1;
-            base.ReadInt(this.FRegONTime, out I1);
-            PutEditValue(I1, this.edtOnTime, -1);
+            if (base.ReadInt(this.FRegCLRange, out I1))
+                this.cbbCLRange.SelectedIndex = I1;
+            if (base.ReadInt(this.FRegFunc, out I1))
+                this.cbbCLFS.SelectedIndex = I1;
+            if (base.ReadInt(this.FRegONTime, out I1))
+                PutEditValue(I1, this.edtOnTime, -1);
         }
 
         /// <summary>
