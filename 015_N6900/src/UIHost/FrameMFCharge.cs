@@ -95,18 +95,18 @@ namespace N6900.UIHost
         {
             double I1;
             //读电流。
-            base.ReadFloat(this.FRegSetI, out I1);
-            PutEditValue(I1, this.edtSetI,  2);
+            if (base.ReadFloat(this.FRegSetI, out I1))
+                PutEditValue(I1, this.edtSetI,  2);
             //读电压。
-            base.ReadFloat(this.FRegSetU, out I1);
-            PutEditValue(I1, this.edtSetU, 2);
+            if (base.ReadFloat(this.FRegSetU, out I1))
+                PutEditValue(I1, this.edtSetU, 2);
 
             //读充电时间。
             if (this.FRegSetUTime > 0)
             {
                 int I2;
-                base.ReadInt(this.FRegSetUTime, out I2);
-                PutEditValue(I2, this.edtSetUTime, -1);
+                if (base.ReadInt(this.FRegSetUTime, out I2))
+                    PutEditValue(I2, this.edtSetUTime, -1);
             }
         }
 
