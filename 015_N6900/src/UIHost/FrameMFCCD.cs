@@ -240,6 +240,8 @@ namespace N6900.UIHost
         {
             double AV1, AV2, AV3, AV4;
             AV1 = 0; AV2 = 0; AV3 = 0; AV4 = 0;
+            // A failed read keeps the saved value in its edit or combo.
+            bool ARangeOk = true, AOk1, AOk2, AOk3, AOk4;
 
             int ADevRange_I;
             N6900.APIInstrument.TDevCCRange ADevRange = (N6900.APIInstrument.TDevCCRange.H);
@@ -247,7 +249,7 @@ namespace N6900.UIHost
             // assumed.
             if (FRegRange > 0)
             {
-                FChl.HostChl.ReadInt(FRegRange, out ADevRange_I);
+                ARangeOk = FChl.HostChl.ReadInt(FRegRange, out ADevRange_I);
                 ADevRange = N6900.APIInstrument.NAPIConst.IntToDevCCRange(ADevRange_I);
             }
 
@@ -257,35 +259,35 @@ namespace N6900.UIHost
             {
                 case N6900.APIInstrument.TDevCCRange.H:
                 default:
-                    ReadFloat(FRegHSetValue1, out AV1);
-                    ReadFloat(FRegHSetValue2, out AV2);
-                    ReadFloat(FRegHRate1, out AV3);
-                    ReadFloat(FRegHRate2, out AV4);
+                    AOk1 = ReadFloat(FRegHSetValue1, out AV1);
+                    AOk2 = ReadFloat(FRegHSetValue2, out AV2);
+                    AOk3 = ReadFloat(FRegHRate1, out AV3);
+                    AOk4 = ReadFloat(FRegHRate2, out AV4);
                     break;
                 case N6900.APIInstrument.TDevCCRange.L:
-                    ReadFloat(FRegLSetValue1, out AV1);
-                    ReadFloat(FRegLSetValue2, out AV2);
-                    ReadFloat(FRegLRate1, out AV3);
-                    ReadFloat(FRegLRate2, out AV4);
+                    AOk1 = ReadFloat(FRegLSetValue1, out AV1);
+                    AOk2 = ReadFloat(FRegLSetValue2, out AV2);
+                    AOk3 = ReadFloat(FRegLRate1, out AV3);
+                    AOk4 = ReadFloat(FRegLRate2, out AV4);
                     break;
             }
-            cbbRange.Text = GetTextFromRange(ADevRange);
+            if (ARangeOk) cbbRange.Text = GetTextFromRange(ADevRange);
 
             int ADevValue_I;
-            ReadInt(FRegRunMode, out ADevValue_I);
             // The instrument's run-mode code is used directly as the combo index.
-            cbbRunMode.SelectedIndex = (ADevValue_I);
+            if (ReadInt(FRegRunMode, out ADevValue_I))
+                cbbRunMode.SelectedIndex = (ADevValue_I);
 
             //细节参数----------
-            PutEditValue(AV1, edtSetVal1, 2);
-            PutEditValue(AV2, edtSetVal2, 2);
-            PutEditValue(AV3, edtRate1Val, 2);
-            PutEditValue(AV4, edtRate2Val, 2);
+            if (AOk1) PutEditValue(AV1, edtSetVal1, 2);
+            if (AOk2) PutEditValue(AV2, edtSetVal2, 2);
+            if (AOk3) PutEditValue(AV3, edtRate1Val, 2);
+            if (AOk4) PutEditValue(AV4, edtRate2Val, 2);
             double ADevSetValue;
-            ReadFloat(FRegT1, out ADevSetValue);
-            PutEditValue(ADevSetValue, edtT1, 2);
-            ReadFloat(FRegT2, out ADevSetValue);
-            PutEditValue(ADevSetValue, edtT2, 2);
+            if (ReadFloat(FRegT1, out ADevSetValue))
+                PutEditValue(ADevSetValue, edtT1, 2);
+            if (ReadFloat(FRegT2, out ADevSetValue))
+                PutEditValue(ADevSetValue, edtT2, 2);
         }
         public override void DoCapData(N6900.Host.TRXTimeSlice AObj)
         {
