@@ -217,32 +217,34 @@ namespace N6900.UIHost
       v1 = 0;
       v2 = 0;
       v3 = 0;
+      // A failed read keeps the saved value in its edit or combo.
+      bool vRangeOk = true, vOk1 = true, vOk2 = true, vOk3 = true;
       
       int i1;
       TDevCCRange vRange = TDevCCRange.H;
       if (FRegRange > 0)
       {
-        FChl.HostChl.ReadInt(FRegRange, out i1);
+        vRangeOk = FChl.HostChl.ReadInt(FRegRange, out i1);
         vRange = NAPIConst.IntToDevCCRange(i1);
       }
       switch (vRange)
       {
       case TDevCCRange.H :
-        ReadFloat(FRegHSetValue, out v1);
-        ReadFloat(FRegHRate1, out v2);
-        ReadFloat(FRegHRate2, out v3);
+        vOk1 = ReadFloat(FRegHSetValue, out v1);
+        vOk2 = ReadFloat(FRegHRate1, out v2);
+        vOk3 = ReadFloat(FRegHRate2, out v3);
         break;
       case TDevCCRange.L :
-        ReadFloat(FRegLSetValue, out v1);
-        ReadFloat(FRegLRate1, out v2);
-        ReadFloat(FRegLRate2, out v3);
+        vOk1 = ReadFloat(FRegLSetValue, out v1);
+        vOk2 = ReadFloat(FRegLRate1, out v2);
+        vOk3 = ReadFloat(FRegLRate2, out v3);
         break;
       }
 
-      cbbRange.Text = GetTextFromRange(vRange);
-      PutEditValue(v1, edtSetVal, 2);
-      PutEditValue(v2, edtRate1Val, 2);
-      PutEditValue(v3, edtRate2Val, 2);
+      if (vRangeOk) cbbRange.Text = GetTextFromRange(vRange);
+      if (vOk1) PutEditValue(v1, edtSetVal, 2);
+      if (vOk2) PutEditValue(v2, edtRate1Val, 2);
+      if (vOk3) PutEditValue(v3, edtRate2Val, 2);
 
       // Register 220 is read in every mode, but it is only shown, and written back in PutCmd, when
       // cmbVRange is visible.
@@ -251,10 +253,10 @@ namespace N6900.UIHost
 
       if (FRegCVSleep > 0)
       {
-        FChl.HostChl.ReadInt(FRegCVSleep, out i1);
         // The device value is used directly as an index into Fast, Medium, Slow, so it must be 0
         // to 2.
-        this.cbbCVSleep.SelectedIndex = i1;
+        if (FChl.HostChl.ReadInt(FRegCVSleep, out i1))
+          this.cbbCVSleep.SelectedIndex = i1;
       }
 
       // In CC the voltage-range pair takes the place of the CV sleep pair, which is hidden in that
