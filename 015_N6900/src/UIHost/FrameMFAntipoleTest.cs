@@ -103,39 +103,41 @@ namespace N6900.UIHost
 		{
 			double num;
 			int a;
-			this.FChl.HostChl.ReadInt(223, out a);
+			// A failed read keeps the saved value in its edit or combo.
+			bool rangeOk = this.FChl.HostChl.ReadInt(223, out a);
 			TDevCCRange tDevCCRange = NAPIConst.IntToDevCCRange(a);
 			// Only ranges L and H refresh the current and slew fields; any other range leaves them
 			// as they were, but the range text and the voltage fields are still updated.
 			switch (tDevCCRange)
 			{
 				case TDevCCRange.L:
-					this.ReadFloat(222, out num);
-					this.PutEditValue(num, this.edtSetI, 3);
-					this.ReadFloat(226, out num);
-					this.PutEditValue(num, this.edtRate1Val, -1);
-					this.ReadFloat(227, out num);
-					this.PutEditValue(num, this.edtRate2Val, -1);
+					if (this.ReadFloat(222, out num))
+						this.PutEditValue(num, this.edtSetI, 3);
+					if (this.ReadFloat(226, out num))
+						this.PutEditValue(num, this.edtRate1Val, -1);
+					if (this.ReadFloat(227, out num))
+						this.PutEditValue(num, this.edtRate2Val, -1);
 					break;
 				default:
 					if (tDevCCRange == TDevCCRange.H)
 					{
-						this.ReadFloat(221, out num);
-						this.PutEditValue(num, this.edtSetI, 3);
-						this.ReadFloat(224, out num);
-						this.PutEditValue(num, this.edtRate1Val, -1);
-						this.ReadFloat(225, out num);
-						this.PutEditValue(num, this.edtRate2Val, -1);
+						if (this.ReadFloat(221, out num))
+							this.PutEditValue(num, this.edtSetI, 3);
+						if (this.ReadFloat(224, out num))
+							this.PutEditValue(num, this.edtRate1Val, -1);
+						if (this.ReadFloat(225, out num))
+							this.PutEditValue(num, this.edtRate2Val, -1);
 					}
 					break;
 			}
-			this.cbbRange.Text = FrameCustomMF.GetTextFromRange(tDevCCRange);
-			this.ReadFloat(228, out num);
-			this.PutEditValue(num, this.edtTriggerV, -1);
-			this.ReadFloat(229, out num);
-			this.PutEditValue(num, this.edtEndV, 4);
-			this.ReadInt(232, out a);
-			this.cbbTriggerLX.SelectedIndex = a;
+			if (rangeOk)
+				this.cbbRange.Text = FrameCustomMF.GetTextFromRange(tDevCCRange);
+			if (this.ReadFloat(228, out num))
+				this.PutEditValue(num, this.edtTriggerV, -1);
+			if (this.ReadFloat(229, out num))
+				this.PutEditValue(num, this.edtEndV, 4);
+			if (this.ReadInt(232, out a))
+				this.cbbTriggerLX.SelectedIndex = a;
 			// Called after the trigger type is set so the trigger voltage field's enabled state
 			// follows the device value.
 			this.UpdateEditZT();
