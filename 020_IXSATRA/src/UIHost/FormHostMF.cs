@@ -541,14 +541,14 @@ namespace IXSATRA.UIHost
 
 
                 // The value is shown with 2 decimals; for example 4.2 appears as 4.20.
-                AChl.HostChl.ReadFloat(FRegSet30_f, out dVal);
-                PutEditValue(dVal, this.edtReg30, 2);
+                if (AChl.HostChl.ReadFloat(FRegSet30_f, out dVal))
+                    PutEditValue(dVal, this.edtReg30, 2);
 
-                AChl.HostChl.ReadFloat(FRegSet31_f, out dVal);
-                PutEditValue(dVal, this.edtReg31, 2);
+                if (AChl.HostChl.ReadFloat(FRegSet31_f, out dVal))
+                    PutEditValue(dVal, this.edtReg31, 2);
 
-                AChl.HostChl.ReadFloat(FRegSet32_f, out dVal);
-                PutEditValue(dVal, this.edtReg32, 2);
+                if (AChl.HostChl.ReadFloat(FRegSet32_f, out dVal))
+                    PutEditValue(dVal, this.edtReg32, 2);
             }
             finally
             {
