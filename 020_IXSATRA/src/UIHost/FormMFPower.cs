@@ -161,21 +161,22 @@ namespace IXSATRA.UIHost
                 if (FRegRange > 0)
                 {
                     int vIndex;
-                    AChl.HostChl.ReadInt(FRegRange, out vIndex);
+                    // A failed read keeps the saved range selected.
+                    bool vOk = AChl.HostChl.ReadInt(FRegRange, out vIndex);
 
                     // A device range code that is not in FRangeList gives -1, which leaves the
                     // combo box with no selection. CheckTJ then rejects the form until a range is
                     // picked.
                     var vSelectIndex = FRangeList.IndexOf(vIndex);
-                    cbbRange.SelectedIndex = vSelectIndex;
+                    if (vOk) cbbRange.SelectedIndex = vSelectIndex;
                 }
 
                 double vValue;
-                AChl.HostChl.ReadFloat(FRegSetV_f, out vValue);
-                PutEditValue(vValue, edtSetV, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetV_f, out vValue))
+                    PutEditValue(vValue, edtSetV, 2);
 
-                AChl.HostChl.ReadFloat(FRegSetA_f, out vValue);
-                PutEditValue(vValue, edtSetA, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetA_f, out vValue))
+                    PutEditValue(vValue, edtSetA, 2);
             }
             finally
             {
