@@ -213,12 +213,13 @@ namespace N9000.UIHost.NB101
 
                 if (FRegRange > 0)
                 {
-                    AChl.HostChl.ReadInt(FRegRange, out v_int);
+                    // A failed read keeps the saved value in its edit or combo.
+                    bool ok = AChl.HostChl.ReadInt(FRegRange, out v_int);
                     // The device reports a range code, not a list position, so the code is looked
                     // up in FRangeList. FRangeList stays index-aligned with the combo items
                     // because LoadRangeList fills both from the same call.
                     int idx = this.FRangeList.IndexOf(v_int);
-                    this.cbbRangeTwo.SelectedIndex = idx;
+                    if (ok) this.cbbRangeTwo.SelectedIndex = idx;
                     if (this.cbbRangeTwo.SelectedIndex < 0)
                     {
                         // A code not found in FRangeList gives -1; the first range is shown
@@ -227,32 +228,32 @@ namespace N9000.UIHost.NB101
                     }
                 }
 
-                AChl.HostChl.ReadFloat(FRegRES_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtRes, 2);
-                AChl.HostChl.ReadInt(FRegCycleMode_n, out v_int);
-                PutValueReg90(v_int);
-                AChl.HostChl.ReadFloat(FRegStartV_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtStartV, 4);
-                AChl.HostChl.ReadFloat(FRegIncV_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtIncV, 4);
-                AChl.HostChl.ReadFloat(FRegEndV_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtEndV, 4);
-                AChl.HostChl.ReadFloat(FRegSetAIn_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtSetAIn, 2);
-                AChl.HostChl.ReadFloat(FRegSetAOut_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtSetAOut, 2);
-                AChl.HostChl.ReadFloat(FRegEndA_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtEndA, 2);
-                AChl.HostChl.ReadInt(FRegDeadLine_n, out v_int);
+                if (AChl.HostChl.ReadFloat(FRegRES_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtRes, 2);
+                if (AChl.HostChl.ReadInt(FRegCycleMode_n, out v_int))
+                    PutValueReg90(v_int);
+                if (AChl.HostChl.ReadFloat(FRegStartV_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtStartV, 4);
+                if (AChl.HostChl.ReadFloat(FRegIncV_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtIncV, 4);
+                if (AChl.HostChl.ReadFloat(FRegEndV_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtEndV, 4);
+                if (AChl.HostChl.ReadFloat(FRegSetAIn_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtSetAIn, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetAOut_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtSetAOut, 2);
+                if (AChl.HostChl.ReadFloat(FRegEndA_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtEndA, 2);
                 // An out-of-range index from the device is not accepted by the combo, and a
                 // negative one falls back to the first item below.
-                cbbDeadLine.SelectedIndex = v_int;
+                if (AChl.HostChl.ReadInt(FRegDeadLine_n, out v_int))
+                    cbbDeadLine.SelectedIndex = v_int;
                 if (this.cbbDeadLine.SelectedIndex < 0)
                 {
                     this.cbbDeadLine.SelectedIndex = 0;
                 }
-                AChl.HostChl.ReadFloat(FRegStepTime_f, out v_float);
-                TAppDevExpress.PutEditValue(v_float, this.edtStepTime, 2);
+                if (AChl.HostChl.ReadFloat(FRegStepTime_f, out v_float))
+                    TAppDevExpress.PutEditValue(v_float, this.edtStepTime, 2);
             }
             finally
             {
