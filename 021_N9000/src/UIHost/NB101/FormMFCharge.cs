@@ -71,16 +71,16 @@ namespace N9000.UIHost.NB101
             try
             {
                 double vValue;
-                AChl.HostChl.ReadFloat(FRegSetV_f, out vValue);
                 // The last argument is the number of decimals shown: four for voltage, two for the
                 // currents and resistance.
-                CPub.TAppDevExpress.PutEditValue(vValue, edtSetV, 4);
-                AChl.HostChl.ReadFloat(FRegSetAOut_f, out vValue);
-                CPub.TAppDevExpress.PutEditValue(vValue, edtSetAOut, 2);
-                AChl.HostChl.ReadFloat(FRegSetR_f, out vValue);
-                CPub.TAppDevExpress.PutEditValue(vValue, edtSetR, 2);
-                AChl.HostChl.ReadFloat(FRegSetAIn_f, out vValue);
-                CPub.TAppDevExpress.PutEditValue(vValue, edtSetAIn, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetV_f, out vValue))
+                    CPub.TAppDevExpress.PutEditValue(vValue, edtSetV, 4);
+                if (AChl.HostChl.ReadFloat(FRegSetAOut_f, out vValue))
+                    CPub.TAppDevExpress.PutEditValue(vValue, edtSetAOut, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetR_f, out vValue))
+                    CPub.TAppDevExpress.PutEditValue(vValue, edtSetR, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetAIn_f, out vValue))
+                    CPub.TAppDevExpress.PutEditValue(vValue, edtSetAIn, 2);
             }
             finally
             {
