@@ -183,22 +183,23 @@ namespace N9000.UIHost.NB101
                 if (FRegRange > 0)
                 {
                     int rangevalue;
-                    AChl.HostChl.ReadInt(FRegRange, out rangevalue);
+                    // A failed read keeps the saved value in its edit or combo.
+                    bool ok = AChl.HostChl.ReadInt(FRegRange, out rangevalue);
                     int v = FRangeList.IndexOf(rangevalue);
-                    cbbRange.SelectedIndex = v;
+                    if (ok) cbbRange.SelectedIndex = v;
                 }
 
                 double val;
-                AChl.HostChl.ReadFloat(FRegSetV_f, out val);
-                TAppDevExpress.PutEditValue(val, edtSetV, 4);
-                AChl.HostChl.ReadFloat(FRegSetAIn_f, out val);
-                TAppDevExpress.PutEditValue(val, edtSetAIn, 2);
-                AChl.HostChl.ReadFloat(FRegSetAOut_f, out val);
-                TAppDevExpress.PutEditValue(val, edtSetAOut, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetV_f, out val))
+                    TAppDevExpress.PutEditValue(val, edtSetV, 4);
+                if (AChl.HostChl.ReadFloat(FRegSetAIn_f, out val))
+                    TAppDevExpress.PutEditValue(val, edtSetAIn, 2);
+                if (AChl.HostChl.ReadFloat(FRegSetAOut_f, out val))
+                    TAppDevExpress.PutEditValue(val, edtSetAOut, 2);
                 if (VisibleSetR)
                 {
-                    AChl.HostChl.ReadFloat(FRegSetR_f, out val);
-                    TAppDevExpress.PutEditValue(val, edtSetR, 2);
+                    if (AChl.HostChl.ReadFloat(FRegSetR_f, out val))
+                        TAppDevExpress.PutEditValue(val, edtSetR, 2);
                 }
             }
             finally
