@@ -98,16 +98,16 @@ namespace N6900.UIHost
             double v1;
             Int32 i1;
 
-            // Device values overwrite whatever the user has typed. Step voltage is shown with 2
-            // decimals and step time with 1.
-            ReadInt(FRegMode, out i1);
-            cbbMode.SelectedIndex = i1;
+            // Device values overwrite whatever the user has typed; a failed read keeps it. Step
+            // voltage is shown with 2 decimals and step time with 1.
+            if (ReadInt(FRegMode, out i1))
+                cbbMode.SelectedIndex = i1;
 
-            ReadFloat(FRegStepV, out v1);
-            PutEditValue(v1, edtStepV, 2);
+            if (ReadFloat(FRegStepV, out v1))
+                PutEditValue(v1, edtStepV, 2);
 
-            ReadFloat(FRegStepTime, out v1);
-            PutEditValue(v1, edtStepTime, 1);
+            if (ReadFloat(FRegStepTime, out v1))
+                PutEditValue(v1, edtStepTime, 1);
 
         }
 
