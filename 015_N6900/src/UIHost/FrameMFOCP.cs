@@ -95,19 +95,19 @@ namespace N6900.UIHost
         public override void ReadValueRange()
         {
             Double v1 = 0;
-            // Device values replace the edits. The three current and voltage fields use 2 decimals
-            // and the step time uses 1.
-            ReadFloat(FRegInitI, out v1);
-            PutEditValue(v1, edtInitI, 2);
+            // Device values replace the edits; a failed read keeps the edit. The three current and
+            // voltage fields use 2 decimals and the step time uses 1.
+            if (ReadFloat(FRegInitI, out v1))
+                PutEditValue(v1, edtInitI, 2);
 
-            ReadFloat(FRegStepI, out v1);
-            PutEditValue(v1, edtStepI, 2);
+            if (ReadFloat(FRegStepI, out v1))
+                PutEditValue(v1, edtStepI, 2);
 
-            ReadFloat(FRegJZDY, out v1);
-            PutEditValue(v1, edtJZDY, 2);
+            if (ReadFloat(FRegJZDY, out v1))
+                PutEditValue(v1, edtJZDY, 2);
 
-            ReadFloat(FRegStepTime, out v1);
-            PutEditValue(v1, edtStepTime, 1);
+            if (ReadFloat(FRegStepTime, out v1))
+                PutEditValue(v1, edtStepTime, 1);
         }
 
         /// <summary>
