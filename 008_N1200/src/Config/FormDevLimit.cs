@@ -282,17 +282,18 @@ namespace N1200.Config
                         double vValue = default(double);
                         // The value read here is converted with VtoMV, the inverse of the MVtoV
                         // used when writing, so the grid always holds the converted unit.
-                        FMod.Host.NTXPort.ReadFloat(FReg_f_L + vAddr, out vValue);
-                        vRow[CCol_LimitL] = G_AppGlobal.VtoMV(vValue);
+                        // A failed read keeps the saved value in its cell.
+                        if (FMod.Host.NTXPort.ReadFloat(FReg_f_L + vAddr, out vValue))
+                            vRow[CCol_LimitL] = G_AppGlobal.VtoMV(vValue);
 
-                        FMod.Host.NTXPort.ReadFloat(FReg_f_H + vAddr, out vValue);
-                        vRow[CCol_LimitH] = G_AppGlobal.VtoMV(vValue);
+                        if (FMod.Host.NTXPort.ReadFloat(FReg_f_H + vAddr, out vValue))
+                            vRow[CCol_LimitH] = G_AppGlobal.VtoMV(vValue);
 
                         int vValueInt;
-                        FMod.Host.NTXPort.ReadInteger(this.fReg_n_Enabled + vAddr,out vValueInt);
                         // Only a register value of exactly 1 counts as enabled; any other value
                         // shows as disabled.
-                        vRow[CCol_Enabled_n] = vValueInt == 1;
+                        if (FMod.Host.NTXPort.ReadInteger(this.fReg_n_Enabled + vAddr,out vValueInt))
+                            vRow[CCol_Enabled_n] = vValueInt == 1;
 
                         #endregion
 
