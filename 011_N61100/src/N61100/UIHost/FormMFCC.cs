@@ -262,8 +262,10 @@ namespace N61100.UIHost
                 if (FRegRange > 0)
                 {
                     int L_int;
-                    AChl.HostChl.ReadIntLock(FRegRange, out L_int);
-                    L_Range = NAPIConst.IntToDevCCRange(L_int);
+                    // A failed read keeps the saved range in its box.
+                    L_Range = GetRangeFormStrB(cbbRange.Text);
+                    if (AChl.HostChl.ReadIntLock(FRegRange, out L_int))
+                        L_Range = NAPIConst.IntToDevCCRange(L_int);
                 }
                 cbbRange.Text = FormCustomMF.GetTextFromRange(L_Range);
                 ReadSetValue(AChl, L_Range);
