@@ -367,8 +367,10 @@ namespace N61100.UIHost
 				APIInstrument.TDevCCRange aRange = APIInstrument.TDevCCRange.H;
 				if (this.FRegRange > 0)
 				{
-					AChl.HostChl.ReadIntLock(this.FRegRange, out int num);
-					aRange = APIInstrument.NAPIConst.IntToDevCCRange(num);
+					// A failed read keeps the saved range in its box.
+					aRange = FormCustomMF.GetRangeFormStrB(this.cbbRange.Text);
+					if (AChl.HostChl.ReadIntLock(this.FRegRange, out int num))
+						aRange = APIInstrument.NAPIConst.IntToDevCCRange(num);
 				}
 				this.cbbRange.Text = FormCustomMF.GetTextFromRange(aRange);
 				this.ReadSetValue(AChl, aRange);
@@ -424,8 +426,8 @@ namespace N61100.UIHost
 				// editors keep their current contents.
 				if (this.FRegRunMode_n > 0)
 				{
-					AChl.HostChl.ReadInt(this.FRegRunMode_n, out int selectedIndex);
-					this.cbbRunMode.SelectedIndex = selectedIndex;
+					if (AChl.HostChl.ReadInt(this.FRegRunMode_n, out int selectedIndex))
+						this.cbbRunMode.SelectedIndex = selectedIndex;
 				}
 				if (this.FRegRunCount_n > 0)
 				{
