@@ -262,10 +262,10 @@ namespace N61100.UIHost
                 {
                     int val;
                     // The range is read from the device, and the matching set values are then read
-                    // for that range.
-                    AChl.HostChl.ReadIntLock(FRegRange, out val);
-
-                    dev_range = APIInstrument.NAPIConst.IntToDevCCRange(val);
+                    // for that range. A failed read keeps the saved range in its box.
+                    dev_range = GetRangeFormStrB(cbbRange.Text);
+                    if (AChl.HostChl.ReadIntLock(FRegRange, out val))
+                        dev_range = APIInstrument.NAPIConst.IntToDevCCRange(val);
                 }
                 cbbRange.Text = GetTextFromRange(dev_range);
 
