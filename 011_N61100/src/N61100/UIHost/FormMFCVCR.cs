@@ -160,8 +160,10 @@ namespace N61100.UIHost
                 APIInstrument.TDevCCRange lRangeVal = APIInstrument.TDevCCRange.H;
                 if (FRegRange > 0)
                 {
-                    AChl.HostChl.ReadInt(FRegRange, out lVal);
-                    lRangeVal = APIInstrument.NAPIConst.IntToDevCCRange(lVal);
+                    // A failed read keeps the saved range in its box.
+                    lRangeVal = GetRangeFormStrB(cbbRange.Text);
+                    if (AChl.HostChl.ReadInt(FRegRange, out lVal))
+                        lRangeVal = APIInstrument.NAPIConst.IntToDevCCRange(lVal);
                 }
                 // The range read from the device picks which register set is read. With no range
                 // register, H is assumed.
