@@ -105,8 +105,10 @@ namespace N61100.UIHost
                 TDevCCRange VgDevCCRange = default(TDevCCRange);
                 if (FRegRange > 0)
                 {
-                    AChl.HostChl.ReadInt(FRegRange, out VInt);
-                    VgDevCCRange = NAPIConst.IntToDevCCRange(VInt);
+                    // A failed read keeps the saved range in its box.
+                    VgDevCCRange = GetRangeFormStrB(cbbRange.Text);
+                    if (AChl.HostChl.ReadInt(FRegRange, out VInt))
+                        VgDevCCRange = NAPIConst.IntToDevCCRange(VInt);
                 }
                 // When the range register is disabled, the combo still gets the text of the
                 // default range rather than keeping its previous value.
