@@ -135,8 +135,10 @@ namespace N61100.UIHost
                 TDevCCRange lDevRang = default(TDevCCRange);
                 if (FRegRange > 0)
                 {
-                    AChl.HostChl.ReadInt(FRegRange, out l);
-                    lDevRang = NAPIConst.IntToDevCCRange(l);
+                    // A failed read keeps the saved range in its box.
+                    lDevRang = GetRangeFormStrB(cbbRange.Text);
+                    if (AChl.HostChl.ReadInt(FRegRange, out l))
+                        lDevRang = NAPIConst.IntToDevCCRange(l);
                 }
                 cbbRange.Text = GetTextFromRange(lDevRang);
                 // Current limits are shown with 3 decimals; frequency, dwell, duty and slew values
