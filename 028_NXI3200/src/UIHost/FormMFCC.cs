@@ -229,9 +229,10 @@ namespace NXI3200.UIHost
                 {
                     int vInt;
                     // This read takes its own lock, so the port is free again before ReadSetValue
-                    // locks it.
-                    AChl.HostChl.ReadIntLock(this.FRegRange, out vInt);
-                    vRange = NAPIConst.IntToDevCCRange(vInt);
+                    // locks it. A failed read keeps the saved range in its box.
+                    vRange = FormCustomMF.GetRangeFormStrB(cbbRange.Text);
+                    if (AChl.HostChl.ReadIntLock(this.FRegRange, out vInt))
+                        vRange = NAPIConst.IntToDevCCRange(vInt);
                 }
 
                 cbbRange.Text = FormCustomMF.GetTextFromRange(vRange);
