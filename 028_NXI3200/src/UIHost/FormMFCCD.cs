@@ -341,8 +341,10 @@ namespace NXI3200.UIHost
 				APIInstrument.TDevCCRange aDevRange = APIInstrument.TDevCCRange.tdHigh;
 				if (this.FRegRange > 0)
 				{
-					AChl.HostChl.ReadIntLock(this.FRegRange, out var AValue);
-					aDevRange = APIInstrument.NAPIConst.IntToDevCCRange(AValue);
+					// A failed read keeps the saved range in its box.
+					aDevRange = FormCustomMF.GetRangeFormStrB(this.cbbRange.Text);
+					if (AChl.HostChl.ReadIntLock(this.FRegRange, out var AValue))
+						aDevRange = APIInstrument.NAPIConst.IntToDevCCRange(AValue);
 				}
 				this.cbbRange.Text = FormCustomMF.GetTextFromRange(aDevRange);
 				this.ReadSetValue(AChl, aDevRange);
