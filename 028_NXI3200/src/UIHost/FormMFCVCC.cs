@@ -257,8 +257,10 @@ namespace NXI3200.UIHost
 
                 if (this.FRegRange > 0)
                 {
-                    AChl.HostChl.ReadInt(this.FRegRange, out iTemp);
-                    DevRange = NAPIConst.IntToDevCCRange(iTemp);
+                    // A failed read keeps the saved range in its box.
+                    DevRange = GetRangeFormStrB(this.cbbRange.Text);
+                    if (AChl.HostChl.ReadInt(this.FRegRange, out iTemp))
+                        DevRange = NAPIConst.IntToDevCCRange(iTemp);
                 }
 
                 // The range read from the device chooses which register bank supplies the set
