@@ -167,8 +167,10 @@ namespace NXI3200.UIHost
 				TDevCCRange tDevCCRange = TDevCCRange.CC_5V;
 				if (FRegRange > 0)
 				{
-					AChl.HostChl.ReadInt(FRegRange, out AInt);
-					tDevCCRange = NAPIConst.IntToDevCCRange(AInt);
+					// A failed read keeps the saved range in its box.
+					tDevCCRange = GetRangeFormStrB(cbbRange.Text);
+					if (AChl.HostChl.ReadInt(FRegRange, out AInt))
+						tDevCCRange = NAPIConst.IntToDevCCRange(AInt);
 				}
 				switch (tDevCCRange)
 				{
