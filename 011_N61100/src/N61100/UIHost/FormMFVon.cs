@@ -113,8 +113,8 @@ namespace N61100.UIHost
 			try
 			{
 				int num;
-				AChl.HostChl.ReadInt(this.FRegMode_n, out num);
-				this.cbbMode.SelectedIndex = num;
+				if (AChl.HostChl.ReadInt(this.FRegMode_n, out num))
+					this.cbbMode.SelectedIndex = num;
 				double num2;
 				if (AChl.HostChl.ReadFloat(this.FRegVOn_f, out num2))
 					base.PutEditValue(num2, this.edtVOn, 2);
