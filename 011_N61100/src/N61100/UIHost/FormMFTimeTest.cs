@@ -157,21 +157,21 @@ internal class FormMFTimeTest : FormCustomMF
 		{
 			double AValue = default(double);
 			int AValue2 = default(int);
-			AChl.HostChl.ReadInt(FRegMode_n, out AValue2);
-			cbbMode.SelectedIndex = AValue2;
+			if (AChl.HostChl.ReadInt(FRegMode_n, out AValue2))
+				cbbMode.SelectedIndex = AValue2;
 			// The value is shown with 2 decimals.
 			if (AChl.HostChl.ReadFloat(FRegSetValue_f, out AValue))
 				PutEditValue(AValue, edtSetValue, 2);
-			AChl.HostChl.ReadInt(FRegTRIType1_n, out AValue2);
-			cbbTRIType1.SelectedIndex = AValue2;
-			AChl.HostChl.ReadInt(FRegEdge1_n, out AValue2);
-			cbbEdge1.SelectedIndex = AValue2;
+			if (AChl.HostChl.ReadInt(FRegTRIType1_n, out AValue2))
+				cbbTRIType1.SelectedIndex = AValue2;
+			if (AChl.HostChl.ReadInt(FRegEdge1_n, out AValue2))
+				cbbEdge1.SelectedIndex = AValue2;
 			if (AChl.HostChl.ReadFloat(FRegTRIValue1_f, out AValue))
 				PutEditValue(AValue, edtTRIValue1, 2);
-			AChl.HostChl.ReadInt(FRegTRIType2_n, out AValue2);
-			cbbTRIType2.SelectedIndex = AValue2;
-			AChl.HostChl.ReadInt(FRegEdge2_n, out AValue2);
-			cbbEdge2.SelectedIndex = AValue2;
+			if (AChl.HostChl.ReadInt(FRegTRIType2_n, out AValue2))
+				cbbTRIType2.SelectedIndex = AValue2;
+			if (AChl.HostChl.ReadInt(FRegEdge2_n, out AValue2))
+				cbbEdge2.SelectedIndex = AValue2;
 			if (AChl.HostChl.ReadFloat(FRegTRIValue2_f, out AValue))
 				PutEditValue(AValue, edtTRIValue2, 2);
 		}
