@@ -337,8 +337,8 @@ namespace N61100.UIHost
                 {
                     if (this.cbbSetMode.Visible)
                     {
-                        AChl.HostChl.ReadInt(this.FRegMode, out int v);
-                        this.cbbSetMode.SelectedIndex = v;
+                        if (AChl.HostChl.ReadInt(this.FRegMode, out int v))
+                            this.cbbSetMode.SelectedIndex = v;
                         // A negative index from the device falls back to the first entry, "OFF".
                         if (this.cbbSetMode.SelectedIndex < 0) this.cbbSetMode.SelectedIndex = 0;
                     }
