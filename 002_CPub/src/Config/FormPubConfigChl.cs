@@ -149,7 +149,7 @@ namespace CPub.Config
 			this.ClearList();
 
 			string SQLText = "select * from MC8K";
-			DataTable DT = ((TDmDB)G_DBMain.AfxdmDBMain).OpenQrySQLDataTable(SQLText);
+			DataTable DT = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(SQLText);
 			// Cards are read first so each card's NID is available for the channel query below.
 			foreach (DataRow r in DT.Rows)
 			{
@@ -174,7 +174,7 @@ namespace CPub.Config
 				// Existing nodes are cleared so reloading does not duplicate channels.
 				cd.ClearNode();
 				SQLText = "select * from MC8KChl where CardID=" + TDmDB.QuotedStr(cd.NID);
-				DT = ((TDmDB)G_DBMain.AfxdmDBMain).OpenQrySQLDataTable(SQLText);
+				DT = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(SQLText);
 				foreach (DataRow r in DT.Rows)
 				{
 					TN8KChl chl = cd.AddNode();
@@ -359,7 +359,7 @@ namespace CPub.Config
 		private void MgrData(bool ARead, TN8KChl AChl)
 		{
 			string SQLText = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(AChl.GetNID());
-			DataTable DT = ((TDmDB)G_DBMain.AfxdmDBMain).OpenQrySQLDataTable(SQLText);
+			DataTable DT = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(SQLText);
 			if (ARead)
 			{
 				if (DT.Rows.Count > 0)
@@ -379,7 +379,7 @@ namespace CPub.Config
 				}
 				r["Caption"] = AChl.BName;
 				r["Enabled"] = PublicSys.MyBoolToInt(AChl.Enabled);
-				((TDmDB)G_DBMain.AfxdmDBMain).UpdateDataTable(DT, SQLText);
+				G_DBMain.AfxdmDBMain.UpdateDataTable(DT, SQLText);
 			}
 		}
 
@@ -394,7 +394,7 @@ namespace CPub.Config
 				chl.Enabled = Convert.ToBoolean(GetGridItem(i, CCol_Enabled_n));
 			}
 
-			((TDmDB)G_DBMain.AfxdmDBMain).BeginTrans();
+			G_DBMain.AfxdmDBMain.BeginTrans();
 			try
 			{
 				// Each channel does its own query and update inside a single transaction opened
@@ -406,7 +406,7 @@ namespace CPub.Config
 			}
 			finally
 			{
-				((TDmDB)G_DBMain.AfxdmDBMain).EndTrans(true);
+				G_DBMain.AfxdmDBMain.EndTrans(true);
 			}
 		}
 	}

@@ -42,12 +42,12 @@ namespace CPub.DataFile
         /// <param name="ASQL"></param>
         public static void ExecSQL(string ASQL) 
         {
-            ((TDmDB)G_DBWork.AfxdmDB).ExecSQL(ASQL);
+            G_DBWork.AfxdmDB.ExecSQL(ASQL);
         }
 
         public static System.Data.DataTable OpenQrySQLDataTable(string ASQL) 
         {
-            System.Data.DataTable LResult = ((TDmDB)G_DBWork.AfxdmDB).OpenQrySQLDataTable(ASQL);
+            System.Data.DataTable LResult = G_DBWork.AfxdmDB.OpenQrySQLDataTable(ASQL);
             return LResult;
         }
     }
