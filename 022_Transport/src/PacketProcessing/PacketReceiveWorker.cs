@@ -117,12 +117,12 @@ namespace PacketProcessing
                     Connection.ReceivedPackets.Unlock();
                 }
 
-                // Posts message 0xbfa with the kind as wParam. The window then calls
+                // Posts CWM_OnReadData with the kind as wParam. The window then calls
                 // DequeuePacket.
                 if (Connection.WindowHandle != IntPtr.Zero)
                 {
                     IniFile.PostMessage(Connection.WindowHandle,
-                                                  0xbfa,
+                                                  Device.Can.CanPort.CWM_OnReadData,
                                                   packet.Kind,
                                                   0);
                 }
