@@ -413,18 +413,18 @@ namespace N3410.UIHost
                 // Case 0 writes 0 to registers 10, 11 and 12. Cases 1 to 3 write 1 to one register
                 // and leave the other two as they were.
                 case 0:
-                    ((TTXCSCustomPort)FHP.NTXPort).WriteInteger(10, 0);
-                    ((TTXCSCustomPort)FHP.NTXPort).WriteInteger(11, 0);
-                    ((TTXCSCustomPort)FHP.NTXPort).WriteInteger(12, 0);
+                    FHP.NTXPort.WriteInteger(10, 0);
+                    FHP.NTXPort.WriteInteger(11, 0);
+                    FHP.NTXPort.WriteInteger(12, 0);
                     break;
                 case 1:
-                    ((TTXCSCustomPort)FHP.NTXPort).WriteInteger(10, 1);
+                    FHP.NTXPort.WriteInteger(10, 1);
                     break;
                 case 2:
-                    ((TTXCSCustomPort)FHP.NTXPort).WriteInteger(11, 1);
+                    FHP.NTXPort.WriteInteger(11, 1);
                     break;
                 case 3:
-                    ((TTXCSCustomPort)FHP.NTXPort).WriteInteger(12, 1);
+                    FHP.NTXPort.WriteInteger(12, 1);
                     break;
             }
         }
