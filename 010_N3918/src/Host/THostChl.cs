@@ -181,7 +181,7 @@ namespace N3918.Host
             LockPort();
             try
             {
-                fRet = NTXPort.WriteInteger(2, AValue);
+                fRet = NTXPort.WriteInteger(TNTXPort.C_RegAddr_n_Onoff, AValue);
                 // 调试时更改输入端子状态
                 if (G_DebugInfo.DebugTXRun)
                 {
