@@ -1,126 +1,113 @@
-using System;
-using System.Windows.Forms;
-
 namespace N61100.Plot {
-	public partial class FrameMPlotWPF : UserControl {
-        private SymeRel.NChart.FrameSciChart FCore;
+	partial class FrameMPlotWPF {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
 
-		private int FYID_A = 1;
-		private int FYID_P = 2;
-		private int FYID_R = 3;
-		private int FYID_V = 0;
-        private int FSelectedYID_R;
-        private System.Collections.Generic.List<Control> FBtnPltChooseList;
-
-        public bool EnabledAddLineUpdateYRange { get; set; } = true;
-
-        public FrameMPlotWPF() {
-			InitializeComponent();
-
-            FCore = new SymeRel.NChart.FrameSciChart(); ;
-            elementHost1.Child = FCore;
-        }
-
-		public void InitShow() {
-            InitStyle();
-
-            FBtnPltChooseList = new System.Collections.Generic.List<Control>();
-			rbPltA.CheckedChanged += rbPltA_CheckedChanged;
-			rbPltP.CheckedChanged += rbPltA_CheckedChanged;
-			rbPltR.CheckedChanged += rbPltA_CheckedChanged;
-			FBtnPltChooseList.Add(rbPltA);
-			FBtnPltChooseList.Add(rbPltP);
-			FBtnPltChooseList.Add(rbPltR);
-
-			rbPltA.Checked = true;
-		}
-
-
-        private void InitStyle() {
-            FCore.CreateChart(false);
-
-            string LS3, LS4;
-            int LYID;
-
-            LYID = FYID_V;
-            LS4 = CPub.LangV2.CommonRs.C_Voltage;           // "电压";
-            LS3 = LS4 + FenveDor.PubTypes.PutReplaceDWCaption("([V])", "");
-            FCore.PutYStyle(LYID, LS3, LS4);
-            FCore.UpdateYRange(LYID, 0, 50);
-
-            LYID = FYID_A;
-            LS4 = CPub.LangV2.CommonRs.C_Current;                // "电流";
-            LS3 = LS4 + FenveDor.PubTypes.PutReplaceDWCaption("([A])", "");
-            FCore.PutYStyle(LYID, LS3, LS4);
-            FCore.UpdateYRange(LYID, 0, 10);
-
-            LYID = FYID_P;
-            LS4 = CPub.LangV2.CommonRs.C_Power;                 // "功率";
-            LS3 = LS4 + FenveDor.PubTypes.PutReplaceDWCaption("([W])", "");
-            FCore.PutYStyle(LYID, LS3, LS4);
-            FCore.UpdateYRange(LYID, 0, 10);
-
-            LYID = FYID_R;
-            LS4 = CPub.LangV2.CommonRs.C_Res;                       // "负载";
-            LS3 = LS4 + FenveDor.PubTypes.PutReplaceDWCaption("([R])", "");
-            FCore.PutYStyle(LYID, LS3, LS4);
-            FCore.UpdateYRange(LYID, 0, 10);
-
-            LS3 = CPub.LangV2.CommonRs.C_Time;                      // '时间';
-            FCore.PutXTitle(LS3);
-
-            DateTime LBegin, LEnd;
-            LBegin = DateTime.Now;
-            LEnd = LBegin.AddSeconds(60);
-            FCore.UpdateXRange(LBegin , LEnd);
-
-            FCore.InitShow();
-            FCore.ClearData();
-
-        }
-        private void rbPltA_CheckedChanged(object sender, EventArgs e) {
-			var LYID = Convert.ToInt32((sender as Control).Tag);
-			PutChoosePlotInt(LYID);
-		}
-
-		public void PutChoosePlotInt(int AYID) {
-            FCore.PutYVisible(AYID, 1);
-            FSelectedYID_R = AYID;
-            PutCursorIndex(AYID);
-
-		}
-		private void PutCursorIndex(int AYID) {
-		}
-
-
-		public void ClearData() {
-            FCore.ClearData();
-		}
-
-		public void BeginUpdate() {
-            FCore.BeginMyUpdate();
-		}
-
-		public void EndUpdate() {
-            FCore.EndMyUpdate();
-		}
-
-		private void AddLine(int AYID, DateTime ASystime, double AValue) {
-            FCore.AddLine(AYID, ASystime, AValue);
-
-            if (EnabledAddLineUpdateYRange) {
-                FCore.UpdateYRange(AYID);
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing) {
+            // This InitializeComponent never creates a container, so components stays null and
+            // only the base class disposes anything.
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
+            base.Dispose(disposing);
+        }
 
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+		private void InitializeComponent()
+		{
+			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(FrameMPlotWPF));
+			this.pnlPlot = new global::System.Windows.Forms.Panel();
+			this.elementHost1 = new global::System.Windows.Forms.Integration.ElementHost();
+			this.pnlBtn = new global::System.Windows.Forms.Panel();
+			this.rbPltR = new global::System.Windows.Forms.RadioButton();
+			this.rbPltP = new global::System.Windows.Forms.RadioButton();
+			this.rbPltA = new global::System.Windows.Forms.RadioButton();
+			this.pnlPlot.SuspendLayout();
+			this.pnlBtn.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// pnlPlot
+			// 
+			this.pnlPlot.Controls.Add(this.elementHost1);
+			resources.ApplyResources(this.pnlPlot, "pnlPlot");
+			this.pnlPlot.Name = "pnlPlot";
+			// 
+			// elementHost1
+			// 
+			resources.ApplyResources(this.elementHost1, "elementHost1");
+			this.elementHost1.Name = "elementHost1";
+			this.elementHost1.Child = null;
+			// 
+			// pnlBtn
+			// 
+			this.pnlBtn.BackColor = global::System.Drawing.Color.Black;
+			this.pnlBtn.Controls.Add(this.rbPltR);
+			this.pnlBtn.Controls.Add(this.rbPltP);
+			this.pnlBtn.Controls.Add(this.rbPltA);
+			resources.ApplyResources(this.pnlBtn, "pnlBtn");
+			this.pnlBtn.Name = "pnlBtn";
+			// 
+			// rbPltR
+			// 
+			resources.ApplyResources(this.rbPltR, "rbPltR");
+			this.rbPltR.ForeColor = global::System.Drawing.Color.White;
+			this.rbPltR.Name = "rbPltR";
+			this.rbPltR.TabStop = true;
+			this.rbPltR.Tag = "3";
+			this.rbPltR.UseVisualStyleBackColor = true;
+			// 
+			// rbPltP
+			// 
+			resources.ApplyResources(this.rbPltP, "rbPltP");
+			this.rbPltP.ForeColor = global::System.Drawing.Color.White;
+			this.rbPltP.Name = "rbPltP";
+			this.rbPltP.TabStop = true;
+			this.rbPltP.Tag = "2";
+			this.rbPltP.UseVisualStyleBackColor = true;
+			// 
+			// rbPltA
+			// 
+			resources.ApplyResources(this.rbPltA, "rbPltA");
+			this.rbPltA.ForeColor = global::System.Drawing.Color.White;
+			this.rbPltA.Name = "rbPltA";
+			this.rbPltA.TabStop = true;
+			this.rbPltA.Tag = "1";
+			this.rbPltA.UseVisualStyleBackColor = true;
+			// 
+			// $this
+			// 
+			resources.ApplyResources(this, "$this");
+			this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.None;
+			this.Controls.Add(this.pnlPlot);
+			this.Controls.Add(this.pnlBtn);
+			this.Name = "FrameMPlotWPF";
+			this.pnlPlot.ResumeLayout(false);
+			this.pnlBtn.ResumeLayout(false);
+			this.pnlBtn.PerformLayout();
+			this.ResumeLayout(false);
 		}
+		#endregion
 
-		public void AddLineV(DateTime ASystime, double AValue) { AddLine(FYID_V, ASystime, AValue); }
-
-		public void AddLineA(DateTime ASystime, double AValue) { AddLine(FYID_A, ASystime, AValue); }
-
-		public void AddLineP(DateTime ASystime, double AValue) { AddLine(FYID_P, ASystime, AValue); }
-
-		public void AddLineR(DateTime ASystime, double AValue) { AddLine(FYID_R, ASystime, AValue);}
-
-    }
+		private System.Windows.Forms.Panel pnlPlot;
+		private System.Windows.Forms.Panel pnlBtn;
+		private System.Windows.Forms.RadioButton rbPltR;
+		private System.Windows.Forms.RadioButton rbPltP;
+		private System.Windows.Forms.RadioButton rbPltA;
+		/// <summary>
+		/// The designer leaves this host's Child null; the constructor assigns the chart after
+		/// InitializeComponent runs.
+		/// </summary>
+		private System.Windows.Forms.Integration.ElementHost elementHost1;
+	}
 }
