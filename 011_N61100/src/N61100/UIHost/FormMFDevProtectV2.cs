@@ -160,20 +160,20 @@ namespace N61100.UIHost
             AChl.HostChl.LockPort();
             try
             {
-                double finalErr;
-                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OCP, out finalErr))
+                double dValue;
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OCP, out dValue))
                 {
                     // OCP is shown converted by ATomA and written back through mAToA, so the edit and
                     // the stored text use the display unit rather than the device unit.
-                    finalErr = G_AppGlobal.ATomA(finalErr);
-                    TAppDevExpress.PutEditValue(finalErr, this.edtOCP, 2);
+                    dValue = G_AppGlobal.ATomA(dValue);
+                    TAppDevExpress.PutEditValue(dValue, this.edtOCP, 2);
                 }
                 
-                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OVP, out finalErr))
-                    TAppDevExpress.PutEditValue(finalErr, this.edtOVP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OVP, out dValue))
+                    TAppDevExpress.PutEditValue(dValue, this.edtOVP, 2);
 
-                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OPP, out finalErr))
-                    TAppDevExpress.PutEditValue(finalErr, this.edtOPP, 2);
+                if (AChl.HostChl.ReadFloat(this.FRegSet_f_OPP, out dValue))
+                    TAppDevExpress.PutEditValue(dValue, this.edtOPP, 2);
 
                 // A decimals value of -1 is passed for the integer register instead of the 2 used
                 // for the floats.
@@ -343,11 +343,11 @@ namespace N61100.UIHost
                         if (this.cbbSetMode.SelectedIndex < 0) this.cbbSetMode.SelectedIndex = 0;
                     }
 
-                    if (AChl.HostChl.ReadFloat(this.FRegVOn, out double finalErr))
-                        TAppDevExpress.PutEditValue(finalErr, this.edtSetVOn, 2);
+                    if (AChl.HostChl.ReadFloat(this.FRegVOn, out double dValue))
+                        TAppDevExpress.PutEditValue(dValue, this.edtSetVOn, 2);
 
-                    if (AChl.HostChl.ReadFloat(this.FRegVOff, out finalErr))
-                        TAppDevExpress.PutEditValue(finalErr, this.edtSetVOff, 2);
+                    if (AChl.HostChl.ReadFloat(this.FRegVOff, out dValue))
+                        TAppDevExpress.PutEditValue(dValue, this.edtSetVOff, 2);
                 }
                 finally
                 {
