@@ -668,24 +668,24 @@ namespace N61100.UIHost
 			bool result = false;
 			AErrStr = "";
 			APIInstrument.TDevCCRange aDevRange = FormCustomMF.GetRangeFormStrB(this.cbbRange.Text);
-			int num;
-			int num2;
-			int num3;
-			int num4;
+			int regSet1;
+			int regSet2;
+			int regRate1;
+			int regRate2;
 			// Any range other than L uses the H registers. This matches ReadSetValue.
 			if (aDevRange == APIInstrument.TDevCCRange.L)
 			{
-				num = this.FRegLSetValue1_f;
-				num2 = this.FRegLSetValue2_f;
-				num3 = this.FRegLRate1_f;
-				num4 = this.FRegLRate2_f;
+				regSet1 = this.FRegLSetValue1_f;
+				regSet2 = this.FRegLSetValue2_f;
+				regRate1 = this.FRegLRate1_f;
+				regRate2 = this.FRegLRate2_f;
 			}
 			else
 			{
-				num = this.FRegHSetValue1_f;
-				num2 = this.FRegHSetValue2_f;
-				num3 = this.FRegHRate1_f;
-				num4 = this.FRegHRate2_f;
+				regSet1 = this.FRegHSetValue1_f;
+				regSet2 = this.FRegHSetValue2_f;
+				regRate1 = this.FRegHRate1_f;
+				regRate2 = this.FRegHRate2_f;
 			}
 			AChl.HostChl.LockPort();
 			try
@@ -710,13 +710,13 @@ namespace N61100.UIHost
 					set1 = G_AppGlobal.mAToA(set1);
 					set2 = G_AppGlobal.mAToA(set2);
 				}
-				result = AChl.HostChl.WriteFloat(num, set1, out errText);
+				result = AChl.HostChl.WriteFloat(regSet1, set1, out errText);
 				if (!result)
 				{
 					AErrStr = base.GetLabelHint(this.lblSetVal1) + PubTypes.NewLines + errText;
 					return result;
 				}
-				result = AChl.HostChl.WriteFloat(num2, set2, out errText);
+				result = AChl.HostChl.WriteFloat(regSet2, set2, out errText);
 				if (!result)
 				{
 					AErrStr = base.GetLabelHint(this.lblSetVal2) + PubTypes.NewLines + errText;
@@ -762,7 +762,7 @@ namespace N61100.UIHost
 				}
 				if (this.edtRate1Val.Visible)
 				{
-					result = AChl.HostChl.WriteFloat(num3, TAppDevExpress.GetEdtValue(this.edtRate1Val, -99), out errText);
+					result = AChl.HostChl.WriteFloat(regRate1, TAppDevExpress.GetEdtValue(this.edtRate1Val, -99), out errText);
 					if (!result)
 					{
 						AErrStr = base.GetLabelHint(this.lblRate1Val) + PubTypes.NewLines + errText;
@@ -771,7 +771,7 @@ namespace N61100.UIHost
 				}
 				if (this.edtRate2Val.Visible)
 				{
-					result = AChl.HostChl.WriteFloat(num4, TAppDevExpress.GetEdtValue(this.edtRate2Val, -99), out errText);
+					result = AChl.HostChl.WriteFloat(regRate2, TAppDevExpress.GetEdtValue(this.edtRate2Val, -99), out errText);
 					if (!result)
 					{
 						AErrStr = base.GetLabelHint(this.lblRate2Val) + PubTypes.NewLines + errText;
