@@ -91,10 +91,10 @@ namespace N61100.UIHost.SEQ_CC
 			set
 			{
 				// A unit code not in the list leaves the current selection unchanged.
-				int num = this.FTimeDWList.IndexOf(value);
-				if (num >= 0)
+				int index = this.FTimeDWList.IndexOf(value);
+				if (index >= 0)
 				{
-					this.cbbOnTimeDW.SelectedIndex = num;
+					this.cbbOnTimeDW.SelectedIndex = index;
 				}
 			}
 		}
@@ -135,8 +135,8 @@ namespace N61100.UIHost.SEQ_CC
 		private bool CheckTJ()
 		{
 			bool result = false;
-			string text = "";
-			bool flag = true;
+			string errText = "";
+			bool inRange = true;
 			THostChlRange rangeConfig = this.Chl.HostChl.RangeConfig;
 			// Only CCH and CCL modes check the set value against a range; any other mode skips
 			// straight to the on-time check.
@@ -144,27 +144,27 @@ namespace N61100.UIHost.SEQ_CC
 			{
 				if (this.MF != TSEQ_MF.CCL)
 				{
-					flag = true;
+					inRange = true;
 				}
 				else
 				{
-					flag = rangeConfig.InRangeA(TDevCCRange.L, this.SetValue, out text);
+					inRange = rangeConfig.InRangeA(TDevCCRange.L, this.SetValue, out errText);
 				}
 			}
 			else
 			{
-				flag = rangeConfig.InRangeA(TDevCCRange.H, this.SetValue, out text);
+				inRange = rangeConfig.InRangeA(TDevCCRange.H, this.SetValue, out errText);
 			}
-			if (!flag)
+			if (!inRange)
 			{
-				PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetVal), text));
+				PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetVal), errText));
 				return result;
 			}
 			// The on-time is checked as a bare number, without regard to the selected unit.
-			flag = TPubCustomHostChlRange.InRangeSEQStepTime(this.SetOnTime, out text);
-			if (!flag)
+			inRange = TPubCustomHostChlRange.InRangeSEQStepTime(this.SetOnTime, out errText);
+			if (!inRange)
 			{
-				PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblOnTime), text));
+				PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblOnTime), errText));
 				return result;
 			}
 			return true;
