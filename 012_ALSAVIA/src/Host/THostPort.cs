@@ -119,14 +119,14 @@ namespace ALSAVIA.Host
         {
             if (Active)
             {
-                if ((object)FProcess != null) return;
+                if (FProcess != null) return;
                 FProcess = new TThreadOfHostPort();
                 FProcess.FOwner = this;
                 FProcess.Start();
             }
             else
             {
-                if ((object)FProcess != null)
+                if (FProcess != null)
                 {
                     FProcess.Abort();
                     FProcess = null;
