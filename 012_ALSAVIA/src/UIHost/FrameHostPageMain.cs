@@ -354,7 +354,7 @@ namespace ALSAVIA.UIHost
         /// </summary>
         private void BindBtnMF(TDevModeFunc AMF, SimpleButton ABtn, ToolStripMenuItem AMID)
         {
-            ABtn.Tag = (object)NAPIConst.DevFuncToInt(AMF);
+            ABtn.Tag = NAPIConst.DevFuncToInt(AMF);
             ABtn.Click += new EventHandler(this.btnOP0_Click);
             if (AMID == null)
                 return;
@@ -365,7 +365,7 @@ namespace ALSAVIA.UIHost
 
         private void BindBtnDevOption(int AOP, SimpleButton ABtn, ToolStripMenuItem AMID)
         {
-            ABtn.Tag = (object)AOP;
+            ABtn.Tag = AOP;
             ABtn.Click += new EventHandler(this.btnDevOption_Click);
             if (AMID == null)
                 return;
@@ -390,19 +390,19 @@ namespace ALSAVIA.UIHost
                 this.btnBYDSEQ.Top = this.btnSEQV3Edit.Top;
             }
 
-            this.mIDBYDSEQ.Tag = (object)109;
+            this.mIDBYDSEQ.Tag = NAPIConst.C_MFunc_SEQ_PRIRALOR;
             // This handler is wired in every build but returns at once unless IsALSAVIA_BYDSEQ is
             // set.
             this.mIDBYDSEQ.Click += new EventHandler(this.mIDBYDSEQ_Click);
             this.btnSEQV3Edit.Click += new EventHandler(this.btnSEQV3Edit_Click);
             // Sequence run goes through PutStart with code 129, the same path the mode buttons
             // use.
-            this.btnSEQV3Run.Tag = (object)129;
+            this.btnSEQV3Run.Tag = NAPIConst.C_MFunc_SEQ_V3;
             this.btnSEQV3Run.Click += new EventHandler(this.btnSEQV3Run_Click);
             this.mIDSEQV3Edit.Text = this.btnSEQV3Edit.Text;
             this.mIDSEQV3Run.Text = this.btnSEQV3Run.Text;
             this.mIDSEQV3Edit.Click += new EventHandler(this.mIDSEQV3Edit_Click);
-            this.mIDSEQV3Run.Tag = (object)129;
+            this.mIDSEQV3Run.Tag = NAPIConst.C_MFunc_SEQ_V3;
             this.mIDSEQV3Run.Click += new EventHandler(this.mIDSEQV3Run_Click);
         }
 
