@@ -154,25 +154,25 @@ namespace ALSAVIA.UIHost.SEQV2
                 // The layout is register 500 for the step count, then for each step 501 for the
                 // 1-based index and 502 to 505 for current, on time, off time and loop count, then
                 // 506 for the run count. Three steps take 1 + 3×5 + 1 = 17 writes.
-                if (!this._WriteInteger(AChl, 500, ASEQ.List.Count, out AErrStr))
+                if (!this._WriteInteger(AChl, NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_LENGTH, ASEQ.List.Count, out AErrStr))
                     return vBo;
                 for (int i = 0; i < ASEQ.List.Count; i++)
                 {
                     TSEQItem vObj = ASEQ.List[i];
                     // The step index is 1-based: the first step is written as 1, not 0.
                     int Addr_Offset = i + 1;
-                    if (!this._WriteInteger(AChl, 501, Addr_Offset, out AErrStr))
+                    if (!this._WriteInteger(AChl, NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_EDIT_STEP, Addr_Offset, out AErrStr))
                         return vBo;
-                    if (!this._WriteFloat(AChl, 502, vObj.SetI, out AErrStr))
+                    if (!this._WriteFloat(AChl, NAPIConst_SEQV2.C_RegAddr_f_CC_SEQ_SET_VALUE, vObj.SetI, out AErrStr))
                         return vBo;
-                    if (!this._WriteFloat(AChl, 503, vObj.OnTime, out AErrStr))
+                    if (!this._WriteFloat(AChl, NAPIConst_SEQV2.C_RegAddr_f_CC_SEQ_ON_TIME, vObj.OnTime, out AErrStr))
                         return vBo;
-                    if (!this._WriteFloat(AChl, 504, vObj.OFFTime, out AErrStr))
+                    if (!this._WriteFloat(AChl, NAPIConst_SEQV2.C_RegAddr_f_CC_SEQ_OFF_TIME, vObj.OFFTime, out AErrStr))
                         return vBo;
-                    if (!this._WriteInteger(AChl, 505, vObj.LoopNum, out AErrStr))
+                    if (!this._WriteInteger(AChl, NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_STEP_CYCLE, vObj.LoopNum, out AErrStr))
                         return vBo;
                 }
-                if (!this._WriteInteger(AChl, 506, ASEQ.Config.RunCount, out AErrStr))
+                if (!this._WriteInteger(AChl, NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_CYCLE, ASEQ.Config.RunCount, out AErrStr))
                     return vBo;
 
                 vBo = true;
