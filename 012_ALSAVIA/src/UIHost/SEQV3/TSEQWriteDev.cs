@@ -51,7 +51,7 @@ namespace ALSAVIA.UIHost.SEQV3
         // 保存到CPU模块去
         private void Save()
         {
-            FChl.HostChl.NTXPort.WriteInteger(258, 1);
+            FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Save, 1);
         }
 
 
@@ -73,7 +73,7 @@ namespace ALSAVIA.UIHost.SEQV3
 
             //发送文件的头 =========================
             //发送本盘文件的代用BH
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(202, AFile.BH);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_File, AFile.BH);
             // Every write is followed by this call, which always overwrites LastError, even on
             // success; only the return value means failure.
             if (_PutErrorRegAddr(202) == false)
@@ -93,17 +93,17 @@ namespace ALSAVIA.UIHost.SEQV3
                 lStepCount = AFile.Steps.Count;
             }
 
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(203, lStepCount);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_StepNum, lStepCount);
             if (_PutErrorRegAddr(203) == false)
                 return ret;
 
             //发送关联文件号
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(205, AFile.Config.LinkFileBH);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Link, AFile.Config.LinkFileBH);
             if (_PutErrorRegAddr(205) == false)
                 return ret;
 
             //发送盘循环次数
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(204, AFile.Config.RunCount);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Loop, AFile.Config.RunCount);
             if (_PutErrorRegAddr(204) == false)
                 return ret;
 
@@ -144,18 +144,18 @@ namespace ALSAVIA.UIHost.SEQV3
             bool ret = false;
 
             //发送步BH
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(207, FnStep);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Step, FnStep);
             if (_PutErrorRegAddr(207) == false)
                 return ret;
 
 
             // 发送ModFunc
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(208, AStep.GetModeFuncToInt());
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Mode, AStep.GetModeFuncToInt());
             if (_PutErrorRegAddr(208) == false)
                 return ret;
 
             // 发送本步值
-            FLastbRet = FChl.HostChl.NTXPort.WriteFloat(210, AStep.SetValue);
+            FLastbRet = FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_SetValue, AStep.SetValue);
             if (_PutErrorRegAddr(210) == false)
                 return ret;
             
@@ -167,14 +167,14 @@ namespace ALSAVIA.UIHost.SEQV3
                 // device already holds.
                 if (AStep.Rate1 > 0)
                 {
-                    FLastbRet = FChl.HostChl.NTXPort.WriteFloat(212, AStep.Rate1);
+                    FLastbRet = FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_CSlope1, AStep.Rate1);
                     if (_PutErrorRegAddr(212) == false)                         
                         return ret;
                 }
 
                 if (AStep.Rate2 > 0)
                 {
-                    FLastbRet = FChl.HostChl.NTXPort.WriteFloat(213, AStep.Rate2);
+                    FLastbRet = FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_CSlope2, AStep.Rate2);
                     if (_PutErrorRegAddr(213) == false) 
                         return ret;
                 }
@@ -182,18 +182,18 @@ namespace ALSAVIA.UIHost.SEQV3
 
 
             // 发送停留时间
-            FLastbRet = FChl.HostChl.NTXPort.WriteFloat(211, AStep.OnTime);
+            FLastbRet = FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_OnTime, AStep.OnTime);
             if (_PutErrorRegAddr(211) == false)
                 return ret;
 
 
             //发送 检查项目
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(250, AStep.GetChkLBInt());
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_CheckLBS, AStep.GetChkLBInt());
             if (_PutErrorRegAddr(250) == false)
                 return ret;
 
             //发送 不中止条件项目
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(251, AStep.StopTJ);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_CheckLBS_OP, AStep.StopTJ);
             if (_PutErrorRegAddr(251) == false)
                 return ret;
 
@@ -201,11 +201,11 @@ namespace ALSAVIA.UIHost.SEQV3
             //考虑是检查二个参数
             if (AStep.ChkLB != TSEQ_CheckLB.OFF)
             {
-                FLastbRet = FChl.HostChl.NTXPort.WriteFloat(252, AStep.ChkMin);
+                FLastbRet = FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_CheckL, AStep.ChkMin);
                 if (_PutErrorRegAddr(252) == false)
                     return ret;
 
-                FLastbRet = FChl.HostChl.NTXPort.WriteFloat(253, AStep.ChkMax);
+                FLastbRet = FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_CheckH, AStep.ChkMax);
                 if (_PutErrorRegAddr(253) == false)
                     return ret;
             }
@@ -218,15 +218,15 @@ namespace ALSAVIA.UIHost.SEQV3
         public bool WriteSEQFileStepNone(int AStepBH)
         {
             bool ret = false;
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(207, AStepBH);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Step, AStepBH);
 
-            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(208, 0);
-            FChl.HostChl.NTXPort.WriteFloat(210, 0);
+            FLastbRet = FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Mode, 0);
+            FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_SetValue, 0);
             // The placeholder step uses mode 0, setpoint 0 and a dwell of 1, with no check. Only
             // the first two writes update FLastbRet, and the method always returns false.
-            FChl.HostChl.NTXPort.WriteFloat(211, 1);
-            FChl.HostChl.NTXPort.WriteInteger(250, 0);
-            FChl.HostChl.NTXPort.WriteInteger(251, 0);
+            FChl.HostChl.NTXPort.WriteFloat(NAPIConst_SEQV3.C_RegAddr_f_Auto_OnTime, 1);
+            FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_CheckLBS, 0);
+            FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_CheckLBS_OP, 0);
             return ret;
         }
 
@@ -234,7 +234,7 @@ namespace ALSAVIA.UIHost.SEQV3
         //写入结束
         public void WriteSEQEnd()
         {
-            FChl.HostChl.NTXPort.WriteInteger(202, 1);
+            FChl.HostChl.NTXPort.WriteInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_File, 1);
         }
 
     }
