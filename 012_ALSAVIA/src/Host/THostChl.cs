@@ -377,19 +377,19 @@ namespace ALSAVIA.Host
                 int vValue;
                 if (G_AppGlobal.IsALSAVIA_BYDSEQ)
                 {
-                    NTXPort.ReadInteger(508, out vValue);
+                    NTXPort.ReadInteger(NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_CURRENT_STEP, out vValue);
                     ASlice.SEQStep = vValue;
 
-                    NTXPort.ReadInteger(509, out vValue);
+                    NTXPort.ReadInteger(NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_CURRENT_STEP_CYCLE, out vValue);
                     ASlice.SEQStepLoop = vValue;
 
-                    NTXPort.ReadInteger(510, out vValue);
+                    NTXPort.ReadInteger(NAPIConst_SEQV2.C_RegAddr_n_CC_SEQ_CURRENT_CYCLE, out vValue);
                     ASlice.SEQLoopNum = vValue;
 
                 }
                 else
                 {
-                    NTXPort.ReadInteger(255, out vValue);
+                    NTXPort.ReadInteger(NAPIConst_SEQV3.C_RegAddr_n_Auto_Result, out vValue);
                     ASlice.SEQV3State = vValue;
                 }
 
