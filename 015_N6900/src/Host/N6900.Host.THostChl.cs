@@ -114,7 +114,7 @@ namespace N6900.Host
             {
                 // CapData fills RetBuf; a count of zero or less is treated as a link failure
                 // below.
-                RetCount =((TTXCSCustomPort) NTXPort).CapData(out RetBuf, out ErrStr);
+                RetCount =NTXPort.CapData(out RetBuf, out ErrStr);
             }
             finally
             {
@@ -147,7 +147,7 @@ namespace N6900.Host
                 // simulated V, A, P, R, on state and mode replace the parsed ones, while the
                 // parsed states and timing values remain.
                 GetCapData(RetBuf,RetBuf.Length, ref ASlice);
-                if(((TTXCSCustomPort) NTXPort).DebugRun)
+                if(NTXPort.DebugRun)
                 {
                     ASlice.VValue=FMNObj.UValue;
                     ASlice.AValue=FMNObj.IValue;
@@ -221,12 +221,12 @@ namespace N6900.Host
             this.LockPort();
             try
             {
-                if(!((TTXCSCustomPort)this.NTXPort).ReadInteger(115, out vTmpValue))
+                if(!this.NTXPort.ReadInteger(115, out vTmpValue))
                     return;
                 ZHRetData.State = vTmpValue;
                 if(EnabledSEQLoopCount())
                 {
-                    ((TTXCSCustomPort)this.NTXPort).ReadInteger(216, out vTmpValue);
+                    this.NTXPort.ReadInteger(216, out vTmpValue);
                     ZHRetData.Value1 = vTmpValue;
                     ZHRetData.Xsw1 = 0;
                 }
@@ -248,10 +248,10 @@ namespace N6900.Host
             try
             {
                // ESR: state from register 83, value from register 84, shown with 2 decimals.
-               if(!((TTXCSCustomPort)NTXPort).ReadInteger(83, out vTmpValue))
+               if(!NTXPort.ReadInteger(83, out vTmpValue))
                    return;
                 ZHRetData.State = vTmpValue;
-                ((TTXCSCustomPort)NTXPort).ReadFloat(84, out tTmpData);
+                NTXPort.ReadFloat(84, out tTmpData);
                 ZHRetData.Value1 = tTmpData;
                 ZHRetData.Xsw1 =2;
             }finally {
@@ -270,10 +270,10 @@ namespace N6900.Host
             try
             {
                // OCP: state from register 126, value from register 127, shown with 2 decimals.
-               if(!((TTXCSCustomPort)NTXPort).ReadInteger(126, out vTmpValue))
+               if(!NTXPort.ReadInteger(126, out vTmpValue))
                    return;
                 ZHRetData.State = vTmpValue;
-                ((TTXCSCustomPort)NTXPort).ReadFloat(127, out tTmpData);
+                NTXPort.ReadFloat(127, out tTmpData);
                 ZHRetData.Value1 = tTmpData;
                 ZHRetData.Xsw1 =2;
             }finally {
@@ -290,7 +290,7 @@ namespace N6900.Host
             LockPort();
             try
             {
-                ((TTXCSCustomPort)NTXPort).ReadFloat(230, out tTmpData);
+                NTXPort.ReadFloat(230, out tTmpData);
                 ZHRetData.Value1 =tTmpData;
 
                 ZHRetData.Xsw1 =0;
@@ -310,7 +310,7 @@ namespace N6900.Host
             {
                // MPPT: state 202 and mode 208 must both read, or no result is attached. Values
                // come from registers 203 to 207, each shown with 2 decimals.
-               if(!((TTXCSCustomPort)NTXPort).ReadInteger(202, out vTmpValue))
+               if(!NTXPort.ReadInteger(202, out vTmpValue))
                    return;
                 // In debug runs the state is forced to 1 while the input is on.
                 if(G_DebugInfo.DebugTXRun&&ASlice.IsON)
@@ -318,26 +318,26 @@ namespace N6900.Host
                    vTmpValue = 1;
                 }
                 ZHRetData.State = vTmpValue;
-                if(!((TTXCSCustomPort)NTXPort).ReadInteger(208, out vTmpValue))
+                if(!NTXPort.ReadInteger(208, out vTmpValue))
                     return;
                 ZHRetData.Mode = vTmpValue;
-                ((TTXCSCustomPort)NTXPort).ReadFloat(203, out tTmpData);
+                NTXPort.ReadFloat(203, out tTmpData);
                 ZHRetData.Value1 = tTmpData;
                 ZHRetData.Xsw1 =2;
 
-                ((TTXCSCustomPort)NTXPort).ReadFloat(204, out tTmpData);
+                NTXPort.ReadFloat(204, out tTmpData);
                 ZHRetData.Value2 = tTmpData;
                 ZHRetData.Xsw2 =2;
 
-                ((TTXCSCustomPort)NTXPort).ReadFloat(205, out tTmpData);
+                NTXPort.ReadFloat(205, out tTmpData);
                 ZHRetData.Value3 = tTmpData;
                 ZHRetData.Xsw3 =2;
 
-                ((TTXCSCustomPort)NTXPort).ReadFloat(206, out tTmpData);
+                NTXPort.ReadFloat(206, out tTmpData);
                 ZHRetData.Value4 = tTmpData;
                 ZHRetData.Xsw4 =2;
 
-                ((TTXCSCustomPort)NTXPort).ReadFloat(207, out tTmpData);
+                NTXPort.ReadFloat(207, out tTmpData);
                 ZHRetData.Value5 = tTmpData;
                 ZHRetData.Xsw5 =2;
             }finally {
@@ -490,7 +490,7 @@ namespace N6900.Host
                 return Result;
             LockPort();
             try{
-                Result = ((TTXCSCustomPort)NTXPort).WriteInteger(13, NAPIConst.DevFuncToInt(AValue));
+                Result = NTXPort.WriteInteger(13, NAPIConst.DevFuncToInt(AValue));
                 if(( G_DebugInfo.DebugTXRun ))
                 {
                     FMNObj.ModeFunc = AValue;
@@ -511,7 +511,7 @@ namespace N6900.Host
             try
             {
                 int vTmpInt;
-                ((TTXCSCustomPort)NTXPort).ReadInteger(13, out vTmpInt);
+                NTXPort.ReadInteger(13, out vTmpInt);
 
                 if(( G_DebugInfo.DebugTXRun ))
                 {
@@ -532,7 +532,7 @@ namespace N6900.Host
                 return Result;
             LockPort();
             try{
-                 Result = ((TTXCSCustomPort)NTXPort).WriteInteger(14, AValue);
+                 Result = NTXPort.WriteInteger(14, AValue);
 
                  if(G_DebugInfo.DebugTXRun)
                  {
@@ -553,7 +553,7 @@ namespace N6900.Host
             // The simulated value is updated before the error check is passed to the port, so it
             // changes even when the write fails.
             FMNObj.PutValue(ARegAddr, AValue);
-            Result =((TTXCSCustomPort)NTXPort).WriteFloat(ARegAddr, AValue, out AErrStr);
+            Result =NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
             return Result;
         }
 
@@ -563,7 +563,7 @@ namespace N6900.Host
             bool Result=false;
             if(FIsTXError)
                 return Result;
-            Result =((TTXCSCustomPort)NTXPort).WriteInteger(ARegAddr, AValue, out AErrStr);
+            Result =NTXPort.WriteInteger(ARegAddr, AValue, out AErrStr);
             return Result;
         }
 
@@ -573,7 +573,7 @@ namespace N6900.Host
             if(FIsTXError)
                 return Result;
             string tTmpStr;
-            Result =((TTXCSCustomPort) NTXPort).WriteInteger(ARegAddr, AValue, out tTmpStr);
+            Result =NTXPort.WriteInteger(ARegAddr, AValue, out tTmpStr);
             return Result;
         }
 
@@ -585,7 +585,7 @@ namespace N6900.Host
             bool Result=false;
             LockPort();
             try{
-                Result =((TTXCSCustomPort)NTXPort).WriteFloat(ARegAddr, AValue, out AErrStr);
+                Result =NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
             }finally{
                 UnlockPort();
             }
@@ -625,7 +625,7 @@ namespace N6900.Host
             bool Result=false;
             if(FIsTXError)
                 return Result;
-           Result=((TTXCSCustomPort)NTXPort).ReadFloat(ARegAddr, out AValue);
+           Result=NTXPort.ReadFloat(ARegAddr, out AValue);
            return Result;
         }
         public bool ReadInt(int ARegAddr, out int AValue)
@@ -634,7 +634,7 @@ namespace N6900.Host
             bool Result=false;
             if(FIsTXError)
                 return Result;
-           Result=((TTXCSCustomPort)NTXPort).ReadInteger(ARegAddr, out AValue);
+           Result=NTXPort.ReadInteger(ARegAddr, out AValue);
            return Result;
         }
 
@@ -660,7 +660,7 @@ namespace N6900.Host
             LockPort();
             try
             {
-                Result = ((TTXCSCustomPort)NTXPort).ReadInteger(ARegAddr, out AValue);
+                Result = NTXPort.ReadInteger(ARegAddr, out AValue);
             }finally{
                 UnlockPort();
             }

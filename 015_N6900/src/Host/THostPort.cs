@@ -33,7 +33,7 @@ namespace N6900.Host
         #region Dispose接口实现
         public void Dispose()
         {
-            ((TTXCSCustomPort) this.FNTXPort).Free(false);
+            this.FNTXPort.Free(false);
         }
         #endregion
 
@@ -77,13 +77,13 @@ namespace N6900.Host
             // opens a network link with PortName as the IP address and LPOrBoudrate as the port.
             if (TXMode == 1)
             {
-                ((TTXCSCustomPort) FNTXPort).OpenCom(PortName,LPOrBoudrate,ComCheck,DefSysID);
+                FNTXPort.OpenCom(PortName,LPOrBoudrate,ComCheck,DefSysID);
             }
             else
             {
-                ((TTXCSCustomPort) FNTXPort).OpenLan(PortName, LPOrBoudrate, DefSysID);
+                FNTXPort.OpenLan(PortName, LPOrBoudrate, DefSysID);
             }
-            if (!((TTXCSCustomPort)FNTXPort).Connected)
+            if (!FNTXPort.Connected)
             {
                 return -1;
             }
@@ -96,7 +96,7 @@ namespace N6900.Host
 
         public void ClosePort()
         {
-            ((TTXCSCustomPort)FNTXPort).Close();
+            FNTXPort.Close();
         }
 
         /// <summary>

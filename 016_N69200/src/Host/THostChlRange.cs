@@ -133,15 +133,15 @@ namespace N69200.Host
             {
                 // In debug runs no device is read and a wide -9999..9999 window is stored, so
                 // nearly every value passes.
-                if (((TTXCSCustomPort)FChl.NTXPort).DebugRun)
+                if (FChl.NTXPort.DebugRun)
                 {
                     AMin = -9999;
                     AMax = 9999;
                 }
                 else
                 {
-                    ((TTXCSCustomPort)FChl.NTXPort).ReadFloat(AMinReg, out AMin);
-                    ((TTXCSCustomPort)FChl.NTXPort).ReadFloat(AMaxReg, out AMax);
+                    FChl.NTXPort.ReadFloat(AMinReg, out AMin);
+                    FChl.NTXPort.ReadFloat(AMaxReg, out AMax);
                 }
                 // Read results are not checked here: whatever the out values hold after ReadFloat
                 // is rounded and stored.
@@ -159,15 +159,15 @@ namespace N69200.Host
             int AMin, AMax;
             if (FindItem(ARegAddr) == null)
             {
-                if (((TTXCSCustomPort)FChl.NTXPort).DebugRun)
+                if (FChl.NTXPort.DebugRun)
                 {
                     AMin = -9999;
                     AMax = 9999;
                 }
                 else
                 {
-                    ((TTXCSCustomPort)FChl.NTXPort).ReadInteger(AMinReg, out AMin);
-                    ((TTXCSCustomPort)FChl.NTXPort).ReadInteger(AMaxReg, out AMax);
+                    FChl.NTXPort.ReadInteger(AMinReg, out AMin);
+                    FChl.NTXPort.ReadInteger(AMaxReg, out AMax);
                 }
 
                 AddValue(ARegAddr, AMin, AMax);
@@ -183,8 +183,8 @@ namespace N69200.Host
             int AMin, AMax;
             if (FindItem(ARegAddr) == null)
             {
-                ((TTXCSCustomPort)FChl.NTXPort).ReadInteger(AMinReg, out AMin);
-                ((TTXCSCustomPort)FChl.NTXPort).ReadInteger(AMaxReg, out AMax);
+                FChl.NTXPort.ReadInteger(AMinReg, out AMin);
+                FChl.NTXPort.ReadInteger(AMaxReg, out AMax);
 
                 AddValue(ARegAddr, AMin, AMax);
             }
