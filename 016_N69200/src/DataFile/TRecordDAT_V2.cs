@@ -63,16 +63,16 @@ namespace N69200.DataFile
             string Result = "";
             if (FChlPage == null) return Result;
 
-            TChlPage hlhost = FChlPage as TChlPage;
+            TChlPage chlPage = FChlPage as TChlPage;
 
             String s0 = "DetailRunTime,VValue,AValue,PValue";
-            String s1 = ATime.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(hlhost.CapData.VValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(hlhost.CapData.AValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(hlhost.CapData.PValue, CultureInfo.InvariantCulture);
+            String s1 = ATime.ToString(CultureInfo.InvariantCulture) + "," + Convert.ToString(chlPage.CapData.VValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(chlPage.CapData.AValue, CultureInfo.InvariantCulture) + "," + Convert.ToString(chlPage.CapData.PValue, CultureInfo.InvariantCulture);
             s0 += ",Vxsw,Axsw,Pxsw";
-            s1 += "," + hlhost.CapData.Vxsw.ToString() + "," + hlhost.CapData.Axsw.ToString() + "," + hlhost.CapData.Pxsw.ToString();
+            s1 += "," + chlPage.CapData.Vxsw.ToString() + "," + chlPage.CapData.Axsw.ToString() + "," + chlPage.CapData.Pxsw.ToString();
             s0 += ",RValue,Rxsw";
-            s1 += "," + Convert.ToString(hlhost.CapData.RValue, CultureInfo.InvariantCulture) + "," + hlhost.CapData.Rxsw.ToString();
+            s1 += "," + Convert.ToString(chlPage.CapData.RValue, CultureInfo.InvariantCulture) + "," + chlPage.CapData.Rxsw.ToString();
             s0 += ",SysTime,SysTimeF";
-            s1 += "," + TDmDB.QuotedStr(hlhost.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + hlhost.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
+            s1 += "," + TDmDB.QuotedStr(chlPage.CapData.SysTime.ToString("yyyy-MM-dd HH:mm:ss.fff")) + "," + chlPage.CapData.SysTime.ToOADate().ToString(CultureInfo.InvariantCulture);
             Result = string.Format(@"insert into Work_list ({0}) Values({1})", s0, s1);
             return Result;
         }
