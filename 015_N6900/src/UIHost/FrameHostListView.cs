@@ -91,15 +91,15 @@ namespace N6900.UIHost
             // Column 0 (CCol_Index) gets no _SetColumn call. It holds each row's position in
             // FChlList, and row lookups read that value back to find the channel.
             base.Grid.DataSource = a;
-            base._SetColumn(1, LangMRs.CCol_ON, 40);
-            base._SetColumn(2, LangMRs.CCol_ChlName, 90);
-            base._SetColumn(3, LangMRs.CCol_FunMode, 80);
-            base._SetColumn(4, CommonRs.C_Voltage + TAppPublic.GetVDW(true), 85);
-            base._SetColumn(5, CommonRs.C_Current + TAppPublic.GetADW(true), 85);
-            base._SetColumn(6, CommonRs.C_Power + TAppPublic.GetPDW(true), 85);
-            base._SetColumn(7, CommonRs.C_Res + TAppPublic.GetRDW(true), 85);
-            base._SetColumn(8, CommonRs.C_TEMP_WD + TAppPublic.GetTDW(true), 70);
-            base._SetColumn(9, LangMRs.CCol_ZTExp, 80);
+            base._SetColumn(CCol_ON_n, LangMRs.CCol_ON, 40);
+            base._SetColumn(CCol_ChlName_n, LangMRs.CCol_ChlName, 90);
+            base._SetColumn(CCol_FunMode_n, LangMRs.CCol_FunMode, 80);
+            base._SetColumn(CCol_V_n, CommonRs.C_Voltage + TAppPublic.GetVDW(true), 85);
+            base._SetColumn(CCol_A_n, CommonRs.C_Current + TAppPublic.GetADW(true), 85);
+            base._SetColumn(CCol_P_n, CommonRs.C_Power + TAppPublic.GetPDW(true), 85);
+            base._SetColumn(CCol_R_n, CommonRs.C_Res + TAppPublic.GetRDW(true), 85);
+            base._SetColumn(CCol_T_n, CommonRs.C_TEMP_WD + TAppPublic.GetTDW(true), 70);
+            base._SetColumn(CCol_ZTExp_n, LangMRs.CCol_ZTExp, 80);
             base._SetColumn(CCol_OnTime_n, LangMRs.CCol_OnTime, -1);
             base._SetColumn(CCol_ZHRet_n, LangMRs.CCol_ZHRet, 80);
             // The three extra result columns start with a single-space caption. PutHeadStr later
@@ -237,14 +237,14 @@ namespace N6900.UIHost
             }
             // Column 1 (CCol_ON) is colored by the channel's on-state. Column 9 (CCol_ZTExp)
             // always draws red text.
-            if (e.Column.AbsoluteIndex == 1)
+            if (e.Column.AbsoluteIndex == CCol_ON_n)
             {
                 int index = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
                 this.FChlList[index].DTOnColor(out Color backColor, out string onText);
                 e.Appearance.BackColor = backColor;
                 e.CellText = onText;
             }
-            else if (e.Column.AbsoluteIndex == 9)
+            else if (e.Column.AbsoluteIndex == CCol_ZTExp_n)
             {
                 e.Appearance.ForeColor = Color.Red;
             }
