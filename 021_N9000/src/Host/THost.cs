@@ -900,8 +900,6 @@ namespace N9000.Host
         public bool WriteFloat(int ARegAddr, double AValue, out string AErrStr)
         {
             AErrStr = "";
-            bool flag = false;
-
             if (this.FIsTXError)
             {
                 return false;
@@ -915,8 +913,6 @@ namespace N9000.Host
         public bool TryWriteFloat(int ARegAddr, double AValue, out string AErrStr)
         {
             AErrStr = "";
-            bool flag = false;
-
             if (this.FIsTXError)
             {
                 return false;
@@ -930,8 +926,6 @@ namespace N9000.Host
         public bool WriteInt(int ARegAddr, int AValue, out string AErrStr)
         {
             AErrStr = "";
-            bool flag = false;
-
             if (this.FIsTXError)
             {
                 return false;
@@ -941,8 +935,6 @@ namespace N9000.Host
         public bool TryWriteInt(int ARegAddr, int AValue, out string AErrStr)
         {
             AErrStr = "";
-            bool flag = false;
-
             if (this.FIsTXError)
             {
                 return false;
@@ -955,7 +947,6 @@ namespace N9000.Host
         }
         public bool WriteInt(int ARegAddr, int AValue)
         {
-            bool flag = false;
             if (this.FIsTXError)
             {
                 return false;
@@ -1014,8 +1005,6 @@ namespace N9000.Host
         public bool ReadFloat(int ARegAddr, out double AValue)
         {
             AValue = 0.0;
-            bool flag = false;
-
             if (this.FIsTXError)
             {
                 return false;
@@ -1025,8 +1014,6 @@ namespace N9000.Host
         public bool ReadInt(int ARegAddr, out int AValue)
         {
             AValue = 0;
-            bool flag = false;
-
             if (this.FIsTXError)
             {
                 return false;
