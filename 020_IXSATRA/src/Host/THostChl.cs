@@ -800,7 +800,7 @@ namespace IXSATRA.Host
             // see success even though the device was not told.
             if (G_AppGlobal.IsIXSATRA() && (ARegAddr == 59))
             {//立即关表位测试
-                double MinVer = (double)1.22;
+                double MinVer = 1.22;
                 if (this.FProgVer < MinVer)
                 {//直接返回TRUE
                     Result = true;

@@ -94,7 +94,7 @@ namespace N9000.UIHost.NB101 {
             AChl.HostChl.LockPort();
             try {
                 double AValue;
-                if (AChl.HostChl.ReadFloat((int)FRegOVP, out AValue))
+                if (AChl.HostChl.ReadFloat(FRegOVP, out AValue))
                     TAppDevExpress.PutEditValue(AValue, edtOVP, 2);
                 if (AChl.HostChl.ReadFloat(FRegOCP, out AValue))
                     TAppDevExpress.PutEditValue(AValue, edtOCP, 2);
