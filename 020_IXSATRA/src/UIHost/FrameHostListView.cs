@@ -110,8 +110,7 @@ namespace IXSATRA.UIHost
             // above.
             for (int n = 0; n < dt.Columns.Count; n++)
             {
-                var c1 = dt.Columns[n];
-                Grid.Columns[n].FieldName = c1.ColumnName;
+                Grid.Columns[n].FieldName = dt.Columns[n].ColumnName;
             }
             Grid.DataSource = dt;
 
