@@ -257,8 +257,8 @@ namespace N9000.UIHost.NB101 {
       object sls = null;
       if (GetDataSource().Rows.Count > 0) {
         // Column 0 holds CCol_Index, the channel's position in FChlList.
-        var a1 = Convert.ToInt32(GetFocusedCellValue(0));
-        sls = FChlList[a1];
+        var chlIndex = Convert.ToInt32(GetFocusedCellValue(0));
+        sls = FChlList[chlIndex];
       }
       DoSelectedItem(sls);
     }
@@ -271,8 +271,8 @@ namespace N9000.UIHost.NB101 {
       }
       var treeList = sender as TreeList;
       if (treeList == null) return;
-      int b2 = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
-      DoSelectedItem(FChlList[b2]);
+      int chlIndex = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
+      DoSelectedItem(FChlList[chlIndex]);
     }
 
     void lvList_CustomDrawNodeCell(object sender, CustomDrawNodeCellEventArgs e) {
@@ -282,10 +282,10 @@ namespace N9000.UIHost.NB101 {
       // Only the ON column is painted from channel state; its back colour comes from DTOnColor,
       // and the returned text is not used here.
       if (e.Column.AbsoluteIndex == CCol_ON_n) {
-        int b2 = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
+        int chlIndex = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
         Color color2;
         string s2;
-        (FChlList[b2] as TChlPageNB101).DTOnColor(out color2, out s2);
+        (FChlList[chlIndex] as TChlPageNB101).DTOnColor(out color2, out s2);
         e.Appearance.BackColor = color2;
       } else {
         // The state/expression column always draws red text.
