@@ -184,9 +184,9 @@ namespace CPubBattery.Config
 				edtDataSaveDay.Focus();
 				return result;
 			}
-			string text = edtDirDataFile.Text.Trim();
+			string dirDataFile = edtDirDataFile.Text.Trim();
 			// Empty text is allowed and passes; a non-empty path must already exist.
-			if (text != "" && !Directory.Exists(text))
+			if (dirDataFile != "" && !Directory.Exists(dirDataFile))
 			{
 				PublicSys.InfMsg(LangMRs.FormConfigSoftware_CheckTJ2);
 				return result;
@@ -276,10 +276,10 @@ namespace CPubBattery.Config
 		/// </summary>
 		private void btnClearBuffer_Click(object sender, EventArgs e)
 		{
-			string text = PublicSys.afxGetAppPath() + "Temp";
-			if (Directory.Exists(text))
+			string tempDir = PublicSys.afxGetAppPath() + "Temp";
+			if (Directory.Exists(tempDir))
 			{
-				string[] files = Directory.GetFiles(text);
+				string[] files = Directory.GetFiles(tempDir);
 				foreach (string path in files)
 				{
 					try
