@@ -151,28 +151,28 @@ namespace N61100.UIHost
 			DataTable dataSource = this.GetDataSource();
 			for (int i = 0; i < dataSource.Rows.Count; i++)
 			{
-				double num;
-				double num2;
-				double num3;
-				this.GetGridRowData(i, out num, out num2, out num3);
-				int num4 = i + 1;
-				if (num < 0.0)
+				double setValue;
+				double slope1;
+				double slope2;
+				this.GetGridRowData(i, out setValue, out slope1, out slope2);
+				int rowNo = i + 1;
+				if (setValue < 0.0)
 				{
-					PublicSys.InfMsg(string.Format("Row{0},", num4) + this.FlblTextSet1 + "," + TAppPublic.C_Error);
+					PublicSys.InfMsg(string.Format("Row{0},", rowNo) + this.FlblTextSet1 + "," + TAppPublic.C_Error);
 					return result;
 				}
 				// Whether column 5 is visible decides if slopes apply. PutMF hides it for every
 				// mode except CC.
 				if (this.GetColVisibleSlope())
 				{
-					if (num2 < 0.0)
+					if (slope1 < 0.0)
 					{
-						PublicSys.InfMsg(string.Format("Row{0},", num4) + this.FlblTextSet2 + "," + TAppPublic.C_Error);
+						PublicSys.InfMsg(string.Format("Row{0},", rowNo) + this.FlblTextSet2 + "," + TAppPublic.C_Error);
 						return result;
 					}
-					if (num3 < 0.0)
+					if (slope2 < 0.0)
 					{
-						PublicSys.InfMsg(string.Format("Row{0},", num4) + this.FlblTextSet3 + "," + TAppPublic.C_Error);
+						PublicSys.InfMsg(string.Format("Row{0},", rowNo) + this.FlblTextSet3 + "," + TAppPublic.C_Error);
 						return result;
 					}
 				}
@@ -281,17 +281,16 @@ namespace N61100.UIHost
 					dataRow["CCol_Slope2"] = 0;
 					dataSource.Rows.Add(dataRow);
 				}
-				foreach (object obj in dataSource.Rows)
+				foreach (DataRow dataRow in dataSource.Rows)
 				{
-					DataRow dataRow2 = (DataRow)obj;
-					TChlPage tchlPage2 = dataRow2["CCol_object"] as TChlPage;
-					double num;
-					double num2;
-					double num3;
-					this._MgrDataChlRead(tchlPage2, out num, out num2, out num3);
-					dataRow2["CCol_SetValue"] = num;
-					dataRow2["CCol_Slope1"] = num2;
-					dataRow2["CCol_Slope2"] = num3;
+					TChlPage tchlPage = dataRow["CCol_object"] as TChlPage;
+					double setValue;
+					double slope1;
+					double slope2;
+					this._MgrDataChlRead(tchlPage, out setValue, out slope1, out slope2);
+					dataRow["CCol_SetValue"] = setValue;
+					dataRow["CCol_Slope1"] = slope1;
+					dataRow["CCol_Slope2"] = slope2;
 				}
 			}
 			finally
@@ -313,11 +312,11 @@ namespace N61100.UIHost
 			bool result2;
 			try
 			{
-				string text;
-				result = AChl.HostChl.WriteFloat(this.FReg1, ASet1, out text, "");
+				string errText;
+				result = AChl.HostChl.WriteFloat(this.FReg1, ASet1, out errText, "");
 				if (!result)
 				{
-					AErrStr = this.FlblTextSet1 + PubTypes.NewLines + text;
+					AErrStr = this.FlblTextSet1 + PubTypes.NewLines + errText;
 					result2 = result;
 				}
 				else
@@ -326,16 +325,16 @@ namespace N61100.UIHost
 					// use stale values.
 					if (this.GetColVisibleSlope())
 					{
-						result = AChl.HostChl.WriteFloat(this.FReg2, ASet2, out text, "");
+						result = AChl.HostChl.WriteFloat(this.FReg2, ASet2, out errText, "");
 						if (!result)
 						{
-							AErrStr = this.FlblTextSet2 + PubTypes.NewLines + text;
+							AErrStr = this.FlblTextSet2 + PubTypes.NewLines + errText;
 							return result;
 						}
-						result = AChl.HostChl.WriteFloat(this.FReg3, ASet3, out text, "");
+						result = AChl.HostChl.WriteFloat(this.FReg3, ASet3, out errText, "");
 						if (!result)
 						{
-							AErrStr = this.FlblTextSet3 + PubTypes.NewLines + text;
+							AErrStr = this.FlblTextSet3 + PubTypes.NewLines + errText;
 							return result;
 						}
 					}
@@ -370,10 +369,10 @@ namespace N61100.UIHost
 				for (int i = 0; i < dataSource.Rows.Count; i++)
 				{
 					TChlPage tchlPage = dataSource.Rows[i]["CCol_object"] as TChlPage;
-					double set;
-					double set2;
-					double set3;
-					this.GetGridRowData(i, out set, out set2, out set3);
+					double setValue;
+					double slope1;
+					double slope2;
+					this.GetGridRowData(i, out setValue, out slope1, out slope2);
 					// The mode is switched only on channels that are not on. A channel that is
 					// already on keeps its current mode and just receives the new values.
 					if (!tchlPage.IsON)
@@ -384,10 +383,10 @@ namespace N61100.UIHost
 							return result;
 						}
 					}
-					string aerrStr = "";
-					if (!this.PutCmd(tchlPage, set, set2, set3, ref aerrStr))
+					string errStr = "";
+					if (!this.PutCmd(tchlPage, setValue, slope1, slope2, ref errStr))
 					{
-						PublicSys.InfMsg(tchlPage.DevID.GetCaption() + TAppPublic.C_Error + PubTypes.NewLines + aerrStr);
+						PublicSys.InfMsg(tchlPage.DevID.GetCaption() + TAppPublic.C_Error + PubTypes.NewLines + errStr);
 						return false;
 					}
 				}
