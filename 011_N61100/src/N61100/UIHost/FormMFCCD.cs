@@ -369,8 +369,8 @@ namespace N61100.UIHost
 				{
 					// A failed read keeps the saved range in its box.
 					aRange = FormCustomMF.GetRangeFormStrB(this.cbbRange.Text);
-					if (AChl.HostChl.ReadIntLock(this.FRegRange, out int num))
-						aRange = APIInstrument.NAPIConst.IntToDevCCRange(num);
+					if (AChl.HostChl.ReadIntLock(this.FRegRange, out int rangeValue))
+						aRange = APIInstrument.NAPIConst.IntToDevCCRange(rangeValue);
 				}
 				this.cbbRange.Text = FormCustomMF.GetTextFromRange(aRange);
 				this.ReadSetValue(AChl, aRange);
@@ -513,54 +513,54 @@ namespace N61100.UIHost
 			{
 				APIInstrument.TDevCCRange aDevRange = FormCustomMF.GetRangeFormStrB(this.cbbRange.Text);
 				double aValue;
-				string text;
+				string errText;
 				aValue = TAppDevExpress.GetEdtValue(this.edtSetVal1, -99);
-				if (!this.InRangeSetValue(aDevRange, aValue, out text))
+				if (!this.InRangeSetValue(aDevRange, aValue, out errText))
 				{
-					PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetVal1), text));
+					PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetVal1), errText));
 				}
 				else
 				{
 					aValue = TAppDevExpress.GetEdtValue(this.edtSetVal2, -99);
-					if (!this.InRangeSetValue(aDevRange, aValue, out text))
+					if (!this.InRangeSetValue(aDevRange, aValue, out errText))
 					{
-						PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetVal2), text));
+						PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetVal2), errText));
 					}
 					else
 					{
 						if (this.edtT1.Visible)
 						{
 							aValue = TAppDevExpress.GetEdtValue(this.edtT1, -99);
-							if (!this.InRangeTT(aValue, out text))
+							if (!this.InRangeTT(aValue, out errText))
 							{
-								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblT1), text));
+								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblT1), errText));
 								return result;
 							}
 						}
 						if (this.edtT2.Visible)
 						{
 							aValue = TAppDevExpress.GetEdtValue(this.edtT2, -99);
-							if (!this.InRangeTT(aValue, out text))
+							if (!this.InRangeTT(aValue, out errText))
 							{
-								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblT2), text));
+								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblT2), errText));
 								return result;
 							}
 						}
 						if (this.edtRate1Val.Visible)
 						{
 							aValue = TAppDevExpress.GetEdtValue(this.edtRate1Val, -99);
-							if (!this.InRangeSlew(aDevRange, aValue, out text))
+							if (!this.InRangeSlew(aDevRange, aValue, out errText))
 							{
-								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate1Val), text));
+								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate1Val), errText));
 								return result;
 							}
 						}
 						if (this.edtRate2Val.Visible)
 						{
 							aValue = TAppDevExpress.GetEdtValue(this.edtRate2Val, -99);
-							if (!this.InRangeSlew(aDevRange, aValue, out text))
+							if (!this.InRangeSlew(aDevRange, aValue, out errText))
 							{
-								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate2Val), text));
+								PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate2Val), errText));
 								return result;
 							}
 						}
@@ -578,11 +578,11 @@ namespace N61100.UIHost
 							}
 							// The settle delay is checked only when the mode has that register and
 							// the field is shown. In every other case this step passes.
-							if (this.FRegH_CVSleep <= 0 || !this.edtCVSleep.Visible || TPubCustomHostChlRange.InRangeCVSleep(TAppDevExpress.GetEdtValueInt(this.edtCVSleep, -99), out text))
+							if (this.FRegH_CVSleep <= 0 || !this.edtCVSleep.Visible || TPubCustomHostChlRange.InRangeCVSleep(TAppDevExpress.GetEdtValueInt(this.edtCVSleep, -99), out errText))
 							{
 								return true;
 							}
-							PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblCVSleep), text));
+							PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblCVSleep), errText));
 						}
 					}
 				}
