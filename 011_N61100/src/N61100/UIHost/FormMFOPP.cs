@@ -66,7 +66,7 @@ namespace N61100.UIHost
         /// </summary>
         protected override bool CheckTJ()
         {
-            bool flag = false;
+            bool passed = false;
             // An empty or unparsable edit reads as -99, so it fails the same "below zero" check as
             // a negative entry.
             if (TAppDevExpress.GetEdtValue(this.edtSet1, -99) < 0.0)
@@ -79,19 +79,19 @@ namespace N61100.UIHost
             }
             else
             {
-                string str;
+                string errText;
                 // The step time is checked against the shared range rule, whose message is added
                 // to the label hint, rather than a plain sign test.
-                if (!TPubCustomHostChlRange.InRangeOCPStepTime(TAppDevExpress.GetEdtValue(this.edtSetStepTime, -99), out str))
-                    PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetStepTime), str));
+                if (!TPubCustomHostChlRange.InRangeOCPStepTime(TAppDevExpress.GetEdtValue(this.edtSetStepTime, -99), out errText))
+                    PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetStepTime), errText));
                 else if (TAppDevExpress.GetEdtValue(this.edtSet4, -99) < 0.0)
                     PublicSys.InfMsg(base.GetLabelHint(this.lblSet4) + "," + TAppPublic.C_Error);
                 else if (TAppDevExpress.GetEdtValue(this.edtSet5, -99) < 0.0)
                     PublicSys.InfMsg(base.GetLabelHint(this.lblSet5) + "," + TAppPublic.C_Error);
                 else
-                    flag = true;
+                    passed = true;
             }
-            return flag;
+            return passed;
         }
 
         protected override void Dispose(bool disposing)
@@ -189,48 +189,48 @@ namespace N61100.UIHost
         /// </summary>
         protected override bool PutCmd(TChlPage AChl, ref string AErrStr)
         {
-            bool flag = false;
+            bool written = false;
             AErrStr = "";
             // The port lock is held for the whole sequence so no other command can interleave, and
             // the finally block releases it on early return or exception.
             AChl.HostChl.LockPort();
             try
             {
-                string str;
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSet1_f, TAppDevExpress.GetEdtValue(this.edtSet1, -99), out str, "")))
+                string errText;
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSet1_f, TAppDevExpress.GetEdtValue(this.edtSet1, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSet1) + PubTypes.NewLines + str;
-                    return flag;
+                    AErrStr = base.GetLabelHint(this.lblSet1) + PubTypes.NewLines + errText;
+                    return written;
                 }
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSet2_f, TAppDevExpress.GetEdtValue(this.edtSet2, -99), out str, "")))
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSet2_f, TAppDevExpress.GetEdtValue(this.edtSet2, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSet2) + PubTypes.NewLines + str;
-                    return flag;
+                    AErrStr = base.GetLabelHint(this.lblSet2) + PubTypes.NewLines + errText;
+                    return written;
                 }
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSetStepTime_f, TAppDevExpress.GetEdtValue(this.edtSetStepTime, -99), out str, "")))
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSetStepTime_f, TAppDevExpress.GetEdtValue(this.edtSetStepTime, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSetStepTime) + PubTypes.NewLines + str;
-                    return flag;
+                    AErrStr = base.GetLabelHint(this.lblSetStepTime) + PubTypes.NewLines + errText;
+                    return written;
                 }
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSet4_f, TAppDevExpress.GetEdtValue(this.edtSet4, -99), out str, "")))
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSet4_f, TAppDevExpress.GetEdtValue(this.edtSet4, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSet4) + PubTypes.NewLines + str;
-                    return flag;
+                    AErrStr = base.GetLabelHint(this.lblSet4) + PubTypes.NewLines + errText;
+                    return written;
                 }
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSet5_f, TAppDevExpress.GetEdtValue(this.edtSet5, -99), out str, "")))
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSet5_f, TAppDevExpress.GetEdtValue(this.edtSet5, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSet5) + PubTypes.NewLines + str;
+                    AErrStr = base.GetLabelHint(this.lblSet5) + PubTypes.NewLines + errText;
                 }
                 else
                 {
-                    flag = true;
+                    written = true;
                 }
             }
             finally
             {
                 AChl.HostChl.UnlockPort();
             }
-            return flag;
+            return written;
         }
 
         /// <summary>
