@@ -41,16 +41,16 @@ namespace N61100.UIHost
         /// </summary>
         protected override bool CheckTJ()
         {
-            bool flag = false;
+            bool passed = false;
             if (TAppDevExpress.GetEdtValue(this.edtSet1, -99) < 0.0)
             {
                 PublicSys.InfMsg(base.GetLabelHint(this.lblSet1) + "," + TAppPublic.C_Error);
             }
             else
             {
-                flag = true;
+                passed = true;
             }
-            return flag;
+            return passed;
         }
 
         protected override void Dispose(bool disposing)
@@ -108,26 +108,26 @@ namespace N61100.UIHost
         /// </summary>
         protected override bool PutCmd(TChlPage AChl, ref string AErrStr)
         {
-            bool flag = false;
+            bool written = false;
             AErrStr = "";
             AChl.HostChl.LockPort();
             try
             {
-                string str;
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSet1_f, TAppDevExpress.GetEdtValue(this.edtSet1, -99), out str, "")))
+                string errText;
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSet1_f, TAppDevExpress.GetEdtValue(this.edtSet1, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSet1) + PubTypes.NewLines + str;
+                    AErrStr = base.GetLabelHint(this.lblSet1) + PubTypes.NewLines + errText;
                 }
                 else
                 {
-                    flag = true;
+                    written = true;
                 }
             }
             finally
             {
                 AChl.HostChl.UnlockPort();
             }
-            return flag;
+            return written;
         }
 
         /// <summary>
