@@ -40,19 +40,19 @@ namespace N61100.UIHost
 
         protected override bool CheckTJ()
         {
-            bool flag = false;
-            string str;
+            bool passed = false;
+            string errText;
             // Range and message come from the shared InRangeTime0_6W rule; an empty or unparsable
             // entry reads as -99 and is checked as that value.
-            if (!TPubCustomHostChlRange.InRangeTime0_6W(TAppDevExpress.GetEdtValue(this.edtSet1, -99), out str))
+            if (!TPubCustomHostChlRange.InRangeTime0_6W(TAppDevExpress.GetEdtValue(this.edtSet1, -99), out errText))
             {
-                PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSet1), str));
+                PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSet1), errText));
             }
             else
             {
-                flag = true;
+                passed = true;
             }
-            return flag;
+            return passed;
         }
 
         protected override void Dispose(bool disposing)
@@ -110,26 +110,26 @@ namespace N61100.UIHost
         /// </summary>
         protected override bool PutCmd(TChlPage AChl, ref string AErrStr)
         {
-            bool flag = false;
+            bool written = false;
             AErrStr = "";
             AChl.HostChl.LockPort();
             try
             {
-                string str;
-                if (!(flag = AChl.HostChl.WriteFloat(this.FRegSet1_f, TAppDevExpress.GetEdtValue(this.edtSet1, -99), out str, "")))
+                string errText;
+                if (!(written = AChl.HostChl.WriteFloat(this.FRegSet1_f, TAppDevExpress.GetEdtValue(this.edtSet1, -99), out errText, "")))
                 {
-                    AErrStr = base.GetLabelHint(this.lblSet1) + PubTypes.NewLines + str;
+                    AErrStr = base.GetLabelHint(this.lblSet1) + PubTypes.NewLines + errText;
                 }
                 else
                 {
-                    flag = true;
+                    written = true;
                 }
             }
             finally
             {
                 AChl.HostChl.UnlockPort();
             }
-            return flag;
+            return written;
         }
 
         /// <summary>
