@@ -155,25 +155,25 @@ internal class FormMFTimeTest : FormCustomMF
 		AChl.HostChl.LockPort();
 		try
 		{
-			double AValue = default(double);
-			int AValue2 = default(int);
-			if (AChl.HostChl.ReadInt(FRegMode_n, out AValue2))
-				cbbMode.SelectedIndex = AValue2;
+			double floatValue = default(double);
+			int intValue = default(int);
+			if (AChl.HostChl.ReadInt(FRegMode_n, out intValue))
+				cbbMode.SelectedIndex = intValue;
 			// The value is shown with 2 decimals.
-			if (AChl.HostChl.ReadFloat(FRegSetValue_f, out AValue))
-				PutEditValue(AValue, edtSetValue, 2);
-			if (AChl.HostChl.ReadInt(FRegTRIType1_n, out AValue2))
-				cbbTRIType1.SelectedIndex = AValue2;
-			if (AChl.HostChl.ReadInt(FRegEdge1_n, out AValue2))
-				cbbEdge1.SelectedIndex = AValue2;
-			if (AChl.HostChl.ReadFloat(FRegTRIValue1_f, out AValue))
-				PutEditValue(AValue, edtTRIValue1, 2);
-			if (AChl.HostChl.ReadInt(FRegTRIType2_n, out AValue2))
-				cbbTRIType2.SelectedIndex = AValue2;
-			if (AChl.HostChl.ReadInt(FRegEdge2_n, out AValue2))
-				cbbEdge2.SelectedIndex = AValue2;
-			if (AChl.HostChl.ReadFloat(FRegTRIValue2_f, out AValue))
-				PutEditValue(AValue, edtTRIValue2, 2);
+			if (AChl.HostChl.ReadFloat(FRegSetValue_f, out floatValue))
+				PutEditValue(floatValue, edtSetValue, 2);
+			if (AChl.HostChl.ReadInt(FRegTRIType1_n, out intValue))
+				cbbTRIType1.SelectedIndex = intValue;
+			if (AChl.HostChl.ReadInt(FRegEdge1_n, out intValue))
+				cbbEdge1.SelectedIndex = intValue;
+			if (AChl.HostChl.ReadFloat(FRegTRIValue1_f, out floatValue))
+				PutEditValue(floatValue, edtTRIValue1, 2);
+			if (AChl.HostChl.ReadInt(FRegTRIType2_n, out intValue))
+				cbbTRIType2.SelectedIndex = intValue;
+			if (AChl.HostChl.ReadInt(FRegEdge2_n, out intValue))
+				cbbEdge2.SelectedIndex = intValue;
+			if (AChl.HostChl.ReadFloat(FRegTRIValue2_f, out floatValue))
+				PutEditValue(floatValue, edtTRIValue2, 2);
 		}
 		finally
 		{
@@ -235,64 +235,64 @@ internal class FormMFTimeTest : FormCustomMF
 
 	protected override bool PutCmd(N61100.Host.TChlPage AChl, ref string AErrStr)
 	{
-		bool flag = false;
+		bool written = false;
 		// The lock covers every write and each early return; the finally block releases it on
 		// every path.
 		AChl.HostChl.LockPort();
 		try
 		{
-			string AErrStr2 = "";
+			string errText = "";
 			// Writing stops at the first register that fails. Registers written before it keep
 			// their new values, and AErrStr names the failing field followed by the device's
 			// message.
-			flag = AChl.HostChl.WriteInt(FRegMode_n, cbbMode.SelectedIndex, out AErrStr2);
-			if (!flag)
+			written = AChl.HostChl.WriteInt(FRegMode_n, cbbMode.SelectedIndex, out errText);
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblMode) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblMode) + PubTypes.NewLines + errText;
+				return written;
 			}
 			// The float written is the value parsed from the edit text, not the text itself.
-			flag = AChl.HostChl.WriteFloat(FRegSetValue_f, TAppDevExpress.GetEdtValue(edtSetValue, -99), out AErrStr2, "");
-			if (!flag)
+			written = AChl.HostChl.WriteFloat(FRegSetValue_f, TAppDevExpress.GetEdtValue(edtSetValue, -99), out errText, "");
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblSetValue) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblSetValue) + PubTypes.NewLines + errText;
+				return written;
 			}
-			flag = AChl.HostChl.WriteInt(FRegTRIType1_n, cbbTRIType1.SelectedIndex, out AErrStr2);
-			if (!flag)
+			written = AChl.HostChl.WriteInt(FRegTRIType1_n, cbbTRIType1.SelectedIndex, out errText);
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblTRIType1) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblTRIType1) + PubTypes.NewLines + errText;
+				return written;
 			}
-			flag = AChl.HostChl.WriteInt(FRegEdge1_n, cbbEdge1.SelectedIndex, out AErrStr2);
-			if (!flag)
+			written = AChl.HostChl.WriteInt(FRegEdge1_n, cbbEdge1.SelectedIndex, out errText);
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblEdge1) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblEdge1) + PubTypes.NewLines + errText;
+				return written;
 			}
-			flag = AChl.HostChl.WriteFloat(FRegTRIValue1_f, TAppDevExpress.GetEdtValue(edtTRIValue1, -99), out AErrStr2, "");
-			if (!flag)
+			written = AChl.HostChl.WriteFloat(FRegTRIValue1_f, TAppDevExpress.GetEdtValue(edtTRIValue1, -99), out errText, "");
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblTRIValue1) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblTRIValue1) + PubTypes.NewLines + errText;
+				return written;
 			}
-			flag = AChl.HostChl.WriteInt(FRegTRIType2_n, cbbTRIType2.SelectedIndex, out AErrStr2);
-			if (!flag)
+			written = AChl.HostChl.WriteInt(FRegTRIType2_n, cbbTRIType2.SelectedIndex, out errText);
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblTRIType2) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblTRIType2) + PubTypes.NewLines + errText;
+				return written;
 			}
-			flag = AChl.HostChl.WriteInt(FRegEdge2_n, cbbEdge2.SelectedIndex, out AErrStr2);
-			if (!flag)
+			written = AChl.HostChl.WriteInt(FRegEdge2_n, cbbEdge2.SelectedIndex, out errText);
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblEdge2) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblEdge2) + PubTypes.NewLines + errText;
+				return written;
 			}
-			flag = AChl.HostChl.WriteFloat(FRegTRIValue2_f, TAppDevExpress.GetEdtValue(edtTRIValue2, -99), out AErrStr2, "");
-			if (!flag)
+			written = AChl.HostChl.WriteFloat(FRegTRIValue2_f, TAppDevExpress.GetEdtValue(edtTRIValue2, -99), out errText, "");
+			if (!written)
 			{
-				AErrStr = GetLabelHint(lblTRIValue2) + PubTypes.NewLines + AErrStr2;
-				return flag;
+				AErrStr = GetLabelHint(lblTRIValue2) + PubTypes.NewLines + errText;
+				return written;
 			}
 			return true;
 		}
