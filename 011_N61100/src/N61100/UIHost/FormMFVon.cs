@@ -112,22 +112,22 @@ namespace N61100.UIHost
 			AChl.HostChl.LockPort();
 			try
 			{
-				int num;
-				if (AChl.HostChl.ReadInt(this.FRegMode_n, out num))
-					this.cbbMode.SelectedIndex = num;
-				double num2;
-				if (AChl.HostChl.ReadFloat(this.FRegVOn_f, out num2))
-					base.PutEditValue(num2, this.edtVOn, 2);
-				if (AChl.HostChl.ReadFloat(this.FRegVOff_f, out num2))
-					base.PutEditValue(num2, this.edtVOff, 2);
-				if (AChl.HostChl.ReadFloat(this.FRegDelayTime_f, out num2))
-					base.PutEditValue(num2, this.edtDelayTime, 2);
-				if (AChl.HostChl.ReadFloat(this.FRegSetA_f, out num2))
+				int intValue;
+				if (AChl.HostChl.ReadInt(this.FRegMode_n, out intValue))
+					this.cbbMode.SelectedIndex = intValue;
+				double floatValue;
+				if (AChl.HostChl.ReadFloat(this.FRegVOn_f, out floatValue))
+					base.PutEditValue(floatValue, this.edtVOn, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegVOff_f, out floatValue))
+					base.PutEditValue(floatValue, this.edtVOff, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegDelayTime_f, out floatValue))
+					base.PutEditValue(floatValue, this.edtDelayTime, 2);
+				if (AChl.HostChl.ReadFloat(this.FRegSetA_f, out floatValue))
 				{
 					// The device holds the setpoint in amps while the edit box shows milliamps, so a
 					// read of 0.5 appears here as 500.
-					num2 = G_AppGlobal.ATomA(num2);
-					base.PutEditValue(num2, this.edtSetA, 2);
+					floatValue = G_AppGlobal.ATomA(floatValue);
+					base.PutEditValue(floatValue, this.edtSetA, 2);
 				}
 			}
 			finally
@@ -156,12 +156,12 @@ namespace N61100.UIHost
 				PublicSys.InfMsg(base.GetLabelHint(this.lblVOff) + "," + TAppPublic.C_Error);
 				return result;
 			}
-			string text;
+			string errText;
 			// Delay time is checked against a device range helper rather than just for being
 			// non-negative; its message text is shown in place of the generic error.
-			if (!TPubCustomHostChlRange.InRangeTime0_6W(TAppDevExpress.GetEdtValue(this.edtDelayTime, -99.0), out text))
+			if (!TPubCustomHostChlRange.InRangeTime0_6W(TAppDevExpress.GetEdtValue(this.edtDelayTime, -99.0), out errText))
 			{
-				PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblDelayTime), text));
+				PublicSys.InfMsg(G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblDelayTime), errText));
 				return result;
 			}
 			if (TAppDevExpress.GetEdtValue(this.edtSetA, -99.0) < 0.0)
@@ -181,32 +181,32 @@ namespace N61100.UIHost
 			AChl.HostChl.LockPort();
 			try
 			{
-				string text;
-				result = AChl.HostChl.WriteInt(this.FRegMode_n, this.cbbMode.SelectedIndex, out text);
+				string errText;
+				result = AChl.HostChl.WriteInt(this.FRegMode_n, this.cbbMode.SelectedIndex, out errText);
 				if (!result)
 				{
-					AErrStr = base.GetLabelHint(this.lblMode) + PubTypes.NewLines + text;
+					AErrStr = base.GetLabelHint(this.lblMode) + PubTypes.NewLines + errText;
 				}
 				else
 				{
-					result = AChl.HostChl.WriteFloat(this.FRegVOn_f, TAppDevExpress.GetEdtValue(this.edtVOn, -99.0), out text, "");
+					result = AChl.HostChl.WriteFloat(this.FRegVOn_f, TAppDevExpress.GetEdtValue(this.edtVOn, -99.0), out errText, "");
 					if (!result)
 					{
-						AErrStr = base.GetLabelHint(this.lblVOn) + PubTypes.NewLines + text;
+						AErrStr = base.GetLabelHint(this.lblVOn) + PubTypes.NewLines + errText;
 					}
 					else
 					{
-						result = AChl.HostChl.WriteFloat(this.FRegVOff_f, TAppDevExpress.GetEdtValue(this.edtVOff, -99.0), out text, "");
+						result = AChl.HostChl.WriteFloat(this.FRegVOff_f, TAppDevExpress.GetEdtValue(this.edtVOff, -99.0), out errText, "");
 						if (!result)
 						{
-							AErrStr = base.GetLabelHint(this.lblVOff) + PubTypes.NewLines + text;
+							AErrStr = base.GetLabelHint(this.lblVOff) + PubTypes.NewLines + errText;
 						}
 						else
 						{
-							result = AChl.HostChl.WriteFloat(this.FRegDelayTime_f, TAppDevExpress.GetEdtValue(this.edtDelayTime, -99.0), out text, "");
+							result = AChl.HostChl.WriteFloat(this.FRegDelayTime_f, TAppDevExpress.GetEdtValue(this.edtDelayTime, -99.0), out errText, "");
 							if (!result)
 							{
-								AErrStr = base.GetLabelHint(this.lblDelayTime) + PubTypes.NewLines + text;
+								AErrStr = base.GetLabelHint(this.lblDelayTime) + PubTypes.NewLines + errText;
 							}
 							else
 							{
@@ -216,10 +216,10 @@ namespace N61100.UIHost
 								value = G_AppGlobal.mAToA(value);
 								// The caption passed with the setpoint write is the amp caption
 								// with its unit removed.
-								result = AChl.HostChl.WriteFloat(this.FRegSetA_f, value, out text, dw_mA_Caption);
+								result = AChl.HostChl.WriteFloat(this.FRegSetA_f, value, out errText, dw_mA_Caption);
 								if (!result)
 								{
-									AErrStr = base.GetLabelHint(this.lblSetA) + PubTypes.NewLines + text;
+									AErrStr = base.GetLabelHint(this.lblSetA) + PubTypes.NewLines + errText;
 								}
 								else
 								{
