@@ -185,8 +185,8 @@ namespace N61100.UIHost
             {
                 int index = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
                 Color color;
-                string text;
-                FChlList[index].DTOnColor(out color, out text);
+                string onText;
+                FChlList[index].DTOnColor(out color, out onText);
                 e.Appearance.BackColor = color;
             }
         }
@@ -199,9 +199,9 @@ namespace N61100.UIHost
         /// </summary>
         public void PutHeadStr(int AIndex, string AText)
         {
-            int m = CCol_ZHRet_n + AIndex - 1;
-            if (AIndex < 1 || m >= CCol_DataFile_n) return;
-            Grid.Columns[m].Caption = string.IsNullOrEmpty(AText) ? " " : AText;
+            int colIndex = CCol_ZHRet_n + AIndex - 1;
+            if (AIndex < 1 || colIndex >= CCol_DataFile_n) return;
+            Grid.Columns[colIndex].Caption = string.IsNullOrEmpty(AText) ? " " : AText;
         }
         #endregion
 
