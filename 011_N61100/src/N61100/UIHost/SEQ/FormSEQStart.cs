@@ -127,8 +127,8 @@ namespace N61100.UIHost.SEQ
 				tchlPage.HostChl.LockPort();
 				try
 				{
-					string text;
-					tchlPage.HostChl.WriteInt(FRegRunFile, gridFileBH, out text);
+					string errText;
+					tchlPage.HostChl.WriteInt(FRegRunFile, gridFileBH, out errText);
 				}
 				finally
 				{
@@ -250,8 +250,8 @@ namespace N61100.UIHost.SEQ
 					for (int i = 0; i < dataSource.Rows.Count; i++)
 					{
 						DataRow dataRow = dataSource.Rows[i];
-						int index = Convert.ToInt32(dataRow[CCol_Index]);
-						dataRow[CCol_SEQRunBH] = ReadChlFileBH(FChlList[index]);
+						int chlIndex = Convert.ToInt32(dataRow[CCol_Index]);
+						dataRow[CCol_SEQRunBH] = ReadChlFileBH(FChlList[chlIndex]);
 					}
 					return;
 				}
@@ -263,9 +263,9 @@ namespace N61100.UIHost.SEQ
 			DataTable dataSource2 = GetDataSource();
 			for (int j = 0; j < dataSource2.Rows.Count; j++)
 			{
-				int index2 = Convert.ToInt32(dataSource2.Rows[j][CCol_Index]);
+				int chlIndex = Convert.ToInt32(dataSource2.Rows[j][CCol_Index]);
 				int gridFileBH = GetGridFileBH(j);
-				WriteChlFileBH(FChlList[index2], gridFileBH);
+				WriteChlFileBH(FChlList[chlIndex], gridFileBH);
 			}
 		}
 
