@@ -84,18 +84,18 @@ namespace N61100.UIHost.SEQ_CC
 		private bool PutSave()
 		{
 			bool result = false;
-			int num = 0;
+			int chlIndex = 0;
 			// The edited files are stored to every channel before asking, so they are kept even if
 			// the user declines the device write.
-			while (num < this.FMgr.ChlList.Count)
+			while (chlIndex < this.FMgr.ChlList.Count)
 			{
-				this.FMgr.SaveToChl(this.FMgr.ChlList[num].DevID.GetCaption());
-				num++;
+				this.FMgr.SaveToChl(this.FMgr.ChlList[chlIndex].DevID.GetCaption());
+				chlIndex++;
 			}
 			if (PublicSys.ConfirmMsg(LangMRs.FormMgrSEQ_PutSave))
 			{
-				bool flag = true;
-				string text = "";
+				bool written = true;
+				string errMsg = "";
 				this.BeginWait();
 				try
 				{
@@ -108,13 +108,13 @@ namespace N61100.UIHost.SEQ_CC
 					{
 						this.UpdateWaitProgress(i);
 						TChlPage tchlPage = this.FMgr.ChlList[i];
-						string text2;
-						flag = this.WriteSEQ(tchlPage, out text2);
+						string writeErr;
+						written = this.WriteSEQ(tchlPage, out writeErr);
 						// The first failing channel stops the loop; channels after it are not
 						// written.
-						if (!flag)
+						if (!written)
 						{
-							text = tchlPage.DevID.GetCaption() + PubTypes.NewLines + LangMRs.SEQ_PutSaveError + PubTypes.NewLines + text2;
+							errMsg = tchlPage.DevID.GetCaption() + PubTypes.NewLines + LangMRs.SEQ_PutSaveError + PubTypes.NewLines + writeErr;
 							break;
 						}
 					}
@@ -123,9 +123,9 @@ namespace N61100.UIHost.SEQ_CC
 				{
 					this.EndWait();
 				}
-				if (!flag)
+				if (!written)
 				{
-					PublicSys.InfMsg(text);
+					PublicSys.InfMsg(errMsg);
 					return result;
 				}
 			}
