@@ -281,22 +281,22 @@ namespace NXI3200.UIHost
 			bool result = false;
 			AErrStr = "";
 			TDevCCRange aRange = GetRangeFormStrB(cbbRange.Text);
-			int num;
-			int aReg;
-			int aReg2;
+			int aRegSetValue;
+			int aRegRate1;
+			int aRegRate2;
 			// Any range other than CC_05V writes to the H registers, matching the CC_5V branch in
 			// ReadValueRange.
 			if (aRange == TDevCCRange.CC_05V)
 			{
-				num = FRegLSetValue_f;
-				aReg = FRegLRate1_f;
-				aReg2 = FRegLRate2_f;
+				aRegSetValue = FRegLSetValue_f;
+				aRegRate1 = FRegLRate1_f;
+				aRegRate2 = FRegLRate2_f;
 			}
 			else
 			{
-				num = FRegHSetValue_f;
-				aReg = FRegHRate1_f;
-				aReg2 = FRegHRate2_f;
+				aRegSetValue = FRegHSetValue_f;
+				aRegRate1 = FRegHRate1_f;
+				aRegRate2 = FRegHRate2_f;
 			}
 			AChl.HostChl.LockPort();
 			try
@@ -314,7 +314,7 @@ namespace NXI3200.UIHost
 				}
 				// The writes stop at the first failure, and values already written stay on the
 				// device. AErrStr names the field that failed.
-				result = AChl.HostChl.WriteFloat(num, TAppDevExpress.GetEdtValue(edtSetVal, -99), out var AErr, "");
+				result = AChl.HostChl.WriteFloat(aRegSetValue, TAppDevExpress.GetEdtValue(edtSetVal, -99), out var AErr, "");
 				if (!result)
 				{
 					AErrStr = GetLabelHint(lblSetVal) + PubTypes.NewLines + AErr;
@@ -331,7 +331,7 @@ namespace NXI3200.UIHost
 				}
 				if (edtRate1Val.Visible)
 				{
-					result = AChl.HostChl.WriteFloat(aReg, TAppDevExpress.GetEdtValue(edtRate1Val, -99), out AErr, "");
+					result = AChl.HostChl.WriteFloat(aRegRate1, TAppDevExpress.GetEdtValue(edtRate1Val, -99), out AErr, "");
 					if (!result)
 					{
 						AErrStr = GetLabelHint(lblRate1Val) + PubTypes.NewLines + AErr;
@@ -340,7 +340,7 @@ namespace NXI3200.UIHost
 				}
 				if (edtRate2Val.Visible)
 				{
-					result = AChl.HostChl.WriteFloat(aReg2, TAppDevExpress.GetEdtValue(edtRate2Val, -99), out AErr, "");
+					result = AChl.HostChl.WriteFloat(aRegRate2, TAppDevExpress.GetEdtValue(edtRate2Val, -99), out AErr, "");
 					if (!result)
 					{
 						AErrStr = GetLabelHint(lblRate2Val) + PubTypes.NewLines + AErr;
@@ -350,8 +350,8 @@ namespace NXI3200.UIHost
 				if (FRegH_CVSleep > 0)
 				{
 					// The sleep time follows the same H/L register choice as the other values.
-					int num2 = (aRange == TDevCCRange.CC_05V) ? FRegL_CVSleep : FRegH_CVSleep;
-					result = AChl.HostChl.WriteInt(num2, TAppDevExpress.GetEdtValueInt(edtCVSleep, -99), out AErr);
+					int aRegCVSleep = (aRange == TDevCCRange.CC_05V) ? FRegL_CVSleep : FRegH_CVSleep;
+					result = AChl.HostChl.WriteInt(aRegCVSleep, TAppDevExpress.GetEdtValueInt(edtCVSleep, -99), out AErr);
 					if (!result)
 					{
 						AErrStr = GetLabelHint(lblCVSleep) + PubTypes.NewLines + AErr;
