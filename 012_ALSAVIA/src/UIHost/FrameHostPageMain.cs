@@ -184,18 +184,18 @@ namespace ALSAVIA.UIHost
             {
                 // Discharge is offered only if at least one channel reports IsMFDischarge. An
                 // empty channel list hides it.
-                bool flag = false;
+                bool hasMFDischarge = false;
                 for (int Index = 0; Index < this.FChlList.Count; ++Index)
                 {
                     if (this.FChlList[Index].IsMFDischarge())
                     {
-                        flag = true;
+                        hasMFDischarge = true;
                         break;
                     }
                 }
 
-                this.btnDischarge.Visible = flag;
-                this.mIDDischarge.Visible = flag;
+                this.btnDischarge.Visible = hasMFDischarge;
+                this.mIDDischarge.Visible = hasMFDischarge;
             }
 
             if (G_DebugInfo.DebugTXRun)
@@ -489,34 +489,34 @@ namespace ALSAVIA.UIHost
             if (!(sender is SimpleButton))
                 return;
             // Convert.ToInt32 reads a boxed int or a numeric string. A null Tag gives 0.
-            int num = Convert.ToInt32((sender as SimpleButton).Tag);
+            int opMode = Convert.ToInt32((sender as SimpleButton).Tag);
             this.FOPMgr.PutChl(this.FChlList);
-            this.FOPMgr.PutStart(num);
+            this.FOPMgr.PutStart(opMode);
         }
 
         private void mIDSEQV3Run_Click(object sender, EventArgs e)
         {
             if (!(sender is ToolStripMenuItem))
                 return;
-            int num = Convert.ToInt32((sender as ToolStripMenuItem).Tag);
-            this.FOPMgr.PutStart(num);
+            int opMode = Convert.ToInt32((sender as ToolStripMenuItem).Tag);
+            this.FOPMgr.PutStart(opMode);
         }
 
         private void btnDevOption_Click(object sender, EventArgs e)
         {
             if (!(sender is SimpleButton))
                 return;
-            int num = Convert.ToInt32((sender as SimpleButton).Tag);
+            int opMode = Convert.ToInt32((sender as SimpleButton).Tag);
             this.FOPMgr.PutChl(this.FChlList);
-            this.FOPMgr.PutDevOption(num);
+            this.FOPMgr.PutDevOption(opMode);
         }
 
         private void mIDDevOption_Click(object sender, EventArgs e)
         {
             if (!(sender is ToolStripMenuItem))
                 return;
-            int num = Convert.ToInt32((sender as ToolStripMenuItem).Tag);
-            this.FOPMgr.PutDevOption(num);
+            int opMode = Convert.ToInt32((sender as ToolStripMenuItem).Tag);
+            this.FOPMgr.PutDevOption(opMode);
         }
 
         /// <summary>
@@ -564,9 +564,9 @@ namespace ALSAVIA.UIHost
             if (!(sender is SimpleButton))
                 return;
             // The Tag holds the function code set in BindBtnMF, or 129 for sequence run.
-            int num = Convert.ToInt32((sender as SimpleButton).Tag);
+            int opMode = Convert.ToInt32((sender as SimpleButton).Tag);
             this.FOPMgr.PutChl(this.FChlList);
-            this.FOPMgr.PutStart(num);
+            this.FOPMgr.PutStart(opMode);
         }
 
         private void mIDOP_Click(object sender, EventArgs e)
@@ -637,8 +637,7 @@ namespace ALSAVIA.UIHost
         /// </summary>
         private void mIDDataFile_Click(object sender, EventArgs e)
         {
-            TChlPage chl = null;
-            chl = this.FOPMgr.SelectedChl;
+            TChlPage chl = this.FOPMgr.SelectedChl;
             if (chl == null)
                 return;
             if (!chl.RecordDAT.IsRun)
@@ -689,35 +688,29 @@ namespace ALSAVIA.UIHost
             }
             else
             {
-                int ABufferIndex = 0;
-                AChl.DTRet(ABufferIndex, out string AValue1, out string AValue2);
+                AChl.DTRet(0, out string AValue1, out string AValue2);
                 this.lblZHRet1S1.Text = AValue1;
                 this.lblZHRet1S2.Text = AValue2;
-                int ABufferIndex1 = 1;
-                AChl.DTRet(ABufferIndex1, out AValue1, out AValue2);
+                AChl.DTRet(1, out AValue1, out AValue2);
                 this.lblZHRet2S1.Text = AValue1;
                 this.lblZHRet2S2.Text = AValue2;
-                this.FFraViewList.PutHeadStr(ABufferIndex1, AValue1);
-                int ABufferIndex2 = 2;
-                AChl.DTRet(ABufferIndex2, out AValue1, out AValue2);
+                this.FFraViewList.PutHeadStr(1, AValue1);
+                AChl.DTRet(2, out AValue1, out AValue2);
                 this.lblZHRet3S1.Text = AValue1;
                 this.lblZHRet3S2.Text = AValue2;
-                this.FFraViewList.PutHeadStr(ABufferIndex2, AValue1);
-                int ABufferIndex3 = 3;
-                AChl.DTRet(ABufferIndex3, out AValue1, out AValue2);
+                this.FFraViewList.PutHeadStr(2, AValue1);
+                AChl.DTRet(3, out AValue1, out AValue2);
                 this.lblZHRet4S1.Text = AValue1;
                 this.lblZHRet4S2.Text = AValue2;
-                this.FFraViewList.PutHeadStr(ABufferIndex3, AValue1);
-                int ABufferIndex4 = 4;
-                AChl.DTRet(ABufferIndex4, out AValue1, out AValue2);
+                this.FFraViewList.PutHeadStr(3, AValue1);
+                AChl.DTRet(4, out AValue1, out AValue2);
                 this.lblZHRet5S1.Text = AValue1;
                 this.lblZHRet5S2.Text = AValue2;
-                this.FFraViewList.PutHeadStr(ABufferIndex4, AValue1);
-                int ABufferIndex5 = 5;
-                AChl.DTRet(ABufferIndex5, out AValue1, out AValue2);
+                this.FFraViewList.PutHeadStr(4, AValue1);
+                AChl.DTRet(5, out AValue1, out AValue2);
                 this.lblZHRet6S1.Text = AValue1;
                 this.lblZHRet6S2.Text = AValue2;
-                this.FFraViewList.PutHeadStr(ABufferIndex5, AValue1);
+                this.FFraViewList.PutHeadStr(5, AValue1);
                 // The slot-0 caption from DTRet is replaced by the device caption. This line must
                 // stay after the slot-0 call or the DTRet value would show instead.
                 this.lblZHRet1S1.Text = AChl.DevID.GetCaption();
