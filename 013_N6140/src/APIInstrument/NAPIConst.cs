@@ -249,7 +249,6 @@ namespace N6140.APIInstrument
         /// </summary>
         public static int DevFuncToInt(TDevModeFunc AValue)
         {
-            int num = 2;
             switch (AValue)
             {
                 case TDevModeFunc.CV:
@@ -294,7 +293,7 @@ namespace N6140.APIInstrument
                 case TDevModeFunc.LoadEffect:
                     return 12;
             }
-            return num;
+            return 2;
         }
 
         /// <summary>
@@ -302,7 +301,6 @@ namespace N6140.APIInstrument
         /// </summary>
         public static string GetDevFuncStr(TDevModeFunc AValue)
         {
-            string str = "";
             switch (AValue)
             {
                 case TDevModeFunc.CV:
@@ -347,7 +345,7 @@ namespace N6140.APIInstrument
                 case TDevModeFunc.LoadEffect:
                     return "Load Effect";
             }
-            return str;
+            return "";
         }
 
         /// <summary>
@@ -355,7 +353,6 @@ namespace N6140.APIInstrument
         /// </summary>
         public static TDevModeFunc IntToDevFunc(int AValue)
         {
-            TDevModeFunc none = TDevModeFunc.None;
             switch (AValue)
             {
                 case 1:
@@ -400,7 +397,7 @@ namespace N6140.APIInstrument
                 case 12:
                     return TDevModeFunc.LoadEffect;
             }
-            return none;
+            return TDevModeFunc.None;
         }
 
         public static void LoadObj()
