@@ -37,24 +37,20 @@ namespace N6140.APIInstrument
                 AR = 2;
                 return true;
             }
-            bool flag = base.ReadInteger(0x265, out int num);
+            bool readOk = base.ReadInteger(0x265, out int rangeBits);
             AU = 3;
             AI = 3;
             AP = 2;
             AR = 2;
-            if (flag)
+            if (readOk)
             {
                 // Fields: bits 1-3 V, 4-6 I, 7-9 P, 10-12 R, e.g. 0x0496 gives V=3, I=1, P=1, R=1.
-                int num2 = (num & 14) >> 1;
-                AU = num2;
-                num2 = (num & 112) >> 4;
-                AI = num2;
-                num2 = (num & 0x380) >> 7;
-                AP = num2;
-                num2 = (num & 0x1c00) >> 10;
-                AR = num2;
+                AU = (rangeBits & 14) >> 1;
+                AI = (rangeBits & 112) >> 4;
+                AP = (rangeBits & 0x380) >> 7;
+                AR = (rangeBits & 0x1c00) >> 10;
             }
-            return flag;
+            return readOk;
         }
     }
 }
