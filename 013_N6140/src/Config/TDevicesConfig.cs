@@ -18,10 +18,10 @@ namespace N6140.Config
         /// </summary>
         protected override void _AddDevToDebugFile(TMyXmlNode AItems, ref int ADevCount)
         {
-            int num = 4;
+            int maxSysID = 4;
             for (int i = 0; i < this.FDevMaxCount; i++)
             {
-                for (int j = 0; j <= num; j++)
+                for (int j = 0; j <= maxSysID; j++)
                 {
                     if (j != 0)
                     {
@@ -30,7 +30,7 @@ namespace N6140.Config
                         node.WriteInt("TXMode", base.TXMode);
                         node.WriteBool("TXBoard", j == 0);
                         node.WriteInt("SystemID", j);
-                        node.WriteString("LanIP", "192.168.0." + Convert.ToString((int) (this.FBeginIP + i)));
+                        node.WriteString("LanIP", "192.168.0." + Convert.ToString(this.FBeginIP + i));
                         node.WriteInt("LanPort", 7000);
                         if (j != 0)
                         {
@@ -69,43 +69,43 @@ namespace N6140.Config
             {
                 if (port.OpenLan(ACard.LanIP, ACard.LanPort, ACard.SysID))
                 {
-                    double num3;
+                    double value;
                     // A single channel at address 0 is created for each card.
-                    int index = 1;
+                    int chlCount = 1;
                     ACard.ClearNode();
-                    for (int i = 0; i < index; i++)
+                    for (int i = 0; i < chlCount; i++)
                     {
                         ACard.AddNode().DevAddr = i;
                     }
                     // In debug runs the version comes from the debug XML instead of the device.
                     if (G_DebugInfo.DebugTXRun)
                     {
-                        num3 = TFuncDevicesConfig.ParseProgVer(ACard.XmlVerStr);
+                        value = TFuncDevicesConfig.ParseProgVer(ACard.XmlVerStr);
                     }
                     else
                     {
-                        num3 = TFuncDevicesConfig.ParseProgVer(port.ReadDevVersion());
+                        value = TFuncDevicesConfig.ParseProgVer(port.ReadDevVersion());
                     }
-                    ACard.ProgVer = num3.ToString();
+                    ACard.ProgVer = value.ToString();
                     // Ratings come from the MaxV/MaxA/MaxP/MaxR Range0 registers in NAPIConst; a
                     // failed read leaves the previous card value unchanged.
-                    if (port.ReadFloat(0x2ef, out num3))
+                    if (port.ReadFloat(0x2ef, out value))
                     {
-                        ACard.M_V = num3;
+                        ACard.M_V = value;
                     }
-                    if (port.ReadFloat(0x2f3, out num3))
+                    if (port.ReadFloat(0x2f3, out value))
                     {
-                        ACard.M_I = num3;
+                        ACard.M_I = value;
                     }
-                    if (port.ReadFloat(0x2f7, out num3))
+                    if (port.ReadFloat(0x2f7, out value))
                     {
-                        ACard.M_P = num3;
+                        ACard.M_P = value;
                     }
-                    if (port.ReadFloat(0x2fb, out num3))
+                    if (port.ReadFloat(0x2fb, out value))
                     {
                         // Resistance rating is rounded to 3 decimals, e.g. 12.34567 becomes
                         // 12.346.
-                        ACard.M_R = Math.Round(num3, 3);
+                        ACard.M_R = Math.Round(value, 3);
                     }
                 }
             }
@@ -121,38 +121,38 @@ namespace N6140.Config
         /// </summary>
         protected override void _SaveCardListToDB()
         {
-            string text;
+            string sql;
             DataTable resultdt;
             // Channel names run across all cards, e.g. two cards with one channel each give CH1
             // and CH2.
-            int num = 1;
+            int chlNo = 1;
             for (int j = 0; j < this.FCardList.Count; j++)
             {
                 TN8KCard card = this.FCardList[j];
-                text = "select * from MC8K where NID=" + TDmDB.QuotedStr(card.NID);
-                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text);
+                sql = "select * from MC8K where NID=" + TDmDB.QuotedStr(card.NID);
+                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sql);
                 DataRow row = resultdt.NewRow();
                 card.WriteDataRow(row);
                 resultdt.Rows.Add(row);
-                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text);
+                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, sql);
                 for (int k = 0; k < card.Nodes.Count; k++)
                 {
                     TN8KChl chl = card.Nodes[k];
-                    text = "insert into MC8KChl(CardID,NID,Address)Values(" + TDmDB.QuotedStr(card.NID) + "," + TDmDB.QuotedStr(chl.GetNID()) + "," + Convert.ToInt32(chl.DevAddr).ToString() + ")";
-                    G_DBMain.AfxdmDBMain.ExecSQL(text);
-                    text = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(chl.GetNID());
-                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text);
-                    // An existing config row keeps its name, but num still advances so later names
+                    sql = "insert into MC8KChl(CardID,NID,Address)Values(" + TDmDB.QuotedStr(card.NID) + "," + TDmDB.QuotedStr(chl.GetNID()) + "," + Convert.ToInt32(chl.DevAddr).ToString() + ")";
+                    G_DBMain.AfxdmDBMain.ExecSQL(sql);
+                    sql = "select * from MCConfigChl where ChlNID=" + TDmDB.QuotedStr(chl.GetNID());
+                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sql);
+                    // An existing config row keeps its name, but chlNo still advances so later names
                     // stay position-based.
                     if (resultdt.Rows.Count <= 0)
                     {
-                        string name = $"CH{num}";
-                        DataRow row2 = resultdt.NewRow();
-                        chl.WriteDataRow(row2, name);
-                        resultdt.Rows.Add(row2);
-                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text);
+                        string name = $"CH{chlNo}";
+                        DataRow configRow = resultdt.NewRow();
+                        chl.WriteDataRow(configRow, name);
+                        resultdt.Rows.Add(configRow);
+                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, sql);
                     }
-                    num++;
+                    chlNo++;
                 }
             }
         }
@@ -163,7 +163,7 @@ namespace N6140.Config
         /// </summary>
         public override bool ShowDlg(bool AIsConn)
         {
-            bool flag = false;
+            bool loaded = false;
             int nShowType = 0;
             string subID = TAppPublic.DevLXList;
             if (AIsConn)
@@ -173,19 +173,19 @@ namespace N6140.Config
             this.FBeginIP = 100;
             TTXCSProp.LangID = TAppPublic.LangID;
             TTXCSProp.TXLB = 6140;
-            int num2 = TTXCSProp.ShowDevices(subID, nShowType);
+            int dlgResult = TTXCSProp.ShowDevices(subID, nShowType);
             // A debug file is generated only in debug runs and only when no device is configured
             // yet.
-            if ((num2 == 1) && (G_DebugInfo.DebugTXRun && (base.GetDevicesCount() == 0)))
+            if ((dlgResult == 1) && (G_DebugInfo.DebugTXRun && (base.GetDevicesCount() == 0)))
             {
                 base.CreateDebugFile();
             }
-            if (num2 == 1)
+            if (dlgResult == 1)
             {
                 this.LoadDevicesFile();
-                flag = true;
+                loaded = true;
             }
-            return flag;
+            return loaded;
         }
     }
 }
