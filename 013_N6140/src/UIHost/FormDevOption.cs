@@ -114,26 +114,26 @@ namespace N6140.UIHost
 
 		private void _ChkRet(string ATitle, string ADesc = "")
 		{
-			string text = ATitle + "," + TAppPublic.C_Error;
+			string msg = ATitle + "," + TAppPublic.C_Error;
 			if (!string.IsNullOrEmpty(ADesc))
 			{
-				text = text + PubTypes.NewLines + ADesc;
+				msg = msg + PubTypes.NewLines + ADesc;
 			}
-			PublicSys.InfMsg(text);
+			PublicSys.InfMsg(msg);
 		}
 
 		private void PutCmdListInt(int ARegAddr, int AValue, Label Albl)
 		{
 			for (int i = 0; i < FChlList.Count; i++)
 			{
-				TChlPage tChlPage = FChlList[i];
-				tChlPage.HostChl.LockPort();
+				TChlPage chl = FChlList[i];
+				chl.HostChl.LockPort();
 				try
 				{
 					string AErrorInfo = "";
 					// The port lock is held for each channel's write only; the first failing
 					// channel reports its error and stops the device writes for the rest.
-					if (!tChlPage.HostChl.NTXPort.WriteInteger(ARegAddr, AValue, out AErrorInfo))
+					if (!chl.HostChl.NTXPort.WriteInteger(ARegAddr, AValue, out AErrorInfo))
 					{
 						_ChkRet(GetLabelHint(Albl), AErrorInfo);
 						break;
@@ -141,7 +141,7 @@ namespace N6140.UIHost
 				}
 				finally
 				{
-					tChlPage.HostChl.UnlockPort();
+					chl.HostChl.UnlockPort();
 				}
 			}
 		}
@@ -158,9 +158,8 @@ namespace N6140.UIHost
 
 		private void btnReg4_Click(object sender, EventArgs e)
 		{
-			int aValue = cbbReg4.SelectedIndex;
 			// Voltage sampling uses the combo index directly: 0 near, 1 far.
-			PutCmdListInt(4, aValue, lblReg4);
+			PutCmdListInt(4, cbbReg4.SelectedIndex, lblReg4);
 			WriteData(4, cbbReg4.SelectedIndex);
 		}
 
