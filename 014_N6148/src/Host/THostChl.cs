@@ -89,19 +89,19 @@ namespace N6148.Host
                 return;
 
             string tmpErrStr = "";
-            int num = 0;
+            int capCount = 0;
             // The port is locked twice, once for the capture and once for the follow-up reads, so
             // other channels on the same port can run between the two.
             this.LockPort();
             byte[] data;
             try
             {
-                num = this.NTXPort.CapData(out data, out tmpErrStr);
+                capCount = this.NTXPort.CapData(out data, out tmpErrStr);
 
                 //模拟NTX报错
                 if(G_DebugInfo.MNTXError)
                 {
-                    num = 0;
+                    capCount = 0;
                     G_DebugInfo.MNTXError = false;
                     tmpErrStr = "(模拟)通讯失败";
                 }
@@ -112,7 +112,7 @@ namespace N6148.Host
             }
 
             // A count of zero or less marks the channel as failed, and later polls skip it.
-            if(num <= 0)
+            if(capCount <= 0)
             {
                 this._PutError(this.DevID.GetCaption() + "," + tmpErrStr);
                 return;
@@ -411,8 +411,7 @@ namespace N6148.Host
             this.LockPort();
             try
             {
-                int tmp = NAPIConst.DevFuncToInt(AValue);
-                ok = this.NTXPort.WriteInteger(3, tmp);
+                ok = this.NTXPort.WriteInteger(3, NAPIConst.DevFuncToInt(AValue));
 
                 //模拟写数据
                 if(G_DebugInfo.DebugTXRun)
