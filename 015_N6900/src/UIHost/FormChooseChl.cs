@@ -46,15 +46,15 @@ namespace N6900.UIHost
 
         private int GetSelectCount()
         {
-            int num = 0;
+            int selectCount = 0;
             for (int i = 0; i < this.lstList.Items.Count; i++)
             {
                 if (this.lstList.GetItemChecked(i))
                 {
-                    num++;
+                    selectCount++;
                 }
             }
-            return num;
+            return selectCount;
         }
 
         /// <summary>
@@ -130,15 +130,15 @@ namespace N6900.UIHost
             // List item j stands for SrcChl[j]. btnOK_Click relies on this one-to-one order.
             for (int j = 0; j < this.SrcChl.Count; j++)
             {
-                TChlPage ChlPage2 = this.SrcChl[j];
+                TChlPage ChlPage = this.SrcChl[j];
                 string item;
                 if (this.VisiblePortName)
                 {
-                    item = ChlPage2.DevID.GetCaption() + "(" + ChlPage2.HostChl.PortName + ")";
+                    item = ChlPage.DevID.GetCaption() + "(" + ChlPage.HostChl.PortName + ")";
                 }
                 else
                 {
-                    item = ChlPage2.DevID.GetCaption();
+                    item = ChlPage.DevID.GetCaption();
                 }
                 this.lstList.Items.Add(item);
             }
