@@ -137,12 +137,12 @@ namespace N6900.UIHost
 		{
 			for (int i = 0; i < FChlList.Count; i++)
 			{
-				TChlPage tChlPage = FChlList[i];
-				tChlPage.HostChl.LockPort();
+				TChlPage chl = FChlList[i];
+				chl.HostChl.LockPort();
 				try
 				{
 					string ADesc = "";
-					if (!tChlPage.HostChl.WriteInt(ARegAddr, AValue, out ADesc))
+					if (!chl.HostChl.WriteInt(ARegAddr, AValue, out ADesc))
 					{
 						_ChkRet(GetLabelHint(Albl), ADesc);
 						break;
@@ -150,7 +150,7 @@ namespace N6900.UIHost
 				}
 				finally
 				{
-					tChlPage.HostChl.UnlockPort();
+					chl.HostChl.UnlockPort();
 				}
 			}
 		}
@@ -163,12 +163,12 @@ namespace N6900.UIHost
 		{
 			for (int i = 0; i < FChlList.Count; i++)
 			{
-				TChlPage tChlPage = FChlList[i];
-				tChlPage.HostChl.LockPort();
+				TChlPage chl = FChlList[i];
+				chl.HostChl.LockPort();
 				try
 				{
 					string ADesc = "";
-					if (!tChlPage.HostChl.WriteFloat(ARegAddr, AValue, out ADesc))
+					if (!chl.HostChl.WriteFloat(ARegAddr, AValue, out ADesc))
 					{
 						_ChkRet(GetLabelHint(Albl), ADesc);
 						break;
@@ -176,22 +176,22 @@ namespace N6900.UIHost
 				}
 				finally
 				{
-					tChlPage.HostChl.UnlockPort();
+					chl.HostChl.UnlockPort();
 				}
 			}
 		}
 
 		private void PutCmdListRange(int ARegAddr, string AValue, LabelControl Albl)
 		{
-			int num = NAPIConst.DevCCRangeToInt(FrameCustomMF.GetRangeFormStrB(AValue));
+			int rangeCode = NAPIConst.DevCCRangeToInt(FrameCustomMF.GetRangeFormStrB(AValue));
 			for (int i = 0; i < FChlList.Count; i++)
 			{
-				TChlPage tChlPage = FChlList[i];
-				tChlPage.HostChl.LockPort();
+				TChlPage chl = FChlList[i];
+				chl.HostChl.LockPort();
 				try
 				{
 					string ADesc = "";
-					if (!tChlPage.HostChl.WriteInt(ARegAddr, num, out ADesc))
+					if (!chl.HostChl.WriteInt(ARegAddr, rangeCode, out ADesc))
 					{
 						_ChkRet(GetLabelHint(Albl), ADesc);
 						break;
@@ -199,7 +199,7 @@ namespace N6900.UIHost
 				}
 				finally
 				{
-					tChlPage.HostChl.UnlockPort();
+					chl.HostChl.UnlockPort();
 				}
 			}
 		}
@@ -210,12 +210,12 @@ namespace N6900.UIHost
 		/// </summary>
 		private void _ChkRet(string ATitle, string ADesc = "")
 		{
-			string text = ATitle + "," + TAppPublic.C_Error;
+			string msg = ATitle + "," + TAppPublic.C_Error;
 			if (!string.IsNullOrEmpty(ADesc))
 			{
-				text = text + PubTypes.NewLines + ADesc;
+				msg = msg + PubTypes.NewLines + ADesc;
 			}
-			PublicSys.InfMsg(text);
+			PublicSys.InfMsg(msg);
 		}
 
 		private void InitPZ1()
@@ -367,11 +367,11 @@ namespace N6900.UIHost
 			}
 			// MgrDataPZ2 runs before this in PutChl, so the saved CPCR value has already been read
 			// into the combo before the capability check.
-			bool flag = AChl.HostChl.EnabledPZ_CPCR();
-			lblCPCR.Visible = flag;
-			cbbCPCR.Visible = flag;
-			btnCPCR.Visible = flag;
-			if (!flag)
+			bool enabledCPCR = AChl.HostChl.EnabledPZ_CPCR();
+			lblCPCR.Visible = enabledCPCR;
+			cbbCPCR.Visible = enabledCPCR;
+			btnCPCR.Visible = enabledCPCR;
+			if (!enabledCPCR)
 			{
 				FRegCPCR_n = 0;
 			}
@@ -502,30 +502,30 @@ namespace N6900.UIHost
 			}
 			// The ID must be from 0 to 100 inclusive. Text that does not parse becomes -99 and is
 			// rejected here before anything is written.
-			int num = PublicSys.StrToIntDef(edtMasterSlaveID.Text, -99);
-			if (num < 0 || num > 100)
+			int masterSlaveID = PublicSys.StrToIntDef(edtMasterSlaveID.Text, -99);
+			if (masterSlaveID < 0 || masterSlaveID > 100)
 			{
 				PublicSys.InfMsg(GetLabelHint(lblMasterSlaveID) + PubTypes.NewLines + TAppPublic.C_Error);
 				return;
 			}
-			int num2 = cbbMasteMode.SelectedIndex;
+			int masterMode = cbbMasteMode.SelectedIndex;
 			// For each channel, the role is written before the ID. The saved settings are updated
 			// only after both writes succeed. Any failure stops the loop, leaving earlier channels
 			// already changed.
 			for (int i = 0; i < FChlList.Count; i++)
 			{
-				TChlPage tChlPage = FChlList[i];
-				if (!tChlPage.HostChl.WriteIntLock(FRegMaster, num2))
+				TChlPage chl = FChlList[i];
+				if (!chl.HostChl.WriteIntLock(FRegMaster, masterMode))
 				{
 					_ChkRet(GetLabelHint(lblMasterMode), "");
 					return;
 				}
-				if (!tChlPage.HostChl.WriteIntLock(FRegMasterID, num))
+				if (!chl.HostChl.WriteIntLock(FRegMasterID, masterSlaveID))
 				{
 					_ChkRet(GetLabelHint(lblMasterSlaveID), "");
 					return;
 				}
-				MgrDataMaster(ARead: false, tChlPage);
+				MgrDataMaster(ARead: false, chl);
 			}
 			PublicSys.InfMsg(LangMRs.C_Hint_Reset);
 		}
