@@ -66,31 +66,30 @@ namespace N6900.UIHost
                 base.Grid.Columns[n].Visible = false;
                 base.Grid.Columns[n].OptionsColumn.AllowEdit = false;
             }
-            DataTable a = new DataTable("ChlList");
-            a.Columns.Add(CCol_Index, typeof(int));
-            a.Columns.Add(CCol_ON, typeof(string));
-            a.Columns.Add(CCol_ChlName, typeof(string));
-            a.Columns.Add(CCol_FunMode, typeof(string));
-            a.Columns.Add(CCol_V, typeof(string));
-            a.Columns.Add(CCol_A, typeof(string));
-            a.Columns.Add(CCol_P, typeof(string));
-            a.Columns.Add(CCol_R, typeof(string));
-            a.Columns.Add(CCol_T, typeof(string));
-            a.Columns.Add(CCol_ZTExp, typeof(string));
-            a.Columns.Add(CCol_OnTime, typeof(string));
-            a.Columns.Add(CCol_ZHRet, typeof(string));
-            a.Columns.Add(CCol_ZHRet2, typeof(string));
-            a.Columns.Add(CCol_ZHRet3, typeof(string));
-            a.Columns.Add(CCol_ZHRet4, typeof(string));
-            a.Columns.Add(CCol_DataFile, typeof(string));
-            for (int n = 0; n < a.Columns.Count; n++)
+            DataTable dataTable = new DataTable("ChlList");
+            dataTable.Columns.Add(CCol_Index, typeof(int));
+            dataTable.Columns.Add(CCol_ON, typeof(string));
+            dataTable.Columns.Add(CCol_ChlName, typeof(string));
+            dataTable.Columns.Add(CCol_FunMode, typeof(string));
+            dataTable.Columns.Add(CCol_V, typeof(string));
+            dataTable.Columns.Add(CCol_A, typeof(string));
+            dataTable.Columns.Add(CCol_P, typeof(string));
+            dataTable.Columns.Add(CCol_R, typeof(string));
+            dataTable.Columns.Add(CCol_T, typeof(string));
+            dataTable.Columns.Add(CCol_ZTExp, typeof(string));
+            dataTable.Columns.Add(CCol_OnTime, typeof(string));
+            dataTable.Columns.Add(CCol_ZHRet, typeof(string));
+            dataTable.Columns.Add(CCol_ZHRet2, typeof(string));
+            dataTable.Columns.Add(CCol_ZHRet3, typeof(string));
+            dataTable.Columns.Add(CCol_ZHRet4, typeof(string));
+            dataTable.Columns.Add(CCol_DataFile, typeof(string));
+            for (int n = 0; n < dataTable.Columns.Count; n++)
             {
-                DataColumn dataColumn = a.Columns[n];
-                base.Grid.Columns[n].FieldName = dataColumn.ColumnName;
+                base.Grid.Columns[n].FieldName = dataTable.Columns[n].ColumnName;
             }
             // Column 0 (CCol_Index) gets no _SetColumn call. It holds each row's position in
             // FChlList, and row lookups read that value back to find the channel.
-            base.Grid.DataSource = a;
+            base.Grid.DataSource = dataTable;
             base._SetColumn(CCol_ON_n, LangMRs.CCol_ON, 40);
             base._SetColumn(CCol_ChlName_n, LangMRs.CCol_ChlName, 90);
             base._SetColumn(CCol_FunMode_n, LangMRs.CCol_FunMode, 80);
@@ -131,11 +130,11 @@ namespace N6900.UIHost
             dataSource.Rows.Clear();
             for (int n = 0; n < AList.Count; n++)
             {
-                TChlPage tChlPage = AList[n];
+                TChlPage ChlPage = AList[n];
                 DataRow dataRow = dataSource.NewRow();
                 dataRow[CCol_Index] = n;
                 dataRow[CCol_ON] = "";
-                dataRow[CCol_ChlName] = tChlPage.DevID.GetCaption();
+                dataRow[CCol_ChlName] = ChlPage.DevID.GetCaption();
                 dataSource.Rows.Add(dataRow);
             }
         }
@@ -203,13 +202,13 @@ namespace N6900.UIHost
         /// </summary>
         public new void DoFocusedNode()
         {
-            object obj = null;
+            object selectedChl = null;
             if (base.GetDataSource().Rows.Count > 0)
             {
                 int index = Convert.ToInt32(base.GetFocusedCellValue(0));
-                obj = this.FChlList[index];
+                selectedChl = this.FChlList[index];
             }
-            base.DoSelectedItem(obj);
+            base.DoSelectedItem(selectedChl);
         }
 
         private void lvList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
@@ -257,16 +256,16 @@ namespace N6900.UIHost
         /// </summary>
         public void PutHeadStr(int AIndex, string AText)
         {
-            int num = CCol_ZHRet_n + AIndex;
-            if (num < CCol_DataFile_n)
+            int colIndex = CCol_ZHRet_n + AIndex;
+            if (colIndex < CCol_DataFile_n)
             {
                 if (string.IsNullOrEmpty(AText))
                 {
-                    base.Grid.Columns[num].Caption = " ";
+                    base.Grid.Columns[colIndex].Caption = " ";
                 }
                 else
                 {
-                    base.Grid.Columns[num].Caption = AText;
+                    base.Grid.Columns[colIndex].Caption = AText;
                 }
             }
         }
