@@ -101,43 +101,43 @@ namespace N6900.UIHost
 		
 		public override void ReadValueRange()
 		{
-			double num;
-			int a;
+			double value;
+			int intValue;
 			// A failed read keeps the saved value in its edit or combo.
-			bool rangeOk = this.FChl.HostChl.ReadInt(223, out a);
-			TDevCCRange tDevCCRange = NAPIConst.IntToDevCCRange(a);
+			bool rangeOk = this.FChl.HostChl.ReadInt(223, out intValue);
+			TDevCCRange range = NAPIConst.IntToDevCCRange(intValue);
 			// Only ranges L and H refresh the current and slew fields; any other range leaves them
 			// as they were, but the range text and the voltage fields are still updated.
-			switch (tDevCCRange)
+			switch (range)
 			{
 				case TDevCCRange.L:
-					if (this.ReadFloat(222, out num))
-						this.PutEditValue(num, this.edtSetI, 3);
-					if (this.ReadFloat(226, out num))
-						this.PutEditValue(num, this.edtRate1Val, -1);
-					if (this.ReadFloat(227, out num))
-						this.PutEditValue(num, this.edtRate2Val, -1);
+					if (this.ReadFloat(222, out value))
+						this.PutEditValue(value, this.edtSetI, 3);
+					if (this.ReadFloat(226, out value))
+						this.PutEditValue(value, this.edtRate1Val, -1);
+					if (this.ReadFloat(227, out value))
+						this.PutEditValue(value, this.edtRate2Val, -1);
 					break;
 				default:
-					if (tDevCCRange == TDevCCRange.H)
+					if (range == TDevCCRange.H)
 					{
-						if (this.ReadFloat(221, out num))
-							this.PutEditValue(num, this.edtSetI, 3);
-						if (this.ReadFloat(224, out num))
-							this.PutEditValue(num, this.edtRate1Val, -1);
-						if (this.ReadFloat(225, out num))
-							this.PutEditValue(num, this.edtRate2Val, -1);
+						if (this.ReadFloat(221, out value))
+							this.PutEditValue(value, this.edtSetI, 3);
+						if (this.ReadFloat(224, out value))
+							this.PutEditValue(value, this.edtRate1Val, -1);
+						if (this.ReadFloat(225, out value))
+							this.PutEditValue(value, this.edtRate2Val, -1);
 					}
 					break;
 			}
 			if (rangeOk)
-				this.cbbRange.Text = FrameCustomMF.GetTextFromRange(tDevCCRange);
-			if (this.ReadFloat(228, out num))
-				this.PutEditValue(num, this.edtTriggerV, -1);
-			if (this.ReadFloat(229, out num))
-				this.PutEditValue(num, this.edtEndV, 4);
-			if (this.ReadInt(232, out a))
-				this.cbbTriggerLX.SelectedIndex = a;
+				this.cbbRange.Text = FrameCustomMF.GetTextFromRange(range);
+			if (this.ReadFloat(228, out value))
+				this.PutEditValue(value, this.edtTriggerV, -1);
+			if (this.ReadFloat(229, out value))
+				this.PutEditValue(value, this.edtEndV, 4);
+			if (this.ReadInt(232, out intValue))
+				this.cbbTriggerLX.SelectedIndex = intValue;
 			// Called after the trigger type is set so the trigger voltage field's enabled state
 			// follows the device value.
 			this.UpdateEditZT();
@@ -158,37 +158,37 @@ namespace N6900.UIHost
 		public override bool PutCmd()
 		{
 			bool result = false;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
+			int regSetI = 0;
+			int regRate1 = 0;
+			int regRate2 = 0;
 			// The range is taken from the combo text, not its index; a range other than L or H
 			// makes PutCmd return false before anything is written.
-			TDevCCRange rangeFormStrB = FrameCustomMF.GetRangeFormStrB(this.cbbRange.Text);
-			switch (rangeFormStrB)
+			TDevCCRange range = FrameCustomMF.GetRangeFormStrB(this.cbbRange.Text);
+			switch (range)
 			{
 				case TDevCCRange.L:
 					// Range L uses registers 222, 226 and 227 for set current and the two slew
 					// rates; range H uses 221, 224 and 225. The other settings share one register
 					// each.
-					num = 222;
-					num2 = 226;
-					num3 = 227;
+					regSetI = 222;
+					regRate1 = 226;
+					regRate2 = 227;
 					break;
 				default:
-					if (rangeFormStrB != TDevCCRange.H)
+					if (range != TDevCCRange.H)
 					{
 						return result;
 					}
-					num = 221;
-					num2 = 224;
-					num3 = 225;
+					regSetI = 221;
+					regRate1 = 224;
+					regRate2 = 225;
 					break;
 			}
 			// While the output is on, DoCapData disables the range combo, so the range register is
 			// only rewritten when the output is off.
 			if (this.cbbRange.Enabled)
 			{
-				if (!base.WriteInt(223, NAPIConst.DevCCRangeToInt(rangeFormStrB)))
+				if (!base.WriteInt(223, NAPIConst.DevCCRangeToInt(range)))
 				{
 					this._ChkRet(base.GetLabelHint(this.lblRange) + PubTypes.NewLines);
 					return result;
@@ -196,18 +196,18 @@ namespace N6900.UIHost
 			}
 			// Writes stop at the first failure and show that field's hint, so later fields keep
 			// their previous device values and nothing is saved.
-			string text;
-			if (!base.WriteFloat(num, base.GetEdtValue(this.edtSetI), out text))
+			string errText;
+			if (!base.WriteFloat(regSetI, base.GetEdtValue(this.edtSetI), out errText))
 			{
-				this._ChkRet(base.GetLabelHint(this.lblSetI) + PubTypes.NewLines + text);
+				this._ChkRet(base.GetLabelHint(this.lblSetI) + PubTypes.NewLines + errText);
 				return result;
 			}
-			if (!base.WriteFloat(num2, base.GetEdtValue(this.edtRate1Val), out text))
+			if (!base.WriteFloat(regRate1, base.GetEdtValue(this.edtRate1Val), out errText))
 			{
 				this._ChkRet(base.GetLabelHint(this.lblRate1Val) + PubTypes.NewLines);
 				return result;
 			}
-			if (!base.WriteFloat(num3, base.GetEdtValue(this.edtRate2Val), out text))
+			if (!base.WriteFloat(regRate2, base.GetEdtValue(this.edtRate2Val), out errText))
 			{
 				this._ChkRet(base.GetLabelHint(this.lblRate2Val) + PubTypes.NewLines);
 				return result;
@@ -221,15 +221,15 @@ namespace N6900.UIHost
 			// the device keeps its old value.
 			if (this.edtTriggerV.Enabled)
 			{
-				if (!base.WriteFloat(228, base.GetEdtValue(this.edtTriggerV), out text))
+				if (!base.WriteFloat(228, base.GetEdtValue(this.edtTriggerV), out errText))
 				{
-					this._ChkRet(base.GetLabelHint(this.lblTriggerV) + PubTypes.NewLines + text);
+					this._ChkRet(base.GetLabelHint(this.lblTriggerV) + PubTypes.NewLines + errText);
 					return result;
 				}
 			}
-			if (!base.WriteFloat(229, base.GetEdtValue(this.edtEndV), out text))
+			if (!base.WriteFloat(229, base.GetEdtValue(this.edtEndV), out errText))
 			{
-				this._ChkRet(base.GetLabelHint(this.llbEndV) + PubTypes.NewLines + text);
+				this._ChkRet(base.GetLabelHint(this.llbEndV) + PubTypes.NewLines + errText);
 				return result;
 			}
 			// Settings are saved only after every write has succeeded, so the stored values match
@@ -255,24 +255,24 @@ namespace N6900.UIHost
 			}
 			// Checks follow the order that PutCmd writes in, and the first failing field's hint is
 			// returned.
-			TDevCCRange rangeFormStrB = FrameCustomMF.GetRangeFormStrB(this.cbbRange.Text);
+			TDevCCRange range = FrameCustomMF.GetRangeFormStrB(this.cbbRange.Text);
 			double edtValue = base.GetEdtValue(this.edtSetI);
-			string a;
-			if (!RangeConfig.InRangeA(rangeFormStrB, edtValue, out a))
+			string rangeHint;
+			if (!RangeConfig.InRangeA(range, edtValue, out rangeHint))
 			{
-				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetI), a);
+				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblSetI), rangeHint);
 				return result;
 			}
 			edtValue = base.GetEdtValue(this.edtRate1Val);
-			if (!RangeConfig.InRangeASLEW(rangeFormStrB, edtValue, out a))
+			if (!RangeConfig.InRangeASLEW(range, edtValue, out rangeHint))
 			{
-				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate1Val), a);
+				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate1Val), rangeHint);
 				return result;
 			}
 			edtValue = base.GetEdtValue(this.edtRate2Val);
-			if (!RangeConfig.InRangeASLEW(rangeFormStrB, edtValue, out a))
+			if (!RangeConfig.InRangeASLEW(range, edtValue, out rangeHint))
 			{
-				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate2Val), a);
+				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblRate2Val), rangeHint);
 				return result;
 			}
 			// Trigger voltage is skipped when disabled, matching PutCmd, which does not send it
@@ -280,16 +280,16 @@ namespace N6900.UIHost
 			if (this.edtTriggerV.Enabled)
 			{
 				edtValue = base.GetEdtValue(this.edtTriggerV);
-				if (!RangeConfig.InRangeRPv(edtValue, out a))
+				if (!RangeConfig.InRangeRPv(edtValue, out rangeHint))
 				{
-					AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblTriggerV), a);
+					AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.lblTriggerV), rangeHint);
 					return result;
 				}
 			}
 			edtValue = base.GetEdtValue(this.edtEndV);
-			if (!RangeConfig.InRangeRPv(edtValue, out a))
+			if (!RangeConfig.InRangeRPv(edtValue, out rangeHint))
 			{
-				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.llbEndV), a);
+				AHint = G_AppGlobal.FmtLblHintB(base.GetLabelHint(this.llbEndV), rangeHint);
 				return result;
 			}
 			return true;
@@ -324,11 +324,11 @@ namespace N6900.UIHost
 		
 		private void GetResult(TRXTimeSlice AObj)
 		{
-			string value;
-			string num;
+			string caption;
+			string testTime;
 			// Only the second output of DTRet is shown, as the test time in ms.
-			this.FChl.DTRet(1, out value, out num);
-			this.edtTestResult.Text = num;
+			this.FChl.DTRet(1, out caption, out testTime);
+			this.edtTestResult.Text = testTime;
 		}
 		
 		protected override void Dispose(bool disposing)
