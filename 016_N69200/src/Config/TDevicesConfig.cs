@@ -28,7 +28,7 @@ namespace N69200.Config
                     node.WriteInt("TXMode", base.TXMode);
                     node.WriteBool("TXBoard", false);
                     node.WriteInt("SystemID", j);
-                    node.WriteString("LanIP", "192.168.0." + Convert.ToString((int)(this.FBeginIP + i)));
+                    node.WriteString("LanIP", "192.168.0." + Convert.ToString(this.FBeginIP + i));
                     node.WriteInt("LanPort", 7000);
                     node.WriteString("MAC", "FF-FF-FF-FF-FF-FF");
                     node.WriteString("Version", base._GetDevStr());
@@ -74,34 +74,34 @@ namespace N69200.Config
         /// </summary>
         protected override void _SaveCardListToDB()
         {
-            string text;
+            string sql;
             DataTable resultdt;
-            int num = 1;
+            int chlNum = 1;
             for (int j = 0; j < this.FCardList.Count; j++)
             {
                 TN8KCard card = this.FCardList[j];
-                text = "select * from MC8K where NID=@NID";
-                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text, new SQLiteParameter("@NID", card.NID));
+                sql = "select * from MC8K where NID=@NID";
+                resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sql, new SQLiteParameter("@NID", card.NID));
                 DataRow row = resultdt.NewRow();
                 card.WriteDataRow(row);
                 resultdt.Rows.Add(row);
-                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text, new SQLiteParameter("@NID", card.NID));
+                G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, sql, new SQLiteParameter("@NID", card.NID));
                 for (int k = 0; k < card.Nodes.Count; k++)
                 {
                     TN8KChl chl = card.Nodes[k];
-                    text = "insert into MC8KChl(CardID,NID,Address)Values(@CardID,@NID,@Address)";
-                    G_DBMain.AfxdmDBMain.ExecSQL(text, new SQLiteParameter("@CardID", card.NID),
+                    sql = "insert into MC8KChl(CardID,NID,Address)Values(@CardID,@NID,@Address)";
+                    G_DBMain.AfxdmDBMain.ExecSQL(sql, new SQLiteParameter("@CardID", card.NID),
                         new SQLiteParameter("@NID", chl.GetNID()), new SQLiteParameter("@Address", Convert.ToInt32(chl.DevAddr)));
-                    text = "select * from MCConfigChl where ChlNID=@ChlNID";
-                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(text, new SQLiteParameter("@ChlNID", chl.GetNID()));
+                    sql = "select * from MCConfigChl where ChlNID=@ChlNID";
+                    resultdt = G_DBMain.AfxdmDBMain.OpenQrySQLDataTable(sql, new SQLiteParameter("@ChlNID", chl.GetNID()));
                     if (resultdt.Rows.Count <= 0)
                     {
-                        DataRow row2 = resultdt.NewRow();
-                        chl.WriteDataRow(row2, $"CH{num}");
-                        resultdt.Rows.Add(row2);
-                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, text, new SQLiteParameter("@ChlNID", chl.GetNID()));
+                        DataRow configRow = resultdt.NewRow();
+                        chl.WriteDataRow(configRow, $"CH{chlNum}");
+                        resultdt.Rows.Add(configRow);
+                        G_DBMain.AfxdmDBMain.UpdateDataTable(resultdt, sql, new SQLiteParameter("@ChlNID", chl.GetNID()));
                     }
-                    num++;
+                    chlNum++;
                 }
             }
         }
