@@ -105,10 +105,10 @@ namespace N69200.Host
             // Reset first so a failed read leaves the channel as its own master (0) rather than
             // keeping a stale value.
             FMasterID = 0;
-            int num;
-            if (NTXPort.ReadInteger(230, out num))
+            int AMasterID;
+            if (NTXPort.ReadInteger(230, out AMasterID))
             {
-                FMasterID = num;
+                FMasterID = AMasterID;
             }
             FProgVer = NTXPort.ReadFirmwareVER(2);
             // Must run after the version read, since ReadData later uses the max V/A/P/R from this
@@ -132,12 +132,12 @@ namespace N69200.Host
                 return;
             }
             string AErrStr = "";
-            int num = 0;
+            int ADataLen = 0;
             LockPort();
             byte[] AData;
             try
             {
-                num = NTXPort.CapData(out AData, out AErrStr);
+                ADataLen = NTXPort.CapData(out AData, out AErrStr);
             }
             finally
             {
@@ -147,13 +147,13 @@ namespace N69200.Host
             // single poll fails.
             if (G_DebugInfo.MNTXError)
             {
-                num = 0;
+                ADataLen = 0;
                 G_DebugInfo.MNTXError = false;
                 AErrStr = "(模拟)通讯失败";
             }
             // Zero or negative from CapData is a failure; _PutError latches FIsTXError so later
             // polls stop here.
-            if (num <= 0)
+            if (ADataLen <= 0)
             {
                 _PutError(DevID.GetCaption() + "," + AErrStr);
                 return;
@@ -201,8 +201,8 @@ namespace N69200.Host
                 LockPort();
                 try
                 {
-                    num = NTXPort.CapAhWh(out AData, out AErrStr);
-                    if (num > 0)
+                    ADataLen = NTXPort.CapAhWh(out AData, out AErrStr);
+                    if (ADataLen > 0)
                     {
                         ParseCapAhWh(AData, AData.Length, ref ASlice);
                         ASlice.EnabledCapAhV2 = true;
@@ -252,56 +252,56 @@ namespace N69200.Host
         /// </summary>
         public void GetCapData(byte[] AData, int ADataCount, ref TRXTimeSlice ASlice)
         {
-            int num = 0;
-            int ifOthers = NTXConvData.ParseInt(ref AData, num, -99);
-            num += 4;
+            int APos = 0;
+            int ifOthers = NTXConvData.ParseInt(ref AData, APos, -99);
+            APos += 4;
 
             // OR-ed in because the event word at the end adds more flags to the same States.
             ASlice.States |= _GetN6900States(ifOthers);
             ASlice.IsON = _GetIsON(ifOthers);
 
-            double num2;
-            num2 = (double)NTXConvData.ParseFloat(ref AData, num, -99);
-            num += 4;
-            ASlice.VValue = num2;
+            double AFieldValue;
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99);
+            APos += 4;
+            ASlice.VValue = AFieldValue;
 
-            num2 = (double)NTXConvData.ParseFloat(ref AData, num, -99);
-            num += 4;
-            ASlice.AValue = num2;
-            num2 = (double)NTXConvData.ParseFloat(ref AData, num, -99);
-            num += 4;
-            ASlice.PValue = num2;
-            num2 = (double)NTXConvData.ParseFloat(ref AData, num, -99);
-            num += 4;
-            ASlice.RValue = num2;
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99);
+            APos += 4;
+            ASlice.AValue = AFieldValue;
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99);
+            APos += 4;
+            ASlice.PValue = AFieldValue;
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99);
+            APos += 4;
+            ASlice.RValue = AFieldValue;
             //容量
-            num2 = (double)NTXConvData.ParseFloat(ref AData, num, -99f);
-            num += 4;
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99f);
+            APos += 4;
             // A NaN capacity becomes -88, so it stays apart from the -99 used for an unreadable
             // field.
-            if (double.IsNaN(num2))
+            if (double.IsNaN(AFieldValue))
             {
-                num2 = -88;
+                AFieldValue = -88;
             }
-            ASlice.QValue = num2;
+            ASlice.QValue = AFieldValue;
             //放电时间
-            ASlice.OnTime = NTXConvData.ParseUINT(ref AData, num, 0U);
-            num += 4;
+            ASlice.OnTime = NTXConvData.ParseUINT(ref AData, APos, 0U);
+            APos += 4;
 
-            num2 = (double)NTXConvData.ParseFloat(ref AData, num, -99f);
-            num += 4;
-            if (double.IsNaN(num2))
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99f);
+            APos += 4;
+            if (double.IsNaN(AFieldValue))
             {
-                num2 = -88;
+                AFieldValue = -88;
             }
-            ASlice.TValue = num2;
+            ASlice.TValue = AFieldValue;
 
-            ifOthers = NTXConvData.ParseInt(ref AData, num, -99);
+            ifOthers = NTXConvData.ParseInt(ref AData, APos, -99);
             ASlice.States |= _GetN6900Event(ifOthers);
-            num += 4;
-            ifOthers = NTXConvData.ParseInt(ref AData, num, -99);
+            APos += 4;
+            ifOthers = NTXConvData.ParseInt(ref AData, APos, -99);
             ASlice.ModeFunc = NAPIConst.IntToDevFunc(ifOthers);
-            num += 4;
+            APos += 4;
         }
 
         /// <summary>
@@ -309,13 +309,13 @@ namespace N69200.Host
         /// </summary>
         public void ParseCapAhWh(byte[] AData, int ADataCount, ref TRXTimeSlice ASlice)
         {
-            int num = 0;
-            double num2 = NTXConvData.ParseFloat(ref AData, num, -99f);
-            num += 4;
-            ASlice.CapAhV2 = Math.Round(num2, ASlice.Ahxsw);
+            int APos = 0;
+            double AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99f);
+            APos += 4;
+            ASlice.CapAhV2 = Math.Round(AFieldValue, ASlice.Ahxsw);
 
-            num2 = NTXConvData.ParseFloat(ref AData, num, -99f);
-            ASlice.CapWhV2 = Math.Round(num2, ASlice.Whxsw);
+            AFieldValue = NTXConvData.ParseFloat(ref AData, APos, -99f);
+            ASlice.CapWhV2 = Math.Round(AFieldValue, ASlice.Whxsw);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace N69200.Host
         private void GetZHRetESR(ref TRXTimeSlice ASlice)
         {
             int AValue;
-            double AValue2;
+            double AFloatValue;
             TZHRetSlice ZHRetOCP = new TZHRetSlice();
             LockPort();
             try
@@ -376,8 +376,8 @@ namespace N69200.Host
                 ZHRetOCP.State = AValue;
                 // The value read's result is not checked; on failure Value1 takes whatever the
                 // port returns.
-                NTXPort.ReadFloat(84, out AValue2);
-                ZHRetOCP.Value1 = AValue2;
+                NTXPort.ReadFloat(84, out AFloatValue);
+                ZHRetOCP.Value1 = AFloatValue;
                 ZHRetOCP.Xsw1 = 2;
                 ASlice.ZHRetOCP = ZHRetOCP;
             }
@@ -393,7 +393,7 @@ namespace N69200.Host
         private void GetZHRetOCP(ref TRXTimeSlice ASlice)
         {
             int AValue;
-            double AValue2;
+            double AFloatValue;
             TZHRetSlice ZHRetOCP = new TZHRetSlice();
             LockPort();
             try
@@ -403,8 +403,8 @@ namespace N69200.Host
                     return;
                 }
                 ZHRetOCP.State = AValue;
-                NTXPort.ReadFloat(127, out AValue2);
-                ZHRetOCP.Value1 = AValue2;
+                NTXPort.ReadFloat(127, out AFloatValue);
+                ZHRetOCP.Value1 = AFloatValue;
                 ZHRetOCP.Xsw1 = 2;
                 ASlice.ZHRetOCP = ZHRetOCP;
             }
@@ -420,7 +420,7 @@ namespace N69200.Host
         private void GetZHRetOPP(ref TRXTimeSlice ASlice)
         {
             int AValue;
-            double AValue2;
+            double AFloatValue;
             TZHRetSlice ZHRetOCP = new TZHRetSlice();
             LockPort();
             try
@@ -430,8 +430,8 @@ namespace N69200.Host
                     return;
                 }
                 ZHRetOCP.State = AValue;
-                NTXPort.ReadFloat(336, out AValue2);
-                ZHRetOCP.Value1 = AValue2;
+                NTXPort.ReadFloat(336, out AFloatValue);
+                ZHRetOCP.Value1 = AFloatValue;
                 ZHRetOCP.Xsw1 = 2;
                 ASlice.ZHRetOCP = ZHRetOCP;
             }
@@ -447,7 +447,7 @@ namespace N69200.Host
         private void GetZHRetMPPT(ref TRXTimeSlice ASlice)
         {
             int AValue;
-            double AValue2;
+            double AFloatValue;
             TZHRetSlice ZHRetOCP = new TZHRetSlice();
             LockPort();
             try
@@ -470,20 +470,20 @@ namespace N69200.Host
                     return;
                 }
                 ZHRetOCP.Mode = AValue;
-                NTXPort.ReadFloat(203, out AValue2);
-                ZHRetOCP.Value1 = AValue2;
+                NTXPort.ReadFloat(203, out AFloatValue);
+                ZHRetOCP.Value1 = AFloatValue;
                 ZHRetOCP.Xsw1 = 2;
-                NTXPort.ReadFloat(204, out AValue2);
-                ZHRetOCP.Value2 = AValue2;
+                NTXPort.ReadFloat(204, out AFloatValue);
+                ZHRetOCP.Value2 = AFloatValue;
                 ZHRetOCP.Xsw2 = 2;
-                NTXPort.ReadFloat(205, out AValue2);
-                ZHRetOCP.Value3 = AValue2;
+                NTXPort.ReadFloat(205, out AFloatValue);
+                ZHRetOCP.Value3 = AFloatValue;
                 ZHRetOCP.Xsw3 = 2;
-                NTXPort.ReadFloat(206, out AValue2);
-                ZHRetOCP.Value4 = AValue2;
+                NTXPort.ReadFloat(206, out AFloatValue);
+                ZHRetOCP.Value4 = AFloatValue;
                 ZHRetOCP.Xsw4 = 2;
-                NTXPort.ReadFloat(207, out AValue2);
-                ZHRetOCP.Value5 = AValue2;
+                NTXPort.ReadFloat(207, out AFloatValue);
+                ZHRetOCP.Value5 = AFloatValue;
                 ZHRetOCP.Xsw5 = 2;
                 ASlice.ZHRetOCP = ZHRetOCP;
             }
@@ -499,7 +499,7 @@ namespace N69200.Host
         private void GetZHRetSweep(ref TRXTimeSlice ASlice)
         {
             int AValue;
-            double AValue2;
+            double AFloatValue;
             TZHRetSlice ZHRetOCP = new TZHRetSlice();
             LockPort();
             try
@@ -509,11 +509,11 @@ namespace N69200.Host
                     return;
                 }
                 ZHRetOCP.State = AValue;
-                if (!NTXPort.ReadFloat(346, out AValue2))
+                if (!NTXPort.ReadFloat(346, out AFloatValue))
                 {
                     return;
                 }
-                ZHRetOCP.Value1 = AValue2;
+                ZHRetOCP.Value1 = AFloatValue;
                 ZHRetOCP.Xsw1 = 2;
                 ASlice.ZHRetOCP = ZHRetOCP;
             }
@@ -714,13 +714,13 @@ namespace N69200.Host
             LockPort();
             try
             {
-                NTXPort.ReadInteger(13, out int num);
+                NTXPort.ReadInteger(13, out int AModeValue);
                 if (G_DebugInfo.DebugTXRun)
                 {
                     result = FMNObj.ModeFunc;
                     return result;
                 }
-                result = NAPIConst.IntToDevFunc(num);
+                result = NAPIConst.IntToDevFunc(AModeValue);
             }
             finally
             {
@@ -768,14 +768,14 @@ namespace N69200.Host
         public bool WriteFloat(int ARegAddr, double AValue, out string AErrStr)
         {
             AErrStr = "";
-            bool flag = false;
+            bool result = false;
             if (FIsTXError)
             {
-                return flag;
+                return result;
             }
             // The simulation copy is updated before the write, whatever the write's result.
             FMNObj.PutValue(ARegAddr, AValue);
-            return flag = NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
+            return NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
         }
 
         public bool WriteInt(int ARegAddr, int AValue, out string AErrStr)
@@ -840,7 +840,7 @@ namespace N69200.Host
             {
                 return result;
             }
-            return result = NTXPort.ReadFloat(ARegAddr, out AValue);
+            return NTXPort.ReadFloat(ARegAddr, out AValue);
         }
 
         public bool ReadInt(int ARegAddr, out int AValue)
