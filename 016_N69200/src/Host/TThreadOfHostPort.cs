@@ -40,12 +40,12 @@ namespace N69200.Host
                     DoExecute(FStartTime);
                     FRecTickCount = Environment.TickCount;
                 }
-                bool flag = FInterval > 0;
-                if (!flag)
+                bool doSleep = FInterval > 0;
+                if (!doSleep)
                 {
-                    flag = G_DebugInfo.DebugTXRun;
+                    doSleep = G_DebugInfo.DebugTXRun;
                 }
-                if (flag)
+                if (doSleep)
                 {
                     Sleep(1);
                 }
