@@ -147,16 +147,16 @@ namespace N69200.UIHost
             for (int i = 0; i < SrcChl.Count; i++)
             {
                 TChlPage page = SrcChl[i];
-                string text;
+                string caption;
                 if (VisiblePortName)
                 {
-                    text = page.DevID.GetCaption() + "(" + page.HostChl.PortName + ")";
+                    caption = page.DevID.GetCaption() + "(" + page.HostChl.PortName + ")";
                 }
                 else
                 {
-                    text = page.DevID.GetCaption();
+                    caption = page.DevID.GetCaption();
                 }
-                lstList.Items.Add(text);
+                lstList.Items.Add(caption);
             }
             // With AllChk false, items keep the unchecked state they were added with.
             if (AllChk)
