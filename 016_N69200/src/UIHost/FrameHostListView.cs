@@ -69,33 +69,33 @@ namespace N69200.UIHost
                 base.Grid.Columns[n].Visible = false;
                 base.Grid.Columns[n].OptionsColumn.AllowEdit = false;
             }
-            DataTable a = new DataTable("ChlList");
-            a.Columns.Add(CCol_Index, typeof(int));
-            a.Columns.Add(CCol_ON, typeof(string));
-            a.Columns.Add(CCol_ChlName, typeof(string));
-            a.Columns.Add(CCol_FunMode, typeof(string));
-            a.Columns.Add(CCol_V, typeof(string));
-            a.Columns.Add(CCol_A, typeof(string));
-            a.Columns.Add(CCol_P, typeof(string));
-            a.Columns.Add(CCol_R, typeof(string));
-            a.Columns.Add(CCol_T, typeof(string));
-            a.Columns.Add(CCol_ZTExp, typeof(string));
-            a.Columns.Add(CCol_OnTime, typeof(string));
-            a.Columns.Add(CCol_ZHRet, typeof(string));
-            a.Columns.Add(CCol_ZHRet2, typeof(string));
-            a.Columns.Add(CCol_ZHRet3, typeof(string));
-            a.Columns.Add(CCol_ZHRet4, typeof(string));
-            a.Columns.Add(CCol_ZHRet5, typeof(string));
-            a.Columns.Add(CCol_ZHRet6, typeof(string));
-            a.Columns.Add(CCol_DataFile, typeof(string));
-            for (int n = 0; n < a.Columns.Count; n++)
+            DataTable chlTable = new DataTable("ChlList");
+            chlTable.Columns.Add(CCol_Index, typeof(int));
+            chlTable.Columns.Add(CCol_ON, typeof(string));
+            chlTable.Columns.Add(CCol_ChlName, typeof(string));
+            chlTable.Columns.Add(CCol_FunMode, typeof(string));
+            chlTable.Columns.Add(CCol_V, typeof(string));
+            chlTable.Columns.Add(CCol_A, typeof(string));
+            chlTable.Columns.Add(CCol_P, typeof(string));
+            chlTable.Columns.Add(CCol_R, typeof(string));
+            chlTable.Columns.Add(CCol_T, typeof(string));
+            chlTable.Columns.Add(CCol_ZTExp, typeof(string));
+            chlTable.Columns.Add(CCol_OnTime, typeof(string));
+            chlTable.Columns.Add(CCol_ZHRet, typeof(string));
+            chlTable.Columns.Add(CCol_ZHRet2, typeof(string));
+            chlTable.Columns.Add(CCol_ZHRet3, typeof(string));
+            chlTable.Columns.Add(CCol_ZHRet4, typeof(string));
+            chlTable.Columns.Add(CCol_ZHRet5, typeof(string));
+            chlTable.Columns.Add(CCol_ZHRet6, typeof(string));
+            chlTable.Columns.Add(CCol_DataFile, typeof(string));
+            for (int n = 0; n < chlTable.Columns.Count; n++)
             {
-                DataColumn dataColumn = a.Columns[n];
+                DataColumn dataColumn = chlTable.Columns[n];
                 base.Grid.Columns[n].FieldName = dataColumn.ColumnName;
             }
             // Column 0 (CCol_Index) gets no _SetColumn call. It holds each row's position in
             // FChlList, and row lookups read that value back to find the channel.
-            base.Grid.DataSource = a;
+            base.Grid.DataSource = chlTable;
             base._SetColumn(CCol_ON_n, LangMRs.CCol_ON, 40);
             base._SetColumn(CCol_ChlName_n, LangMRs.CCol_ChlName, 90);
             base._SetColumn(CCol_FunMode_n, LangMRs.CCol_FunMode, 80);
@@ -212,13 +212,13 @@ namespace N69200.UIHost
         /// </summary>
         public void DoFocusedNode()
         {
-            object obj = null;
+            object focusedChl = null;
             if (base.GetDataSource().Rows.Count > 0)
             {
                 int index = Convert.ToInt32(base.GetFocusedCellValue(0));
-                obj = this.FChlList[index];
+                focusedChl = this.FChlList[index];
             }
-            base.DoSelectedItem(obj);
+            base.DoSelectedItem(focusedChl);
         }
 
         private void lvList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
@@ -266,16 +266,16 @@ namespace N69200.UIHost
         /// </summary>
         public void PutHeadStr(int AIndex, string AText)
         {
-            int num = CCol_ZHRet_n + AIndex;
-            if (num < CCol_DataFile_n)
+            int colIndex = CCol_ZHRet_n + AIndex;
+            if (colIndex < CCol_DataFile_n)
             {
                 if (string.IsNullOrEmpty(AText))
                 {
-                    base.Grid.Columns[num].Caption = " ";
+                    base.Grid.Columns[colIndex].Caption = " ";
                 }
                 else
                 {
-                    base.Grid.Columns[num].Caption = AText;
+                    base.Grid.Columns[colIndex].Caption = AText;
                 }
             }
         }
