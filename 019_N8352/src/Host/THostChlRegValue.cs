@@ -29,19 +29,19 @@ namespace N8352.Host
         /// </summary>
         public int GetDVMXsw()
         {
-            int num = 4;
+            int dvmXsw = 4;
             if (this.EnabledDVMRange)
             {
                 if (this.DVMRange == 1)
                 {
-                    num = 4;
+                    dvmXsw = 4;
                 }
                 else
                 {
-                    num = 5;
+                    dvmXsw = 5;
                 }
             }
-            return num;
+            return dvmXsw;
         }
     }
 }
