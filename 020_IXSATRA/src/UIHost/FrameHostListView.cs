@@ -188,7 +188,6 @@ namespace IXSATRA.UIHost
 
             for (int n = 0; n < AList.Count; n++)
             {
-                var item = AList[n];
                 DataRow dr = dt.NewRow();
                 // The row keeps n so the row can be mapped back to AList[n] after any reordering.
                 dr[CCol_Index] = n;
@@ -262,17 +261,17 @@ namespace IXSATRA.UIHost
 
         public void DoFocusedNode()
         {
-            object biaoObj = null;
+            object focusedChl = null;
             // With no rows, null is reported as the selected item.
             if (base.GetDataSource().Rows.Count > 0)
             {
                 // 获取当前焦点索引，转成对象
                 int index = Convert.ToInt32(base.GetFocusedCellValue(CCol_Index_n));
-                biaoObj = FChlList[index];
+                focusedChl = FChlList[index];
             }
             // This is called even when the list is empty, so listeners always get a value,
             // possibly null.
-            base.DoSelectedItem(biaoObj);
+            base.DoSelectedItem(focusedChl);
         }
 
         /// <summary>
@@ -306,10 +305,10 @@ namespace IXSATRA.UIHost
                 // 通道状态
                 int index = Convert.ToInt32(treeList.GetRowCellValue(e.Node, treeList.Columns[CCol_Index]));
                 Color color;
-                string text;
+                string onText;
                 // Only the colour is applied to the cell. The text returned next to it is not
                 // written here.
-                FChlList[index].DTOnColor(out color, out text);
+                FChlList[index].DTOnColor(out color, out onText);
                 e.Appearance.BackColor = color;
             }
             else if (e.Column.AbsoluteIndex == CCol_ZTExp_n) // 状态  实验中
@@ -330,10 +329,10 @@ namespace IXSATRA.UIHost
         {
             // AIndex picks one of the five result-line columns. For example, 0 gives column 13 and
             // 4 gives column 17.
-            int m = CCol_ZHRet_n + AIndex; // 从13列
+            int colIndex = CCol_ZHRet_n + AIndex; // 从13列
             // Index 18 is the data-file column, so any AIndex from 5 up is ignored and that header
             // is never overwritten.
-            if (m >= CCol_DataFile_n) // 最大到17列
+            if (colIndex >= CCol_DataFile_n) // 最大到17列
             {
                 return;
             }
@@ -341,11 +340,11 @@ namespace IXSATRA.UIHost
             // An empty header becomes a single space, matching the blank captions set at start-up.
             if (string.IsNullOrEmpty(AText))
             {
-                Grid.Columns[m].Caption = " ";
+                Grid.Columns[colIndex].Caption = " ";
             }
             else
             {
-                Grid.Columns[m].Caption = AText;
+                Grid.Columns[colIndex].Caption = AText;
             }
         }
         #endregion
