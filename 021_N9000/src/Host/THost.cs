@@ -61,16 +61,16 @@ namespace N9000.Host
         /// </summary>
         public TCustomHostChl FindItem(TDevID AdevID)
         {
-            TCustomHostChl local = null;
+            TCustomHostChl found = null;
             for (int i = 0; i < base.Count; i++)
             {
                 if (base[i].DevID.Compare(AdevID))
                 {
-                    local = base[i];
+                    found = base[i];
                     break;
                 }
             }
-            return local;
+            return found;
         }
     }
 
@@ -107,19 +107,19 @@ namespace N9000.Host
         /// </summary>
         public int GetDVMXsw()
         {
-            int num = 4;
+            int dvmXsw = 4;
             if (this.EnabledDVMRange)
             {
                 if (this.DVMRange == 1)
                 {
-                    num = 4;
+                    dvmXsw = 4;
                 }
                 else
                 {
-                    num = 5;
+                    dvmXsw = 5;
                 }
             }
-            return num;
+            return dvmXsw;
         }
     }
 
@@ -218,22 +218,22 @@ namespace N9000.Host
         /// </summary>
         public bool EnabledTestDelay()
         {
-            bool flag = true;
+            bool enabled = true;
             if (G_AppGlobal.IsN83524())
             {
-                flag = this.IsTXBoardTestDelay;
+                enabled = this.IsTXBoardTestDelay;
             }
-            return flag;
+            return enabled;
         }
 
         public bool EnabledOCV()
         {
-            bool flag = false;
+            bool enabled = false;
             if (G_AppGlobal.IsN83524())
             {
-                flag = this.FProgVer >= 1.05;
+                enabled = this.FProgVer >= 1.05;
             }
-            return flag;
+            return enabled;
         }
 
         /// <summary>
@@ -253,21 +253,21 @@ namespace N9000.Host
                 // 3 is 1. For example, a 30 A rating gives 3.
                 if (this.CheckRegAddrExist(2150))
                 {
-                    double num;
-                    this.ReadFloat(2150, out num);
+                    double rangeMax;
+                    this.ReadFloat(2150, out rangeMax);
                     // The debug run overrides whatever was read, including a failed read that left
                     // 0.
                     if (G_DebugInfo.DebugTXRun)
                     {
-                        num = 200.0;
+                        rangeMax = 200.0;
                     }
-                    this.FAR2.Max = num;
-                    this.ReadFloat(2151, out num);
+                    this.FAR2.Max = rangeMax;
+                    this.ReadFloat(2151, out rangeMax);
                     if (G_DebugInfo.DebugTXRun)
                     {
-                        num = 1.0;
+                        rangeMax = 1.0;
                     }
-                    this.FAR3.Max = num;
+                    this.FAR3.Max = rangeMax;
                 }
                 else
                 {
@@ -288,20 +288,20 @@ namespace N9000.Host
         /// </summary>
         private bool _ReadEnabledDVM()
         {
-            bool flag = false;
+            bool enabled = false;
             if (G_DebugInfo.DebugTXRun)
             {
                 return true;
             }
             if (G_AppGlobal.SupportDVMDevice())
             {
-                int num;
-                if (this.ReadInt(3, out num))
+                int dvmValue;
+                if (this.ReadInt(3, out dvmValue))
                 {
-                    flag = (num == 1) || (num == 2);
+                    enabled = (dvmValue == 1) || (dvmValue == 2);
                 }
             }
-            return flag;
+            return enabled;
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace N9000.Host
                 return;
             }
 
-            string s = "";
+            string errStr = "";
             int recvLength = 0;
             LockPort();
             byte[] recvData;
@@ -408,7 +408,7 @@ namespace N9000.Host
             {
                 // The capture is taken under its own lock and the port is released before the
                 // error check. An error report therefore never runs while holding the port.
-                recvLength = NTXPort.CapData(out recvData, out s);
+                recvLength = NTXPort.CapData(out recvData, out errStr);
             }
             finally
             {
@@ -421,13 +421,13 @@ namespace N9000.Host
             {
                 recvLength = 0;
                 G_DebugInfo.MNTXError = false;
-                s = "(模拟)通讯失败";
+                errStr = "(模拟)通讯失败";
             }
 
             if (recvLength <= 0)
             {
                 tDevID = this.DevID;
-                this._PutError(tDevID.GetCaption() + "," + s);
+                this._PutError(tDevID.GetCaption() + "," + errStr);
                 return;
             }
             else
@@ -509,10 +509,10 @@ namespace N9000.Host
         {
             TWXLogItem.PostMainLog(AMsg, "", TWXLogTypes.WXLT_None, false);
             this.FIsTXError = true;
-            TPubWMErrorObj obj2 = new TPubWMErrorObj();
-            obj2.DevID = this.DevID;
-            obj2.ErrorFlag = TPubHostErrorFlag.PubError;
-            TMyWMTransferDataHelper.PostMessageObject(obj2);
+            TPubWMErrorObj errorObj = new TPubWMErrorObj();
+            errorObj.DevID = this.DevID;
+            errorObj.ErrorFlag = TPubHostErrorFlag.PubError;
+            TMyWMTransferDataHelper.PostMessageObject(errorObj);
         }
 
         private void GetModeFunc(ref TRXTimeSlice ASlice)
@@ -520,9 +520,9 @@ namespace N9000.Host
             this.LockPort();
             try
             {
-                int num;
-                NTXPort.ReadInteger(0x7d2, out num);
-                ASlice.ModeFunc = NAPIConst.IntToDevFunc(num);
+                int modeValue;
+                NTXPort.ReadInteger(0x7d2, out modeValue);
+                ASlice.ModeFunc = NAPIConst.IntToDevFunc(modeValue);
                 if (NTXPort.DebugRun)
                 {
                     ASlice.ModeFunc = this.FMNObj.ModeFunc;
@@ -539,9 +539,9 @@ namespace N9000.Host
             this.LockPort();
             try
             {
-                int num;
-                NTXPort.ReadInteger(0x7d1, out num);
-                ASlice.IsON = num != 0;
+                int inputValue;
+                NTXPort.ReadInteger(0x7d1, out inputValue);
+                ASlice.IsON = inputValue != 0;
                 if (NTXPort.DebugRun)
                 {
                     ASlice.IsON = this.FMNObj.IsON;
@@ -558,11 +558,11 @@ namespace N9000.Host
             this.LockPort();
             try
             {
-                double num;
-                NTXPort.ReadFloat(0x827, out num);
+                double onTime;
+                NTXPort.ReadFloat(0x827, out onTime);
                 // The device value is rounded to 3 decimals before scaling by 1000, so OnTime
                 // keeps at most whole units. For example, 1.23456 becomes 1.235 and then 1235.
-                ASlice.OnTime = Math.Round(num, 3) * 1000.0;
+                ASlice.OnTime = Math.Round(onTime, 3) * 1000.0;
             }
             finally
             {
@@ -589,24 +589,24 @@ namespace N9000.Host
                 ASlice.Axsw = this.NTXPort.ReadADWxsw2(ranges, ASlice.ARange);
                 if (this.FRegAddrPZ.DVMRangeExist)
                 {
-                    int num;
-                    if (!NTXPort.ReadInteger(0x877, out num))
+                    int dvmRange;
+                    if (!NTXPort.ReadInteger(0x877, out dvmRange))
                     {
                         return;
                     }
-                    this.FRegAddrPZ.DVMRange = num;
+                    this.FRegAddrPZ.DVMRange = dvmRange;
                 }
                 // -99 means no AC/DC value; it stays unless the register address is configured
                 // (greater than 0) and the read succeeds.
                 ASlice.ACDC = -99.0;
                 if (this.FRegAddrPZ.RegAddrACDC > 0)
                 {
-                    double num2;
-                    if (!NTXPort.ReadFloat(this.FRegAddrPZ.RegAddrACDC, out num2))
+                    double acdc;
+                    if (!NTXPort.ReadFloat(this.FRegAddrPZ.RegAddrACDC, out acdc))
                     {
                         return;
                     }
-                    ASlice.ACDC = num2;
+                    ASlice.ACDC = acdc;
                 }
             }
             finally
@@ -622,9 +622,9 @@ namespace N9000.Host
                 LockPort();
                 try
                 {
-                    int num = 0;
-                    NTXPort.ReadInteger(0x7d9, out num);
-                    ASlice.TestDelayVal = num;
+                    int testDelay = 0;
+                    NTXPort.ReadInteger(0x7d9, out testDelay);
+                    ASlice.TestDelayVal = testDelay;
                 }
                 finally
                 {
@@ -639,40 +639,40 @@ namespace N9000.Host
         /// </summary>
         private void GetZHRetSOC(ref TRXTimeSlice ASlice)
         {
-            int num;
-            double num2;
+            int intValue;
+            double floatValue;
             TPubZHRetSlice slice = new TPubZHRetSlice();
             this.LockPort();
             try
             {
-                if (!NTXPort.ReadInteger(0x4e8, out num))
+                if (!NTXPort.ReadInteger(0x4e8, out intValue))
                 {
                     return;
                 }
-                slice.Value1 = num;
+                slice.Value1 = intValue;
                 slice.Xsw1 = 0;
-                if (!NTXPort.ReadFloat(0x4e9, out num2))
+                if (!NTXPort.ReadFloat(0x4e9, out floatValue))
                 {
                     return;
                 }
-                slice.Value2 = num2;
+                slice.Value2 = floatValue;
                 slice.Xsw2 = 3;
                 // The two extra values are read only when EnabledOCV is true, which requires
                 // firmware 1.05 or later on N83524. Otherwise Value3 and Value4 keep their
                 // defaults.
                 if (this.EnabledOCV())
                 {
-                    if (!NTXPort.ReadFloat(0x4de, out num2))
+                    if (!NTXPort.ReadFloat(0x4de, out floatValue))
                     {
                         return;
                     }
-                    slice.Value3 = num2;
+                    slice.Value3 = floatValue;
                     slice.Xsw3 = ASlice.Vxsw;
-                    if (!NTXPort.ReadFloat(0x4e0, out num2))
+                    if (!NTXPort.ReadFloat(0x4e0, out floatValue))
                     {
                         return;
                     }
-                    slice.Value4 = num2;
+                    slice.Value4 = floatValue;
                     slice.Xsw4 = 1;
                 }
                 ASlice.ZHRetOCP = slice;
@@ -689,30 +689,30 @@ namespace N9000.Host
         /// </summary>
         private void GetZHRetSEQ(ref TRXTimeSlice ASlice)
         {
-            int num;
-            double num2;
+            int intValue;
+            double floatValue;
             TPubZHRetSlice slice = new TPubZHRetSlice();
             this.LockPort();
             try
             {
-                if (!NTXPort.ReadInteger(0x4ee, out num))
+                if (!NTXPort.ReadInteger(0x4ee, out intValue))
                 {
                     return;
                 }
-                slice.Value1 = num;
+                slice.Value1 = intValue;
                 slice.Xsw1 = 0;
-                if (!NTXPort.ReadFloat(0x4f9, out num2))
+                if (!NTXPort.ReadFloat(0x4f9, out floatValue))
                 {
                     return;
                 }
                 // Scaled by 1000 and shown with 3 decimals. For example, 0.0125 becomes 12.5.
-                slice.Value2 = num2 * 1000.0;
+                slice.Value2 = floatValue * 1000.0;
                 slice.Xsw2 = 3;
-                if (!NTXPort.ReadInteger(0x4fa, out num))
+                if (!NTXPort.ReadInteger(0x4fa, out intValue))
                 {
                     return;
                 }
-                slice.Value3 = num;
+                slice.Value3 = intValue;
                 slice.Xsw3 = 0;
                 ASlice.ZHRetOCP = slice;
             }
@@ -731,8 +731,8 @@ namespace N9000.Host
         {
             int startIdx = 0;
             startIdx += 4;
-            int num3 = TConvData.ParseInt(ref AData, startIdx, true, -99);
-            ASlice.DevStates |= this._GetStates(num3);
+            int stateFlags = TConvData.ParseInt(ref AData, startIdx, true, -99);
+            ASlice.DevStates |= this._GetStates(stateFlags);
 
             startIdx += 4;
             float src = TConvData.ParseFloat(ref AData, startIdx, true, -99f);
@@ -833,17 +833,16 @@ namespace N9000.Host
         /// </summary>
         public bool PutModeFunc(TDevModeFunc AValue)
         {
-            bool flag = false;
+            bool result = false;
             if (this.FIsTXError)
             {
-                flag = false;
-                return flag;
+                result = false;
+                return result;
             }
             this.LockPort();
             try
             {
-                int num = NAPIConst.DevFuncToInt(AValue);
-                flag = this.NTXPort.WriteInteger(0x7d2, num);
+                result = this.NTXPort.WriteInteger(0x7d2, NAPIConst.DevFuncToInt(AValue));
                 if (G_DebugInfo.DebugTXRun)
                 {
                     this.FMNObj.ModeFunc = AValue;
@@ -853,7 +852,7 @@ namespace N9000.Host
             {
                 this.UnlockPort();
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -960,46 +959,46 @@ namespace N9000.Host
         /// </summary>
         public bool WriteFloatLock(int ARegAddr, double AValue, out string AErrStr)
         {
-            bool flag = false;
+            bool result = false;
             LockPort();
             try
             {
-                flag = this.NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
+                result = this.NTXPort.WriteFloat(ARegAddr, AValue, out AErrStr);
             }
             finally
             {
                 this.UnlockPort();
             }
-            return flag;
+            return result;
         }
         public bool WriteIntLock(int ARegAddr, int AValue, out string AErrStr)
         {
-            bool flag = false;
+            bool result = false;
             this.LockPort();
             try
             {
-                flag = this.WriteInt(ARegAddr, AValue, out AErrStr);
+                result = this.WriteInt(ARegAddr, AValue, out AErrStr);
             }
             finally
             {
                 this.UnlockPort();
             }
-            return flag;
+            return result;
         }
 
         public bool WriteIntLock(int ARegAddr, int AValue)
         {
-            bool flag = false;
+            bool result = false;
             this.LockPort();
             try
             {
-                flag = this.WriteInt(ARegAddr, AValue);
+                result = this.WriteInt(ARegAddr, AValue);
             }
             finally
             {
                 this.UnlockPort();
             }
-            return flag;
+            return result;
         }
 
         public bool ReadFloat(int ARegAddr, out double AValue)
@@ -1022,17 +1021,17 @@ namespace N9000.Host
         }
         public bool ReadFloatLock(int ARegAddr, out double AValue)
         {
-            bool flag = false;
+            bool result = false;
             this.LockPort();
             try
             {
-                flag = this.ReadFloat(ARegAddr, out AValue);
+                result = this.ReadFloat(ARegAddr, out AValue);
             }
             finally
             {
                 this.UnlockPort();
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// Reads directly from the port, so it ignores the latched link error, unlike
@@ -1040,27 +1039,27 @@ namespace N9000.Host
         /// </summary>
         public bool ReadIntLock(int ARegAddr, out int AValue)
         {
-            bool flag = false;
+            bool result = false;
             this.LockPort();
             try
             {
-                flag = this.NTXPort.ReadInteger(ARegAddr, out AValue);
+                result = this.NTXPort.ReadInteger(ARegAddr, out AValue);
             }
             finally
             {
                 this.UnlockPort();
             }
-            return flag;
+            return result;
         }
 
         private bool CheckRegAddrExist(int ARegAddr)
         {
             this.LockPort();
-            bool re = false;
+            bool exists = false;
             try
             {
-                 re = this.NTXPort.RegAddrExist(ARegAddr);
-                return re;
+                 exists = this.NTXPort.RegAddrExist(ARegAddr);
+                return exists;
             }
             finally
             {
@@ -1096,11 +1095,11 @@ namespace N9000.Host
         public THostChlRangeItem FindItem(int AValue)
         {
             THostChlRangeItem item = null;
-            foreach (THostChlRangeItem item2 in this.FList)
+            foreach (THostChlRangeItem listItem in this.FList)
             {
-                if (item2.RegAddr == AValue)
+                if (listItem.RegAddr == AValue)
                 {
-                    item = item2;
+                    item = listItem;
                     break;
                 }
             }
@@ -1110,11 +1109,11 @@ namespace N9000.Host
         public THostChlRangeItem FindItem(THostChlRangeLB AValue)
         {
             THostChlRangeItem item = null;
-            foreach (THostChlRangeItem item2 in this.FList)
+            foreach (THostChlRangeItem listItem in this.FList)
             {
-                if (item2.LB == AValue)
+                if (listItem.LB == AValue)
                 {
-                    item = item2;
+                    item = listItem;
                     break;
                 }
             }
@@ -1172,29 +1171,29 @@ namespace N9000.Host
         {
             if (this.FindItem(ALB) == null)
             {
-                double num = 0.0;
-                double num2 = 0.0;
+                double minValue = 0.0;
+                double maxValue = 0.0;
                 if (this.FChl.NTXPort.DebugRun)
                 {
-                    num = -9999.0;
-                    num2 = 9999.0;
+                    minValue = -9999.0;
+                    maxValue = 9999.0;
                 }
                 else
                 {
                     if (AMinReg > 0)
                     {
-                        this.FChl.NTXPort.ReadFloat(AMinReg, out num);
+                        this.FChl.NTXPort.ReadFloat(AMinReg, out minValue);
                     }
                     if (AMaxReg > 0)
                     {
-                        this.FChl.NTXPort.ReadFloat(AMaxReg, out num2);
+                        this.FChl.NTXPort.ReadFloat(AMaxReg, out maxValue);
                     }
                 }
                 // Bounds are rounded to 5 decimals before storage, so float noise from the device
                 // does not reject an edge value.
-                num = Math.Round(num, 5);
-                num2 = Math.Round(num2, 5);
-                this.AddValue(ALB, num, num2);
+                minValue = Math.Round(minValue, 5);
+                maxValue = Math.Round(maxValue, 5);
+                this.AddValue(ALB, minValue, maxValue);
             }
         }
 
@@ -1202,25 +1201,25 @@ namespace N9000.Host
         {
             if (this.FindItem(ALB) == null)
             {
-                int num = 0;
-                int num2 = 0;
+                int minValue = 0;
+                int maxValue = 0;
                 if (this.FChl.NTXPort.DebugRun)
                 {
-                    num = -9999;
-                    num2 = 9999;
+                    minValue = -9999;
+                    maxValue = 9999;
                 }
                 else
                 {
                     if (AMinReg > 0)
                     {
-                        this.FChl.NTXPort.ReadInteger(AMinReg, out num);
+                        this.FChl.NTXPort.ReadInteger(AMinReg, out minValue);
                     }
                     if (AMaxReg > 0)
                     {
-                        this.FChl.NTXPort.ReadInteger(AMaxReg, out num2);
+                        this.FChl.NTXPort.ReadInteger(AMaxReg, out maxValue);
                     }
                 }
-                this.AddValue(ALB, (double)num, (double)num2);
+                this.AddValue(ALB, minValue, maxValue);
             }
         }
 
@@ -1236,12 +1235,12 @@ namespace N9000.Host
         /// </summary>
         public static bool InRange(double AValue, double AMin, double AMax, ref string AErr)
         {
-            bool flag = (AValue >= AMin) && (AValue <= AMax);
-            if (!flag)
+            bool inRange = (AValue >= AMin) && (AValue <= AMax);
+            if (!inRange)
             {
                 AErr = (CommonRs.C_OutOfRange + string.Format("({0}~{1})", AMin, AMax));
             }
-            return flag;
+            return inRange;
         }
 
         public static bool InRangeAll(double AValue, out string AErr)
@@ -1256,16 +1255,16 @@ namespace N9000.Host
         private bool InRangeLB(THostChlRangeLB ALB, double AValue, out string AErr)
         {
             AErr = "";
-            bool flag = true;
+            bool inRange = true;
             THostChlRangeItem item = this.FindItem(ALB);
             if (item != null)
             {
                 double aMin = item.MinValue;
                 double aMax = item.MaxValue;
-                flag = InRange(AValue, aMin, aMax, ref AErr);
+                inRange = InRange(AValue, aMin, aMax, ref AErr);
 
             }
-            return flag;
+            return inRange;
         }
 
         /// <summary>
