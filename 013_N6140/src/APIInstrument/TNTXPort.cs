@@ -37,7 +37,7 @@ namespace N6140.APIInstrument
                 AR = 2;
                 return true;
             }
-            bool readOk = base.ReadInteger(0x265, out int rangeBits);
+            bool readOk = base.ReadInteger(NAPIConst.C_RegAddr_n_data_avlid_bit, out int rangeBits);
             AU = 3;
             AI = 3;
             AP = 2;

@@ -3,6 +3,7 @@ namespace N6140.Config
     using CPub;
     using CSTX;
     using FenveDor;
+    using N6140.APIInstrument;
     using System;
     using System.Data;
 
@@ -87,21 +88,21 @@ namespace N6140.Config
                         value = TFuncDevicesConfig.ParseProgVer(port.ReadDevVersion());
                     }
                     ACard.ProgVer = value.ToString();
-                    // Ratings come from the MaxV/MaxA/MaxP/MaxR Range0 registers in NAPIConst; a
-                    // failed read leaves the previous card value unchanged.
-                    if (port.ReadFloat(0x2ef, out value))
+                    // Ratings come from the MaxV/MaxA/MaxP/MaxR Range0 registers; a failed read
+                    // leaves the previous card value unchanged.
+                    if (port.ReadFloat(NAPIConst.C_RegAddr_f_MaxVRange0, out value))
                     {
                         ACard.M_V = value;
                     }
-                    if (port.ReadFloat(0x2f3, out value))
+                    if (port.ReadFloat(NAPIConst.C_RegAddr_f_MaxARange0, out value))
                     {
                         ACard.M_I = value;
                     }
-                    if (port.ReadFloat(0x2f7, out value))
+                    if (port.ReadFloat(NAPIConst.C_RegAddr_f_MaxPRange0, out value))
                     {
                         ACard.M_P = value;
                     }
-                    if (port.ReadFloat(0x2fb, out value))
+                    if (port.ReadFloat(NAPIConst.C_RegAddr_f_MaxRRange0, out value))
                     {
                         // Resistance rating is rounded to 3 decimals, e.g. 12.34567 becomes
                         // 12.346.
