@@ -24,11 +24,11 @@ namespace JalmeTra.Plot
             InitializeComponent();
             FPlotCtrl = new TPubPlotOCX();
             FPlotCtrl.InitObj(pnlPlot);
-            InitPlot();
             VDW = FenveDor.PubTypes.PutReplaceDWCaption("[V]", "");
             ADW = FenveDor.PubTypes.PutReplaceDWCaption("[A]", "");
             PDW = FenveDor.PubTypes.PutReplaceDWCaption("[W]", "");
             RDW = FenveDor.PubTypes.PutReplaceDWCaption("[R]", "");
+            InitPlot();
 
             FBtnPltChooseList = new System.Collections.Generic.List<Control>();
             rbPltA.CheckedChanged += new EventHandler(rbPltA_CheckedChanged);
@@ -79,11 +79,11 @@ namespace JalmeTra.Plot
             FPlotCtrl.Core.PutPlotMode(2);
             FPlotCtrl.PutYStyleV(FYID_V, String.Format("({0})", VDW));
             FPlotCtrl.Core.UpdateYRange(FYID_V, 0, 50);
-            FPlotCtrl.PutYStyleV(FYID_A, String.Format("({0})", ADW));
+            FPlotCtrl.PutYStyleA(FYID_A, String.Format("({0})", ADW));
             FPlotCtrl.Core.UpdateYRange(FYID_A, 0, 10);
-            FPlotCtrl.PutYStyleV(FYID_P, String.Format("({0})", PDW));
+            FPlotCtrl.PutYStyleP(FYID_P, String.Format("({0})", PDW));
             FPlotCtrl.Core.UpdateYRange(FYID_P, 0, 10);
-            FPlotCtrl.PutYStyleV(FYID_R, String.Format("({0})", RDW));
+            FPlotCtrl.PutYStyleR(FYID_R, String.Format("({0})", RDW));
             FPlotCtrl.Core.UpdateYRange(FYID_R, 0, 10);
             // Sized 6, so AYID passed to AddLine must be 0 to 5; only 0 to 3 are used here.
             FDataYMin = new double[6];
