@@ -36,6 +36,23 @@ public class UIHostTests {
     Assert.Equal(1u, env.Device.Registers.Get(1, 3));
   }
 
+  /// <summary>
+  /// A voltage or resistance set value read from the device is shown with that quantity's
+  /// decimals (2 and 1 here), not the current's 3: FormMFCC in CV, FormMFCVCC in CRCC.
+  /// </summary>
+  [Theory]
+  [InlineData(TDevModeFunc.CV, 21, "12.35")]
+  [InlineData(TDevModeFunc.CRCC, 350, "12.3")]
+  public void ModeDialog_SetValueShownWithItsQuantitysDecimals(TDevModeFunc AMF, int ASetReg, string AShown) {
+    using var env = new TestEnv();
+    env.PutFloat(ASetReg, 12.345f);
+    TChlPage page = TestEnv.Pages(env.Connect())[0];
+    var dlg = (IFormMF)typeof(THostPageOP).GetMethod("CreateDlgMF", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+      .Invoke(new THostPageOP(), new object[] { AMF, false });
+    dlg.PutChl(page, null);
+    Assert.Equal(AShown, TestEnv.Field<DevExpress.XtraEditors.TextEdit>(dlg, "edtSetVal").Text);
+  }
+
   /// <summary>The chooser offers the channels by state and hands on the checked ones.</summary>
   [Fact]
   public void ChooseChl_LoadsByState_OKReturnsCheckedChannels() {

@@ -326,13 +326,13 @@ namespace N61100.UIHost
                         L_Dot = G_AppGlobal.GetSetAxsw(ARange);
                         break;
                     case TDevModeFunc.CV:
-                        L_Dot = G_AppGlobal.GetSetAxsw(ARange);
+                        L_Dot = G_AppGlobal.GetSetVxsw(ARange);
                         break;
                     case TDevModeFunc.CR:
-                        L_Dot = G_AppGlobal.GetSetAxsw(ARange);
+                        L_Dot = G_AppGlobal.GetSetRxsw(ARange);
                         break;
                     case TDevModeFunc.CP:
-                        L_Dot = G_AppGlobal.GetSetAxsw(ARange);
+                        L_Dot = G_AppGlobal.GetSetPxsw(ARange);
                         break;
                 }
                 // SLEW

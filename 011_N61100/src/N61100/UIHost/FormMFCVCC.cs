@@ -313,19 +313,18 @@ namespace N61100.UIHost
                 }
 
 
-                // Every mode uses the same decimal count for the set value, taken from the
-                // current-limit setting of the chosen range.
+                // The set value takes the decimal count of its own quantity in the chosen range.
                 int v_xsw = 1;
                 switch (MF)
                 {
                     case APIInstrument.TDevModeFunc.CVCC:
-                        v_xsw = G_AppGlobal.GetSetAxsw(ARange);
+                        v_xsw = G_AppGlobal.GetSetVxsw(ARange);
                         break;
                     case APIInstrument.TDevModeFunc.CRCC:
-                        v_xsw = G_AppGlobal.GetSetAxsw(ARange);
+                        v_xsw = G_AppGlobal.GetSetRxsw(ARange);
                         break;
                     case APIInstrument.TDevModeFunc.CPCC:
-                        v_xsw = G_AppGlobal.GetSetAxsw(ARange);
+                        v_xsw = G_AppGlobal.GetSetPxsw(ARange);
                         break;
                 }
 
