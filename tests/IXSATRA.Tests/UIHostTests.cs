@@ -203,6 +203,8 @@ public class UIHostTests {
     soc.AddItem(new TSOCStepItem() { Cap = 1.5, SetV = 3.7, SetR = 12, LimitA = 2 });
     string csv = env.PathOf("soc.csv");
     soc.SaveCSVFile(csv);
+    Assert.Equal(string.Join(",", LangMRs.CSV_Capa, LangMRs.CSV_Volt, LangMRs.CSV_R, LangMRs.CSV_OutA) + ",1.5,3.7,12,2",
+      string.Join(",", File.ReadAllLines(csv).Take(2)));
     var csvBack = new TSOCFile();
     string err = "";
     Assert.True(csvBack.LoadCSVFile(csv, ref err));

@@ -404,11 +404,9 @@ namespace IXSATRA.UIHost.SOC
             // header text, while loading only uses column positions.
             VTable.Columns.Add(LangMRs.CSV_Capa, typeof(double)); //容量，安时数
             VTable.Columns.Add(LangMRs.CSV_Volt, typeof(double)); //设定电压值
-            // This header is placed second-to-last but column 2 is filled with SetR and column 3
-            // with LimitA, so the header text and data of the last two columns do not match by
-            // name.
-            VTable.Columns.Add(LangMRs.CSV_OutA, typeof(double)); //输出电流值
+            // Column 2 holds SetR and column 3 LimitA, the order LoadCSVFile reads.
             VTable.Columns.Add(LangMRs.CSV_R, typeof(double));       //内阻
+            VTable.Columns.Add(LangMRs.CSV_OutA, typeof(double)); //输出电流值
 
             for (int i = 0; i < this.FList.Count; i++)
             {
