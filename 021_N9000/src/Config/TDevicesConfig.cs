@@ -189,8 +189,7 @@ namespace N9000.Config
 
         protected string ParseDevLX(string AValue, out TDevLX ALXID)
         {
-            // ALXID is always NB101, whatever the input. Only the returned string tells the types
-            // apart.
+            // ALXID names the same type as the returned string; NB101 when none is found.
             ALXID = TDevLX.NB101;
             string Ret = "";
             if (string.IsNullOrEmpty(AValue))
@@ -205,10 +204,12 @@ namespace N9000.Config
             else if (AValue.IndexOf(C_DevLX_NB102) >= 0)
             {
                 Ret = C_DevLX_NB102;
+                ALXID = TDevLX.NB102;
             }
             else if (AValue.IndexOf(C_DevLX_NB103) >= 0)
             {
                 Ret = C_DevLX_NB103;
+                ALXID = TDevLX.NB103;
             }
 
             return Ret;
