@@ -22,6 +22,23 @@ public class UIHostTests {
     typeof(FormCustomMF).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AForm, new object[] { null, EventArgs.Empty });
   }
 
+  /// <summary>
+  /// The side buttons switch the main page's tabs; NB103's, shown when an NB103 channel is
+  /// connected, has no host page, so its tab opens empty. The NB101 page creates the WPF card
+  /// view, which Mono cannot load, so the frame holds its tabs and two pages only.
+  /// </summary>
+  [Fact]
+  public void PageButtons_NB103OpensItsTab() {
+    var fra = (FrameMPage)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrameMPage));
+    GC.SuppressFinalize(fra);
+    var tabs = new DevExpress.XtraTab.XtraTabControl();
+    for (int i = 0; i < 3; i++) tabs.TabPages.Add();
+    typeof(FrameMPage).GetField("pgcPages", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fra, tabs);
+    typeof(FrameMPage).GetField("FFraPageList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fra, new System.Collections.Generic.List<FrameCustomHostPageMain> { null, null });
+    typeof(FrameMPage).GetMethod("btnPageNB101_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fra, new object[] { new DevExpress.XtraEditors.SimpleButton() { Tag = 2 }, EventArgs.Empty });
+    Assert.Equal(2, tabs.SelectedTabPageIndex);
+  }
+
   [Fact]
   public void PowerDialog_WritesSettingsModeAndOutput() {
     using var env = new TestEnv();

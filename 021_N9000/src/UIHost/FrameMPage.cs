@@ -54,11 +54,13 @@ namespace N9000.UIHost
         }
 
         /// <summary>
-        /// AID indexes both the tab control and FFraPageList.
+        /// AID indexes both the tab control and FFraPageList. NB103 (2) has a tab but no host page,
+        /// so its tab is shown empty.
         /// </summary>
         private void ShowPage(int AID)
         {
             pgcPages.SelectedTabPageIndex = AID;
+            if (AID >= FFraPageList.Count) return;
             FSelectedItem = FFraPageList[AID];
             if (OnChangedViewMenus != null)
             {
