@@ -445,9 +445,9 @@ namespace N8330
         //保存异常记录
         private void tmrSaveZHRet_Tick(object sender, EventArgs e)
         {
-            // Interval is 5000 ms. Ticks with nothing queued, or while a batch is still running,
-            // do nothing.
-            if (FZHRetSQLList == null || FZHRetSQLList.Count == 0)
+            // Interval is 5000 ms. Ticks with nothing queued and no failed batch, or while a batch
+            // is still running, do nothing.
+            if ((FZHRetSQLList == null || FZHRetSQLList.Count == 0) && (FBakZHRetSQLList == null || FBakZHRetSQLList.Count == 0))
             {
                 return;
             }
@@ -464,8 +464,8 @@ namespace N8330
                     FBakZHRetSQLList = new TStringList();
                 }
                 // Pending statements move to the backup list and the live list is emptied, so new
-                // judgements can queue while this batch executes.
-                FBakZHRetSQLList.Clear();
+                // judgements can queue while this batch executes. A batch that failed is still in
+                // the backup list (a success clears it) and goes again with them.
                 FBakZHRetSQLList.AddRange(FZHRetSQLList);
                 FZHRetSQLList.Clear();
                 // Database work runs on the thread pool so the UI thread is not blocked.

@@ -25,7 +25,7 @@ public class FrameTests {
 
   /// <summary>
   /// NG count (user code 20231017): a judgement message reaches its page (FormNGCount lists it)
-  /// and is batched into WorkChlZHRet by the save timer.
+  /// and is batched into WorkChlZHRet by the save timer; a batch that fails goes again at the next tick.
   /// </summary>
   [Fact]
   public void ZHRetMessage_ListedAndBatchedIntoWorkChlZHRet() {
@@ -50,6 +50,19 @@ public class FrameTests {
       new SQLiteParameter("@ChlNID", "127.0.0.1_2_0"), new SQLiteParameter("@Caption", "CH2"), new SQLiteParameter("@Detect", 1)).Rows.Count;
     while (rows() < 1 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
     Assert.Equal(1, rows());
+
+    // A batch that fails (the table is away for a moment) goes again at the next tick.
+    G_DBWork.AfxdmDB.ExecSQL("alter table WorkChlZHRet rename to WorkChlZHRetAway");
+    TestEnv.Call(host, "DoWMObject", ret);
+    TestEnv.Call(host, "tmrSaveZHRet_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
+    var busy = typeof(TFrameHost).GetField("FTaskIsBusy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+    sw.Restart();
+    while ((bool)busy.GetValue(host) || sw.ElapsedMilliseconds < 1000) Thread.Sleep(100);
+    G_DBWork.AfxdmDB.ExecSQL("alter table WorkChlZHRetAway rename to WorkChlZHRet");
+    TestEnv.Call(host, "tmrSaveZHRet_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
+    sw.Restart();
+    while (rows() < 2 && sw.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+    Assert.Equal(2, rows());
   }
 
   /// <summary>Device version: model from DevBB and the rated values, the firmware and DevBB, from the card's row.</summary>
