@@ -66,6 +66,34 @@ public class UIHostTests {
     Assert.Equal(1u, env.Device.Registers.Get(1, 14));
   }
 
+  /// <summary>CCD: the pulse times are shown and entered in ms; registers 45/46 hold seconds.</summary>
+  [Fact]
+  public void ModeCCD_TimesInMilliseconds_RegistersInSeconds() {
+    using var env = new TestEnv();
+    env.Connect();
+    env.Device.Registers.Put(1, 45, BitConverter.ToUInt32(BitConverter.GetBytes(1.5f), 0));
+    string shown = null;
+    var check = TestEnv.OnDialog<FormMF>(f => {
+      var fra = TestEnv.Field<FrameCustomMF>(f, "FFraMF");
+      shown = TestEnv.Field<TextEdit>(fra, "edtT1").Text;
+      TestEnv.Field<ComboBoxEdit>(fra, "cbbRange").SelectedIndex = 0;
+      TestEnv.Field<ComboBoxEdit>(fra, "cbbRunMode").SelectedIndex = 1;
+      TestEnv.Field<TextEdit>(fra, "edtSetVal1").Text = "1";
+      TestEnv.Field<TextEdit>(fra, "edtSetVal2").Text = "2";
+      TestEnv.Field<TextEdit>(fra, "edtT1").Text = "1500";
+      TestEnv.Field<TextEdit>(fra, "edtT2").Text = "2000";
+      TestEnv.Field<TextEdit>(fra, "edtRate1Val").Text = "0.5";
+      TestEnv.Field<TextEdit>(fra, "edtRate2Val").Text = "0.5";
+      TestEnv.Field<SimpleButton>(f, "btnOK").PerformClick();
+    });
+    OP(env.Pages()[0]).PutStart(NAPIConst.DevFuncToInt(TDevModeFunc.CCD));
+    check();
+    Assert.Equal("1500", shown);
+    Assert.Equal(1.5f, env.RegFloat(45));
+    Assert.Equal(2f, env.RegFloat(46));
+    Assert.Equal(2f, env.RegFloat(42));
+  }
+
   /// <summary>A set value beyond the channel's limit (40 A) is refused: nothing is written.</summary>
   [Fact]
   public void ModeCC_OutOfRange_NothingWritten() {

@@ -284,10 +284,11 @@ namespace N6900.UIHost
             if (AOk3) PutEditValue(AV3, edtRate1Val, 2);
             if (AOk4) PutEditValue(AV4, edtRate2Val, 2);
             double ADevSetValue;
+            // The time registers hold seconds; the editors show milliseconds.
             if (ReadFloat(FRegT1, out ADevSetValue))
-                PutEditValue(ADevSetValue, edtT1, 2);
+                PutEditValue(ADevSetValue * 1000, edtT1, 2);
             if (ReadFloat(FRegT2, out ADevSetValue))
-                PutEditValue(ADevSetValue, edtT2, 2);
+                PutEditValue(ADevSetValue * 1000, edtT2, 2);
         }
         public override void DoCapData(N6900.Host.TRXTimeSlice AObj)
         {
@@ -359,12 +360,12 @@ namespace N6900.UIHost
                 _ChkRet(GetLabelHint(lblSetVal2) + "," + TAppPublic.C_Error + PubTypes.NewLines + AErr);
                 return Ret;
             }
-            if (!WriteFloat(FRegT1, GetEdtValue(edtT1), out AErr))
+            if (!WriteFloat(FRegT1, GetEdtValue(edtT1) / 1000, out AErr))
             {
                 _ChkRet(GetLabelHint(lblT1) + "," + TAppPublic.C_Error + PubTypes.NewLines + AErr);
                 return Ret;
             }
-            if (!WriteFloat(FRegT2, GetEdtValue(edtT2), out AErr))
+            if (!WriteFloat(FRegT2, GetEdtValue(edtT2) / 1000, out AErr))
             {
                 _ChkRet(GetLabelHint(lblT2) + "," + TAppPublic.C_Error + PubTypes.NewLines + AErr);
                 return Ret;
